@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Holoville.HOTween;
-using Holoville.HOTween.Plugins;
 
 public class Common
 {

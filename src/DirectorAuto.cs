@@ -24,7 +24,7 @@ public class DirectorAuto : DirectorBase
 				{
 						foreach(var t in roleXML.savedType.typeList)
 						{
-								if(t.time .floatEquals(time) && !t.danced)
+								if(GameUtils.floatEquals(t.time, time) && !t.danced)
 								{
 										t.danced = true;
 										Debug.Log("auto mode" + t.location + " " + time);

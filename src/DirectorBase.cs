@@ -198,7 +198,7 @@ public class DirectorBase : MonoBehaviour {
 					
 					Schedule.scheduleOnce(gameObject,delegate(float b) {
 						
-						switchCamera.Switch<AnimationCamera>(followCamera.gameObject , "WatchCamera", out followCamera);
+						switchCamera.Switch<AnimationCamera>(followCamera.gameObject , "WatchCamera", ref followCamera);
 						
 						PlayCameraAni("Light");
 						princess.SetPosition(getTarget("PrincessPosFront2"));
@@ -213,7 +213,7 @@ public class DirectorBase : MonoBehaviour {
             },3f);
             
 			followCamera.DoAnimationTarget ("TurnToPrincess");
-			switchCamera.Switch<AnimationCamera>(followCamera.gameObject , "PrincessCamera", out followCamera);
+			switchCamera.Switch<AnimationCamera>(followCamera.gameObject , "PrincessCamera", ref followCamera);
 			PlayCameraAni("Light");
 			
 		} , 0.5f);
@@ -223,7 +223,7 @@ public class DirectorBase : MonoBehaviour {
 	protected void RandomAnimation(){
 		PlayCameraAni("Black3");
 
-		switchCamera.Switch<AnimationCamera> (followCamera.gameObject, "CameraSwitcher", out followCamera);
+		switchCamera.Switch<AnimationCamera> (followCamera.gameObject, "CameraSwitcher", ref followCamera);
 		PlayCameraAni ("CameraFlash2");
 		
 		PlayCameraAnimation (roleXML.savedType.orderList [princessDanceIndex]);

@@ -12,7 +12,7 @@ public class DirectorManual : DirectorBase {
 	protected override void Start(){
 		
 		base.Start();
-		GameUtils.ASSERT (replace != null, "replace null",throwError:true);
+		GameUtils.ASSERT (replace != null, "replace null");
 	}
 
 	#region Actors
@@ -141,7 +141,7 @@ public class DirectorManual : DirectorBase {
 
 		Schedule.scheduleOnce (gameObject, delegate(float a) {
 			
-			switchCamera.Switch<AnimationCamera>(followCamera.gameObject , "FireworkCamera", out followCamera);
+			switchCamera.Switch<AnimationCamera>(followCamera.gameObject , "FireworkCamera", ref followCamera);
 			
 			PlayCameraAni("Light");
 			

@@ -2,7 +2,6 @@ using UnityEngine;
 
 using Holoville.HOTween;
 using Holoville.HOTween.Core;
-using Holoville.HOTween.Path;
 
 /// <summary>
 /// Drags an NGUI widget or a 3D object with one touch at a time, then tweens it back to its saved

@@ -7,7 +7,7 @@ public class InfoDialog : PopupBoxBase
 		GameObject uiroot = GameObject.Find("UI Root");
 		uiroot = NGUITools.AddChild(uiroot, Resources.Load("UI/Base/Prefabs/InfoDialog") as GameObject);
 		// The prefab's root must carry InfoDialog, or GetComponent returns null here.
-		uiroot.GetComponent<InfoDialog>().Show();
+		uiroot.GetComponent<InfoDialog>().Show(null);
 	}
 
 	protected override void SuperAwake ()

@@ -9,7 +9,7 @@ public class NullPop : PopupBoxBase {
 		// NullPop.
 		PrefabSingleton<GameUtils>.Instance.addEvent("Show" + name, ()=> {
 			if (canClick)				
-				Show (0);
+				Show (null);
 		});
 	}
 	

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using SimpleJSON;
 
 #region 对话框
 

@@ -5,7 +5,7 @@ using DG.Tweening;
 /// Scene controller for the arrange, dance and firework flow. state starts at ARRANGE and only
 /// OnClickNext advances it, one step per call.
 /// </summary>
-public class SceneManual : SceneBase {
+public partial class SceneManual : SceneBase {
 
 	public enum DanceState {
 		ARRANGE,
@@ -237,7 +237,7 @@ public class SceneManual : SceneBase {
 	/// </summary>
 	void OnClickItem (ScrollItem sender)
 	{
-		if (sender.CurState == ScrollItem.State.New || sender.CurState == ScrollItem.State.Unlock) {
+		if (sender.CurState == ScrollItem.State.New || sender.CurState == ScrollItem.State.Normal) {
 			scrollLayer.SetIsNewSign(sender.Template.key, false);
 			switch (state) {
 			case DanceState.ARRANGE:
@@ -261,7 +261,7 @@ public class SceneManual : SceneBase {
 	
 	void OnMovingItem (ScrollItem sender, Vector3 collisionPos)
 	{
-		if (sender.CurState == ScrollItem.State.New || sender.CurState == ScrollItem.State.Unlock) {
+		if (sender.CurState == ScrollItem.State.New || sender.CurState == ScrollItem.State.Normal) {
 			scrollLayer.SetIsNewSign(sender.Template.key, false);
 		}
 		// The slot under the drag is cached here for OnMoveEnd and Onback to use.

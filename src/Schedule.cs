@@ -1,5 +1,4 @@
 using UnityEngine;
-using XMLib;
 
 /// <summary>
 /// Runs step on a repeating fixed-delta tick once interval has elapsed. Setting Run to false

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using XMLib;
 /// <summary>
 /// On-screen message overlay. Messages are stacked bottom-up and cleared together; when AutoDestroy
 /// is on, the overlay object destroys itself.
