@@ -67,6 +67,13 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 	public static int currentTouchID;
 	public static UICamera.MouseOrTouch GetTouch(int id) => throw null;
 	public bool allowMultiTouch;
+	// Stand-in hooks for the host (not NGUI API): one finger, driven frame by frame by the host.
+	/// <summary>The finger goes down on go, at go's projected screen position: OnPress(true).</summary>
+	public static void HostPress(GameObject go) => throw null;
+	/// <summary>The finger moves by delta pixels: OnDragStart on the first move, then OnDrag(delta), to the pressed object.</summary>
+	public static void HostMove(Vector2 delta) => throw null;
+	/// <summary>The finger lifts: OnDragEnd if it dragged, OnPress(false), then OnClick if it did not drag.</summary>
+	public static void HostRelease() => throw null;
 	public partial class MouseOrTouch
 	{
 		public Vector2 pos;
