@@ -1,0 +1,146 @@
+// The host's side of the player: starts the boot scene and turns each input command into what
+// the engine would deliver (a touch through NGUI's camera, the Escape key, clock time).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using UnityEngine;
+
+namespace Example
+{
+	public static class Host
+	{
+		public const string BootScene = "Boot";
+		const int DragSteps = 10;
+
+		/// <summary>Registers every scene and prefab, resets the engine on dataFolder and loads the boot scene.</summary>
+		public static void Start(string dataFolder)
+		{
+			Directory.CreateDirectory(dataFolder);
+			EngineHost.Reset(dataFolder);
+			Scenes.Register();
+			EngineHost.LoadScene(BootScene);
+			EngineHost.Frame();
+		}
+
+		/// <summary>Runs one input line; false on quit.</summary>
+		public static bool Command(string line)
+		{
+			line = line.Trim();
+			if (line.Length == 0 || line.StartsWith("#"))
+				return true;
+			EngineHost.Print("> " + line);
+			string verb = line.Split(' ')[0];
+			string rest = line.Substring(verb.Length).Trim();
+			switch (verb)
+			{
+			case "quit":
+				return false;
+			case "wait":
+				EngineHost.Wait(float.Parse(rest, CultureInfo.InvariantCulture));
+				break;
+			case "back":
+				EngineHost.PressKey(KeyCode.Escape);
+				EngineHost.Frame();
+				break;
+			case "tap":
+				Tap(rest);
+				break;
+			case "drag":
+				string[] parts = rest.Split(' ');
+				if (parts.Length < 3)
+				{
+					EngineHost.Print("[host] drag <object> <dx> <dy>");
+					break;
+				}
+				float dx = float.Parse(parts[parts.Length - 2], CultureInfo.InvariantCulture);
+				float dy = float.Parse(parts[parts.Length - 1], CultureInfo.InvariantCulture);
+				Drag(string.Join(" ", parts, 0, parts.Length - 2), dx, dy);
+				break;
+			default:
+				EngineHost.Print("[host] unknown command: " + verb);
+				break;
+			}
+			return true;
+		}
+
+		public static bool Tap(string spec)
+		{
+			GameObject go = Find(spec);
+			if (go == null)
+				return false;
+			UICamera.HostPress(go);
+			EngineHost.Frame();
+			UICamera.HostRelease();
+			EngineHost.Frame();
+			return true;
+		}
+
+		public static bool Drag(string spec, float dx, float dy)
+		{
+			GameObject go = Find(spec);
+			if (go == null)
+				return false;
+			UICamera.HostPress(go);
+			EngineHost.Frame();
+			for (int i = 0; i < DragSteps; i++)
+			{
+				UICamera.HostMove(new Vector2(dx / DragSteps, dy / DragSteps));
+				EngineHost.Frame();
+			}
+			UICamera.HostRelease();
+			EngineHost.Frame();
+			return true;
+		}
+
+		/// <summary>
+		/// An active object by name or by path ("UI Root/Screen_Top/Item1"); a path may start anywhere
+		/// in the hierarchy, and "name#n" picks the n-th (from 1) of same-named siblings.
+		/// </summary>
+		public static GameObject Find(string spec)
+		{
+			string[] segs = spec.Split('/');
+			foreach (GameObject go in EngineHost.SceneObjects)
+			{
+				if (go.activeInHierarchy && Matches(go.transform, segs, segs.Length - 1))
+					return go;
+			}
+			EngineHost.Print("[host] no active object " + spec);
+			return null;
+		}
+
+		static bool Matches(Transform t, string[] segs, int i)
+		{
+			if (i < 0)
+				return true;
+			if (t == null)
+				return false;
+			string name = segs[i];
+			int nth = 0;
+			int hash = name.LastIndexOf('#');
+			if (hash > 0 && int.TryParse(name.Substring(hash + 1), out nth))
+				name = name.Substring(0, hash);
+			if (t.name != name)
+				return false;
+			if (nth > 0 && SameNamedIndex(t) != nth)
+				return false;
+			return Matches(t.parent, segs, i - 1);
+		}
+
+		static int SameNamedIndex(Transform t)
+		{
+			if (t.parent == null)
+				return 1;
+			int n = 0;
+			for (int i = 0; i < t.parent.childCount; i++)
+			{
+				Transform c = t.parent.GetChild(i);
+				if (c.name == t.name)
+					n++;
+				if (c == t)
+					return n;
+			}
+			return n;
+		}
+	}
+}

@@ -1,0 +1,62 @@
+// Starts the host's game in a fresh data folder and keeps what it prints.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+	public class TestGame
+	{
+		static readonly List<string> sLines = new List<string>();
+		static bool sHooked;
+
+		public readonly string Data;
+		public List<string> Lines { get { return sLines; } }
+
+		public TestGame()
+		{
+			if (!sHooked)
+			{
+				EngineHost.Output += sLines.Add;
+				sHooked = true;
+			}
+			sLines.Clear();
+			Data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+			Example.Host.Start(Data);
+		}
+
+		public void Run(params string[] commands)
+		{
+			foreach (string c in commands)
+				Example.Host.Command(c);
+		}
+
+		public bool Printed(string text)
+		{
+			return sLines.Exists(l => l.Contains(text));
+		}
+
+		public int IndexOf(string text)
+		{
+			return sLines.FindIndex(l => l.Contains(text));
+		}
+
+		public string Pref(string key)
+		{
+			string file = Path.Combine(Data, "PlayerPrefs.txt");
+			if (!File.Exists(file))
+				return null;
+			foreach (string l in File.ReadAllLines(file))
+			{
+				string[] p = l.Split('\t');
+				if (p.Length == 3 && p[0] == key)
+					return p[2];
+			}
+			return null;
+		}
+	}
+}
