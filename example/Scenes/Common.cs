@@ -12,13 +12,18 @@ namespace Example
 		public static GameObject Page()
 		{
 			GameObject main = Build.Obj("Main Camera", null, new Vector3(0f, 1f, -10f));
-			main.AddComponent<Camera>();
+			main.tag = "MainCamera";
+			main.AddComponent<Camera>().cullingMask = ~(1 << UILayer);
 
 			GameObject uiRoot = Build.Obj("UI Root");
 			uiRoot.layer = UILayer;
 			uiRoot.AddComponent<UIRoot>();
+			uiRoot.transform.localScale = Vector3.one * (2f / 768f);
 			GameObject cam = Build.Obj("Camera", uiRoot);
-			cam.AddComponent<Camera>();
+			Camera uiCam = cam.AddComponent<Camera>();
+			uiCam.orthographic = true;
+			uiCam.orthographicSize = 1f;
+			uiCam.cullingMask = 1 << UILayer;
 			cam.AddComponent<UICamera>();
 			foreach (string side in new string[] { "Screen_Bottom", "Screen_Top", "Screen_TopLeft", "Screen_TopRight", "Screen_Right", "Screen_Center" })
 				Build.Obj(side, uiRoot).AddComponent<UIAnchor>();

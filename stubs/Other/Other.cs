@@ -1,23 +1,14 @@
-using System.Collections;
-using System.Collections.Generic;
+// Stand-in for the engine's Standard Assets image effects ScreenOverlay and Vignetting (global
+// namespace): camera post-effects that keep their settings only; nothing is drawn.
 using UnityEngine;
 
-namespace PlistCS
-{
-	public static partial class Plist
-	{
-		public static object readPlist(string path) => throw null;
-		public static void writeXml(object value, string path) => throw null;
-	}
-
-}
 public partial class ScreenOverlay : UnityEngine.MonoBehaviour
 {
-	public ScreenOverlay.OverlayBlendMode blendMode;
-	public enum OverlayBlendMode { Multiply }
+	public enum OverlayBlendMode { Additive, ScreenBlend, Multiply, Overlay, AlphaBlend }
+
+	public ScreenOverlay.OverlayBlendMode blendMode = ScreenOverlay.OverlayBlendMode.Overlay;
 }
 
 public partial class Vignetting : UnityEngine.MonoBehaviour
 {
 }
-

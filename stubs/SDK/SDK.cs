@@ -1,123 +1,225 @@
-using System.Collections;
+// Stand-in for the company SDK's WJUtils helpers (global namespace): finding, instantiating and
+// parsing helpers that do their real work. The platform services (ads, billing, reward videos,
+// rating, sharing, e-mail, analytics, screenshots) are in SDK.Services.cs.
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
-
-public partial class LBPopupMenu : UnityEngine.MonoBehaviour
-{
-	public static LBPopupMenu Current { get; set; }
-	public event System.Action OnCloseMenu;
-	public event System.Action OnOpenMenu;
-	public UIAtlas ButtonAtlas;
-	public int ButtonDepth;
-	public void RemoveButton(string name) => throw null;
-	public void CloseMenu(bool b) => throw null;
-}
-
-public partial class LBSnapshot : UnityEngine.MonoBehaviour
-{
-	public static LBSnapshot Current { get; set; }
-	public void ShowSnapshot(Texture2D tex) => throw null;
-}
-
-public enum MoreGameEvent { Show, Selected, Close }
-
-public partial class WJApplication : UnityEngine.MonoBehaviour
-{
-	public static WJApplication AppInstance { get; set; }
-	public virtual void OnApplicationStart() => throw null;
-	public virtual void OnApplicationWillEnterForeground() => throw null;
-	public virtual void OnApplicationDidEnterBackground() => throw null;
-	public virtual void OnMoreGameEvent(MoreGameEvent e) => throw null;
-}
-
-public partial class WJAutoDestroy : UnityEngine.MonoBehaviour
-{
-	public float Delay;
-}
-
-public static partial class WJNGUITools
-{
-	public static GameObject GetActiveUIRootGameObject() => throw null;
-	public static void FadeOutChildren(GameObject go, float duration, bool b1, bool b2) => throw null;
-	public static void ScrollViewAutoScroll(UIScrollView scrollView, float a, float b) => throw null;
-	public static void MoveScrollView(UIScrollView scrollView, float pos, float duration) => throw null;
-}
-
-public partial class WJSound2D : UnityEngine.MonoBehaviour
-{
-	public static int PlayEffect(string path, bool loop, float volume, float delay) => throw null;
-	public static void PlayEffectOneShot(string path) => throw null;
-	public static void PlayEffectOneShot(string path, float volume) => throw null;
-	public static void PlayBackgroundMusic(string path) => throw null;
-	public static void StopEffect(int id) => throw null;
-	public static void StopAllEffect() => throw null;
-	public static void PauseEffect(int id) => throw null;
-	public static void ResumeEffect(int id) => throw null;
-	public static bool IsPlaying(int id) => throw null;
-	public static WJSound2D.PlayingEffectInfo FindEffect(int id) => throw null;
-	public partial class PlayingEffectInfo
-	{
-	}
-}
 
 public static partial class WJUtils
 {
-	public static event System.Action<string, int> OnGetFreeRewardVideoClose;
-	public static System.Action OnHuaWeiGiftCodeSuccessed;
-	public static void Start(string packageName, string decryptKey) => throw null;
-	public static void CallAction_Void(int action, string param) => throw null;
-	public static void SyncHuaWeiStorePlist() => throw null;
-	public static void UpdateMoreGameData(string appId) => throw null;
-	public static void CheckRatingOnStartup(string title, string message, string url, bool b) => throw null;
-	public static void PromptForRating(string title, string message, string url, bool rateAgain) => throw null;
-	public static void UmengEvent(string eventId) => throw null;
-	public static string GetThisAppVerName() => throw null;
-	public static bool IsFirstRunAfterInstall() => throw null;
-	public static void OpenURL(string url) => throw null;
-	public static void SendEMail(string content) => throw null;
-	public static void SharePhoto(string path, string text, string facebookAppId) => throw null;
-	public static bool IsMoreGameEnabled() => throw null;
-	public static void ShowMoreGameDialog(string appId, string url) => throw null;
-	public static void GameCenterShowLeaderBoard() => throw null;
-	public static void OpenHuaWeiGiftCode() => throw null;
-	public static void SetAdsRemoved(bool removed) => throw null;
-	public static bool IsAdsRemoved() => throw null;
-	public static void RemoveAds() => throw null;
-	public static void ShowAds(string adsId, char sizeCode, int x, int y) => throw null;
-	public static void HideAds() => throw null;
-	public static bool IsAdsVisible() => throw null;
-	public static bool IsAdsReallyVisible() => throw null;
-	public static Vector2 GetAdsRealSize(char sizeCode) => throw null;
-	public static void PrepareAdsFullScreen(string adsId) => throw null;
-	public static void ShowChartboost(WJUtils.ChartboostLocation location) => throw null;
-	public static void SetIapDisabled(bool disabled) => throw null;
-	public static bool IsInAppPurchased(params string[] iapIds) => throw null;
-	public static void SetInAppPurchased(string iapId, bool purchased) => throw null;
-	public static void InAppPurchase(int tag, string iapId, System.Action<int, string> callback) => throw null;
-	public static void InAppRestore(int tag, System.Action<int, string> callback) => throw null;
-	public static List<object> GetProductInfoList() => throw null;
-	public static bool IsGetFreeUnlocked(string key) => throw null;
-	public static void SetGetFreeUnlocked(string key, bool unlocked) => throw null;
-	public static void PlayGetFreeRewardVideo(string key, bool b = false) => throw null;
-	public static Texture2D CaptureScreen(Camera camera) => throw null;
-	public static Texture2D CaptureScreen(Camera camera, bool b) => throw null;
-	public static void AppendWatermarkTemplate(GameObject watermark, System.Action<Texture2D> callback, float f = 0, int i = 0) => throw null;
-	public static string SaveLastScreenshot(bool b) => throw null;
-	public static void SaveLastScreenshotToSystemAlbum(string albumName) => throw null;
-	public static void ReleaseLastScreenshot() => throw null;
-	public static GameObject FindGameObjectByName(this GameObject root, string name) => throw null;
-	public static GameObject FindGameObjectByNameInAllChildren(this GameObject root, string name) => throw null;
-	public static T FindComponent<T>(GameObject root, string name) where T : Component => throw null;
-	public static GameObject InstantiatePrefab(string path) => throw null;
-	public static GameObject InstantiatePrefab(string path, GameObject parent) => throw null;
-	public static GameObject InstantiatePrefab(string path, GameObject parent, bool resetTransform) => throw null;
-	public static void AddChild(GameObject parent, GameObject child, bool b) => throw null;
-	public static bool IsScreenPointHitGameObject(Vector2 screenPos, GameObject go, Camera camera, bool b) => throw null;
-	public static bool CanClick(string key, float interval) => throw null;
-	public static Vector2 Pixel2Ngui(Vector2 pixel) => throw null;
-	public static float Pixel2Ngui(float pixel) => throw null;
-	public static Vector3 ParseVector3String(string s) => throw null;
-	public static int RandomInt(int max) => throw null;
 	public enum ChartboostLocation { Default, Startup, HomeScreen, LevelComplete }
-}
 
+	// Last time (SDK clock) each CanClick key answered true.
+	static Dictionary<string, float> sLastClickTimes = new Dictionary<string, float>();
+
+	/// <summary>The direct child of root with that name (inactive children too), or null.</summary>
+	public static GameObject FindGameObjectByName(this GameObject root, string name)
+	{
+		if (root == null)
+		{
+			return null;
+		}
+		Transform t = root.transform;
+		for (int i = 0; i < t.childCount; i++)
+		{
+			Transform child = t.GetChild(i);
+			if (child.gameObject.name == name)
+			{
+				return child.gameObject;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>The first descendant of root with that name, depth first (inactive ones too), or null.</summary>
+	public static GameObject FindGameObjectByNameInAllChildren(this GameObject root, string name)
+	{
+		if (root == null)
+		{
+			return null;
+		}
+		Transform t = root.transform;
+		for (int i = 0; i < t.childCount; i++)
+		{
+			GameObject child = t.GetChild(i).gameObject;
+			if (child.name == name)
+			{
+				return child;
+			}
+			GameObject found = FindGameObjectByNameInAllChildren(child, name);
+			if (found != null)
+			{
+				return found;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>The T on the first descendant of root with that name, or null.</summary>
+	public static T FindComponent<T>(GameObject root, string name) where T : Component
+	{
+		GameObject go = FindGameObjectByNameInAllChildren(root, name);
+		if (go == null)
+		{
+			return null;
+		}
+		return go.GetComponent<T>();
+	}
+
+	public static GameObject InstantiatePrefab(string path)
+	{
+		return InstantiatePrefab(path, null, true);
+	}
+
+	public static GameObject InstantiatePrefab(string path, GameObject parent)
+	{
+		return InstantiatePrefab(path, parent, true);
+	}
+
+	/// <summary>
+	/// A live copy of the prefab at Resources path, named like the prefab, put under parent (if
+	/// any) keeping its local values; with resetTransform its local position, rotation and scale
+	/// are reset (zero, identity, one). Null, with an error logged, when there is no such prefab.
+	/// </summary>
+	public static GameObject InstantiatePrefab(string path, GameObject parent, bool resetTransform)
+	{
+		GameObject prefab = Resources.Load(path) as GameObject;
+		if (prefab == null)
+		{
+			Debug.LogError("WJUtils.InstantiatePrefab: no prefab at " + path);
+			return null;
+		}
+		GameObject go = Object.Instantiate(prefab) as GameObject;
+		go.name = prefab.name;
+		if (parent != null)
+		{
+			go.transform.SetParent(parent.transform, false);
+		}
+		if (resetTransform)
+		{
+			go.transform.localPosition = Vector3.zero;
+			go.transform.localRotation = Quaternion.identity;
+			go.transform.localScale = Vector3.one;
+		}
+		return go;
+	}
+
+	/// <summary>Puts child under parent; keepLocal keeps its local values, otherwise its world placement.</summary>
+	public static void AddChild(GameObject parent, GameObject child, bool keepLocal)
+	{
+		if (child == null)
+		{
+			return;
+		}
+		child.transform.SetParent(parent != null ? parent.transform : null, !keepLocal);
+	}
+
+	/// <summary>Whether a ray from camera through the screen point hits go's collider (or, with includeChildren, a descendant's).</summary>
+	public static bool IsScreenPointHitGameObject(Vector2 screenPos, GameObject go, Camera camera, bool includeChildren)
+	{
+		if (go == null || camera == null)
+		{
+			return false;
+		}
+		Ray ray = camera.ScreenPointToRay(new Vector3(screenPos.x, screenPos.y, 0f));
+		RaycastHit[] hits = Physics.RaycastAll(ray);
+		if (hits == null)
+		{
+			return false;
+		}
+		for (int i = 0; i < hits.Length; i++)
+		{
+			Transform t = hits[i].transform;
+			if (t == null)
+			{
+				continue;
+			}
+			if (t.gameObject == go)
+			{
+				return true;
+			}
+			if (includeChildren)
+			{
+				for (Transform p = t.parent; p != null; p = p.parent)
+				{
+					if (p.gameObject == go)
+					{
+						return true;
+					}
+				}
+			}
+		}
+		return false;
+	}
+
+	/// <summary>True the first time for a key and then once at least interval seconds (clock time) have passed since the last true.</summary>
+	public static bool CanClick(string key, float interval)
+	{
+		float now = SdkClock.Now;
+		float last;
+		if (sLastClickTimes.TryGetValue(key, out last) && now - last < interval)
+		{
+			return false;
+		}
+		sLastClickTimes[key] = now;
+		return true;
+	}
+
+	/// <summary>Screen pixels to NGUI units: scaled by the active UIRoot's pixel size adjustment (1 without one).</summary>
+	public static Vector2 Pixel2Ngui(Vector2 pixel)
+	{
+		float k = PixelScale();
+		return new Vector2(pixel.x * k, pixel.y * k);
+	}
+
+	public static float Pixel2Ngui(float pixel)
+	{
+		return pixel * PixelScale();
+	}
+
+	static float PixelScale()
+	{
+		UIRoot root = Object.FindObjectOfType<UIRoot>();
+		if (root == null)
+		{
+			return 1f;
+		}
+		float k = root.pixelSizeAdjustment;
+		return k > 0f ? k : 1f;
+	}
+
+	/// <summary>Parses "(x, y, z)" (parentheses optional, missing parts 0); empty text gives zero.</summary>
+	public static Vector3 ParseVector3String(string s)
+	{
+		Vector3 v = Vector3.zero;
+		if (string.IsNullOrEmpty(s))
+		{
+			return v;
+		}
+		string[] parts = s.Trim().TrimStart('(').TrimEnd(')').Split(',');
+		float f;
+		if (parts.Length > 0 && float.TryParse(parts[0].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out f))
+		{
+			v.x = f;
+		}
+		if (parts.Length > 1 && float.TryParse(parts[1].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out f))
+		{
+			v.y = f;
+		}
+		if (parts.Length > 2 && float.TryParse(parts[2].Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out f))
+		{
+			v.z = f;
+		}
+		return v;
+	}
+
+	/// <summary>A random int in [0, max) from the engine's random source; 0 when max &lt;= 0.</summary>
+	public static int RandomInt(int max)
+	{
+		if (max <= 0)
+		{
+			return 0;
+		}
+		return Random.Range(0, max);
+	}
+}

@@ -1,19 +1,51 @@
-using System.Collections;
-using System.Collections.Generic;
+// Stand-in for the company framework types in the TORVILOR namespace: the settings asset and its
+// reader (the language setting, English by default) and the spring-bone component SpringSkeleton
+// (its DynamicRatio only; no bones are simulated).
 using UnityEngine;
 
 namespace TORVILOR
 {
+	/// <summary>Gives one shared TAsset, created on first use (the host may set another; EngineHost.Reset drops it).</summary>
 	public partial class IScriptableObjectReader<TReader, TAsset>
 	{
-		public static TAsset ScriptableObject { get; set; }
+		static TAsset sAsset;
+		static bool sCreated;
+
+		// A fresh asset after the engine is reset.
+		static IScriptableObjectReader()
+		{
+			EngineHost.Resetting += delegate()
+			{
+				sCreated = false;
+				sAsset = default(TAsset);
+			};
+		}
+
+		public static TAsset ScriptableObject
+		{
+			get
+			{
+				if (!sCreated)
+				{
+					sCreated = true;
+					sAsset = System.Activator.CreateInstance<TAsset>();
+				}
+				return sAsset;
+			}
+			set
+			{
+				sCreated = true;
+				sAsset = value;
+			}
+		}
 	}
 
-	public enum Language { None }
+	public enum Language { English, Chinese }
 
 	public partial class SettingAsset : UnityEngine.ScriptableObject
 	{
-		public TORVILOR.Language Language;
+		/// <summary>The game's language; English unless the host sets it.</summary>
+		public TORVILOR.Language Language = TORVILOR.Language.English;
 	}
 
 	public partial class SettingReader
@@ -22,7 +54,7 @@ namespace TORVILOR
 
 	public partial class SpringSkeleton : UnityEngine.MonoBehaviour
 	{
-		public float DynamicRatio;
+		/// <summary>How strongly the spring bones follow motion (0 = off).</summary>
+		public float DynamicRatio = 1f;
 	}
-
 }

@@ -1,206 +1,546 @@
+// Stand-in for the engine's object model (UnityEngine.Object, GameObject, Component, Behaviour,
+// MonoBehaviour, Transform): names, destroyed-is-null, components, hierarchy and activation.
+// The life cycle, clock, scenes and cloning live in CoreEngine.cs and CoreClone.cs.
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
 namespace UnityEngine
 {
-	public partial class Application
-	{
-		public static void LoadLevel(string name) => throw null;
-		public static void LoadLevelAdditive(string name) => throw null;
-		public static AsyncOperation LoadLevelAsync(string levelName) => throw null;
-		public static bool isPlaying { get; set; }
-		public static string persistentDataPath { get; set; }
-		public static RuntimePlatform platform { get; set; }
-		public static int targetFrameRate { get; set; }
-	}
+	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
-	public partial class AsyncOperation : UnityEngine.YieldInstruction
+	public partial class Object
 	{
-	}
+		static int s_NextId;
+		internal int m_InstanceID;
+		internal bool m_Destroyed;
+		internal bool m_IsAsset;
+		internal string m_Name = "";
 
-	public partial class Behaviour : UnityEngine.Component
-	{
-		public bool enabled { get; set; }
-	}
+		public Object()
+		{
+			m_InstanceID = ++s_NextId;
+			m_IsAsset = Engine.s_AssetDepth > 0;
+		}
 
-	public partial class Component : UnityEngine.Object
-	{
-		public GameObject gameObject { get; set; }
-		public Transform transform { get; set; }
-		public Animation animation { get; set; }
-		public Renderer renderer { get; set; }
-		public Collider collider { get; set; }
-		public Camera camera { get; set; }
-		public ParticleSystem particleSystem { get; set; }
-		public T GetComponent<T>() => throw null;
-		public T GetComponentInChildren<T>() => throw null;
-		public T[] GetComponentsInChildren<T>() => throw null;
-	}
+		internal void NewIdentity()
+		{
+			m_InstanceID = ++s_NextId;
+			m_Destroyed = false;
+			m_IsAsset = Engine.s_AssetDepth > 0;
+		}
 
-	public partial class Coroutine : UnityEngine.YieldInstruction
-	{
-	}
+		internal static bool IsNull(Object o)
+		{
+			return (object)o == null || o.m_Destroyed;
+		}
 
-	public partial class Debug
-	{
-		public static void Log(object message) => throw null;
-		public static void LogError(object message) => throw null;
-		public static void LogWarning(object message) => throw null;
-		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) => throw null;
-	}
+		public virtual string name { get { return m_Name; } set { m_Name = value; } }
+		public int GetInstanceID() { return m_InstanceID; }
+		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
+		internal object CloneMemberwise() { return MemberwiseClone(); }
 
-	public partial class ExecuteInEditMode : System.Attribute
-	{
+		public static implicit operator bool(UnityEngine.Object exists) { return !IsNull(exists); }
+		public static bool operator ==(UnityEngine.Object x, UnityEngine.Object y)
+		{
+			bool xn = IsNull(x), yn = IsNull(y);
+			if (xn || yn)
+				return xn && yn;
+			return ReferenceEquals(x, y);
+		}
+		public static bool operator !=(UnityEngine.Object x, UnityEngine.Object y) { return !(x == y); }
+		public override bool Equals(object other)
+		{
+			if (other != null && !(other is Object))
+				return false;
+			return this == (Object)other;
+		}
+		public override int GetHashCode() { return m_InstanceID; }
+
+		public static void Destroy(UnityEngine.Object obj) { Engine.DestroyLater(obj, 0f); }
+		public static void Destroy(UnityEngine.Object obj, float t) { Engine.DestroyLater(obj, t); }
+		public static void DestroyImmediate(UnityEngine.Object obj) { Engine.DestroyNow(obj); }
+		public static void DestroyImmediate(UnityEngine.Object obj, bool allowDestroyingAssets) { Engine.DestroyNow(obj); }
+		public static UnityEngine.Object Instantiate(UnityEngine.Object original) { return Engine.Clone(original, false, default(Vector3), default(Quaternion)); }
+		public static UnityEngine.Object Instantiate(UnityEngine.Object original, Vector3 position, Quaternion rotation) { return Engine.Clone(original, true, position, rotation); }
+
+		public static T FindObjectOfType<T>() where T : UnityEngine.Object
+		{
+			List<T> all = Engine.FindAll<T>(true);
+			return all.Count > 0 ? all[0] : null;
+		}
+		public static T[] FindObjectsOfType<T>() where T : UnityEngine.Object { return Engine.FindAll<T>(false).ToArray(); }
+
+		public static void DontDestroyOnLoad(UnityEngine.Object target)
+		{
+			GameObject go = target as GameObject;
+			if ((object)go == null && target is Component)
+				go = ((Component)target).m_GameObject;
+			if (!IsNull(go))
+				go.transform.root.gameObject.m_DontDestroy = true;
+		}
 	}
 
 	public partial class GameObject : UnityEngine.Object
 	{
-		public GameObject() { }
-		public GameObject(string name) { }
-		public Transform transform { get; set; }
-		public GameObject gameObject { get; set; }
+		internal List<Component> m_Components = new List<Component>();
+		internal Transform m_Transform;
+		internal bool m_ActiveSelf = true;
+		internal bool m_DontDestroy;
+		internal bool m_Destroying;
+		string m_Tag = "Untagged";
+
+		public GameObject() : this("New Game Object") { }
+		public GameObject(string name)
+		{
+			m_Name = name;
+			Engine.RegisterObject(this);
+			m_Transform = new Transform();
+			Engine.Attach(this, m_Transform);
+		}
+		public GameObject(string name, params System.Type[] components) : this(name)
+		{
+			foreach (System.Type t in components)
+				AddComponent(t);
+		}
+
+		public Transform transform { get { return m_Transform; } set { } }
+		public GameObject gameObject { get { return this; } set { } }
 		public int layer { get; set; }
-		public bool activeSelf { get; set; }
-		public bool activeInHierarchy { get; set; }
-		public Animation animation { get; set; }
-		public Renderer renderer { get; set; }
-		public ParticleSystem particleSystem { get; set; }
-		public void SetActive(bool value) => throw null;
-		public static GameObject Find(string name) => throw null;
-		public T GetComponent<T>() => throw null;
-		public T GetComponentInChildren<T>() => throw null;
-		public T[] GetComponentsInChildren<T>() => throw null;
-		public T[] GetComponents<T>() => throw null;
-		public T AddComponent<T>() where T : Component => throw null;
+		public string tag { get { return m_Tag; } set { m_Tag = value; } }
+		public bool CompareTag(string tag) { return m_Tag == tag; }
+		public bool activeSelf { get { return m_ActiveSelf; } set { SetActive(value); } }
+		public bool activeInHierarchy
+		{
+			get
+			{
+				for (Transform t = m_Transform; (object)t != null; t = t.m_Parent)
+				{
+					if (!t.m_GameObject.m_ActiveSelf)
+						return false;
+				}
+				return true;
+			}
+			set { }
+		}
+		public Animation animation { get { return GetComponent<Animation>(); } set { } }
+		public Renderer renderer { get { return GetComponent<Renderer>(); } set { } }
+		public Collider collider { get { return GetComponent<Collider>(); } set { } }
+		public Camera camera { get { return GetComponent<Camera>(); } set { } }
+		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } set { } }
+
+		public void SetActive(bool value)
+		{
+			if (m_ActiveSelf == value || m_Destroyed)
+				return;
+			bool before = activeInHierarchy;
+			m_ActiveSelf = value;
+			Engine.HierarchyActiveChanged(this, before);
+		}
+
+		public static GameObject Find(string name) { return Engine.FindGameObject(name); }
+
+		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+		public Component AddComponent(System.Type componentType) { return Engine.AddComponent(this, componentType); }
+
+		public Component GetComponent(System.Type type)
+		{
+			foreach (Component c in m_Components)
+			{
+				if (type.IsInstanceOfType(c) && !c.m_Destroyed)
+					return c;
+			}
+			return null;
+		}
+		public Component GetComponent(string type)
+		{
+			foreach (Component c in m_Components)
+			{
+				if (c.GetType().Name == type && !c.m_Destroyed)
+					return c;
+			}
+			return null;
+		}
+		public T GetComponent<T>()
+		{
+			foreach (Component c in m_Components)
+			{
+				if (c is T && !c.m_Destroyed)
+					return (T)(object)c;
+			}
+			return default(T);
+		}
+		public T[] GetComponents<T>()
+		{
+			List<T> list = new List<T>();
+			foreach (Component c in m_Components)
+			{
+				if (c is T && !c.m_Destroyed)
+					list.Add((T)(object)c);
+			}
+			return list.ToArray();
+		}
+		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
+		public T GetComponentInChildren<T>(bool includeInactive)
+		{
+			T[] all = GetComponentsInChildren<T>(includeInactive);
+			return all.Length > 0 ? all[0] : default(T);
+		}
+		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
+		public T[] GetComponentsInChildren<T>(bool includeInactive)
+		{
+			List<T> list = new List<T>();
+			CollectInChildren(this, includeInactive, list);
+			return list.ToArray();
+		}
+		static void CollectInChildren<T>(GameObject go, bool includeInactive, List<T> list)
+		{
+			if (!includeInactive && !go.activeInHierarchy)
+				return;
+			foreach (Component c in go.m_Components)
+			{
+				if (c is T && !c.m_Destroyed)
+					list.Add((T)(object)c);
+			}
+			foreach (Transform child in go.m_Transform.m_Children)
+				CollectInChildren(child.m_GameObject, includeInactive, list);
+		}
+		public T GetComponentInParent<T>()
+		{
+			for (Transform t = m_Transform; (object)t != null; t = t.m_Parent)
+			{
+				if (t.m_GameObject.activeInHierarchy)
+				{
+					T c = t.m_GameObject.GetComponent<T>();
+					if (c != null)
+						return c;
+				}
+			}
+			return default(T);
+		}
+
+		public void SendMessage(string methodName) { Engine.SendMessage(this, methodName, null, false, SendMessageOptions.RequireReceiver); }
+		public void SendMessage(string methodName, object value) { Engine.SendMessage(this, methodName, value, true, SendMessageOptions.RequireReceiver); }
+		public void SendMessage(string methodName, object value, SendMessageOptions options) { Engine.SendMessage(this, methodName, value, true, options); }
+		public void SendMessage(string methodName, SendMessageOptions options) { Engine.SendMessage(this, methodName, null, false, options); }
+		public void BroadcastMessage(string methodName) { Engine.BroadcastMessage(this, methodName, null, false, SendMessageOptions.RequireReceiver); }
+		public void BroadcastMessage(string methodName, object parameter) { Engine.BroadcastMessage(this, methodName, parameter, true, SendMessageOptions.RequireReceiver); }
+		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { Engine.BroadcastMessage(this, methodName, parameter, true, options); }
+		public void BroadcastMessage(string methodName, SendMessageOptions options) { Engine.BroadcastMessage(this, methodName, null, false, options); }
+		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
+		{
+			bool any = false;
+			for (Transform t = m_Transform; (object)t != null; t = t.m_Parent)
+				any |= Engine.Deliver(t.m_GameObject, methodName, value, true);
+			if (!any && options == SendMessageOptions.RequireReceiver)
+				Engine.NoReceiver(this, methodName);
+		}
+		public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, SendMessageOptions.RequireReceiver); }
 	}
 
-	public partial class GUI
+	public partial class Component : UnityEngine.Object
 	{
-		public static GUISkin skin { get; set; }
+		internal GameObject m_GameObject;
+		internal bool m_Awoken;
+		internal bool m_On;
+		internal bool m_Started;
+		internal bool m_InBatch;
+		internal bool m_DestroyCalled;
+
+		internal virtual bool EnabledSelf { get { return true; } }
+
+		public override string name
+		{
+			get { return (object)m_GameObject != null ? m_GameObject.name : m_Name; }
+			set
+			{
+				if ((object)m_GameObject != null)
+					m_GameObject.name = value;
+				else
+					m_Name = value;
+			}
+		}
+		public GameObject gameObject { get { return m_GameObject; } set { } }
+		public Transform transform { get { return (object)m_GameObject != null ? m_GameObject.m_Transform : null; } set { } }
+		public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
+		public bool CompareTag(string tag) { return m_GameObject.CompareTag(tag); }
+		public Animation animation { get { return GetComponent<Animation>(); } set { } }
+		public Renderer renderer { get { return GetComponent<Renderer>(); } set { } }
+		public Collider collider { get { return GetComponent<Collider>(); } set { } }
+		public Camera camera { get { return GetComponent<Camera>(); } set { } }
+		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } set { } }
+		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
+		public Component GetComponent(System.Type type) { return m_GameObject.GetComponent(type); }
+		public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }
+		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
+		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
+		public T GetComponentInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentInChildren<T>(includeInactive); }
+		public T[] GetComponentsInChildren<T>() { return m_GameObject.GetComponentsInChildren<T>(); }
+		public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
+		public T GetComponentInParent<T>() { return m_GameObject.GetComponentInParent<T>(); }
+		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
+		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
+		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessage(methodName, value, options); }
+		public void BroadcastMessage(string methodName) { m_GameObject.BroadcastMessage(methodName); }
+		public void BroadcastMessage(string methodName, object parameter) { m_GameObject.BroadcastMessage(methodName, parameter); }
+		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { m_GameObject.BroadcastMessage(methodName, parameter, options); }
 	}
 
-	public partial class GUILayout
+	public partial class Behaviour : UnityEngine.Component
 	{
-		public static void BeginArea(Rect screenRect) => throw null;
-		public static void EndArea() => throw null;
-		public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) => throw null;
-	}
+		internal bool m_Enabled = true;
+		internal override bool EnabledSelf { get { return m_Enabled; } }
 
-	public partial class GUILayoutOption
-	{
+		public bool enabled
+		{
+			get { return m_Enabled; }
+			set
+			{
+				if (m_Enabled == value)
+					return;
+				m_Enabled = value;
+				Engine.EnabledChanged(this);
+			}
+		}
+		public bool isActiveAndEnabled { get { return m_On; } }
 	}
-
-	public partial class GUISkin : UnityEngine.ScriptableObject
-	{
-		public GUIStyle button { get; set; }
-	}
-
-	public partial class GUIStyle
-	{
-		public GUIStyle(GUIStyle other) { }
-		public int fontSize { get; set; }
-		public GUIStyleState normal { get; set; }
-	}
-
-	public partial class GUIStyleState
-	{
-		public Color textColor { get; set; }
-	}
-
-	public partial class HeaderAttribute : UnityEngine.PropertyAttribute
-	{
-		public HeaderAttribute(string header) { }
-	}
-
-	public partial class HideInInspector : System.Attribute
-	{
-	}
-
-	public partial class Input
-	{
-		public static bool GetKeyUp(KeyCode key) => throw null;
-		public static Vector3 mousePosition { get; set; }
-		public static int touchCount { get; set; }
-		public static Touch[] touches { get; set; }
-	}
-
-	public enum KeyCode { Escape }
 
 	public partial class MonoBehaviour : UnityEngine.Behaviour
 	{
-		public void Invoke(string methodName, float time) => throw null;
-		public void InvokeRepeating(string methodName, float time, float repeatRate) => throw null;
-		public void CancelInvoke(string methodName) => throw null;
-		public bool IsInvoking(string methodName) => throw null;
-		public Coroutine StartCoroutine(IEnumerator routine) => throw null;
-		public Coroutine StartCoroutine(string methodName) => throw null;
+		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
+		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
+		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
+		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
+		public bool IsInvoking() { return Engine.IsInvoking(this, null); }
+		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
+		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
+		public Coroutine StartCoroutine(string methodName) { return Engine.StartCoroutine(this, methodName, null, false); }
+		public Coroutine StartCoroutine(string methodName, object value) { return Engine.StartCoroutine(this, methodName, value, true); }
+		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName, null, null); }
+		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, null, routine, null); }
+		public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, null, null, routine); }
+		public void StopAllCoroutines() { Engine.StopCoroutines(this, null, null, null); }
+		public static void print(object message) { Debug.Log(message); }
 	}
 
-	public partial class Object
+	public partial class Transform : UnityEngine.Component, IEnumerable
 	{
-		public string name { get; set; }
-		public static implicit operator bool(UnityEngine.Object exists) => throw null;
-		public static bool operator ==(UnityEngine.Object x, UnityEngine.Object y) => throw null;
-		public static bool operator !=(UnityEngine.Object x, UnityEngine.Object y) => throw null;
-		public override bool Equals(object other) => throw null;
-		public override int GetHashCode() => throw null;
-		public static void Destroy(UnityEngine.Object obj) => throw null;
-		public static void Destroy(UnityEngine.Object obj, float t) => throw null;
-		public static void DestroyImmediate(UnityEngine.Object obj) => throw null;
-		public static void DestroyImmediate(UnityEngine.Object obj, bool allowDestroyingAssets) => throw null;
-		public static UnityEngine.Object Instantiate(UnityEngine.Object original) => throw null;
-		public static UnityEngine.Object Instantiate(UnityEngine.Object original, Vector3 position, Quaternion rotation) => throw null;
-		public static T FindObjectOfType<T>() where T : UnityEngine.Object => throw null;
-		public static T[] FindObjectsOfType<T>() where T : UnityEngine.Object => throw null;
-		public static void DontDestroyOnLoad(UnityEngine.Object target) => throw null;
-	}
+		internal Transform m_Parent;
+		internal List<Transform> m_Children = new List<Transform>();
+		internal Vector3 m_LocalPosition = new Vector3(0f, 0f, 0f);
+		internal Quaternion m_LocalRotation = new Quaternion(0f, 0f, 0f, 1f);
+		internal Vector3 m_LocalScale = new Vector3(1f, 1f, 1f);
 
-	public partial class PlayerPrefs
-	{
-		public static void DeleteKey(string key) => throw null;
-		public static int GetInt(string key, int defaultValue) => throw null;
-		public static string GetString(string key, string defaultValue) => throw null;
-		public static void SetInt(string key, int value) => throw null;
-		public static void SetString(string key, string value) => throw null;
-		public static void Save() => throw null;
-	}
+		public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; } }
+		public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
+		public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; } }
+		public Vector3 localEulerAngles { get { return m_LocalRotation.eulerAngles; } set { m_LocalRotation = Quaternion.Euler(value); } }
 
-	public partial class PropertyAttribute : System.Attribute
-	{
-	}
+		public Vector3 position
+		{
+			get { return (object)m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition); }
+			set { m_LocalPosition = (object)m_Parent == null ? value : m_Parent.InverseTransformPoint(value); }
+		}
+		public Quaternion rotation
+		{
+			get { return (object)m_Parent == null ? m_LocalRotation : m_Parent.rotation * m_LocalRotation; }
+			set { m_LocalRotation = (object)m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
+		}
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+		public Vector3 lossyScale { get { return (object)m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); } }
+		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
+		public Vector3 right { get { return rotation * Vector3.right; } }
+		public Vector3 up { get { return rotation * Vector3.up; } }
+		public Matrix4x4 localToWorldMatrix
+		{
+			get
+			{
+				Matrix4x4 local = Matrix4x4.TRS(m_LocalPosition, m_LocalRotation, m_LocalScale);
+				return (object)m_Parent == null ? local : m_Parent.localToWorldMatrix * local;
+			}
+			set { }
+		}
+		public Matrix4x4 worldToLocalMatrix { get { return localToWorldMatrix.inverse; } set { } }
 
-	public partial class Random
-	{
-		public static int Range(int min, int max) => throw null;
-	}
+		public Transform parent { get { return m_Parent; } set { SetParent(value, true); } }
+		public Transform root
+		{
+			get
+			{
+				Transform t = this;
+				while ((object)t.m_Parent != null)
+					t = t.m_Parent;
+				return t;
+			}
+		}
+		public int childCount { get { return m_Children.Count; } set { } }
+		public Transform GetChild(int index) { return m_Children[index]; }
+		public IEnumerator GetEnumerator() { return new List<Transform>(m_Children).GetEnumerator(); }
+		public int GetSiblingIndex() { return (object)m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this); }
+		public void SetSiblingIndex(int index)
+		{
+			if ((object)m_Parent == null)
+				return;
+			List<Transform> list = m_Parent.m_Children;
+			list.Remove(this);
+			list.Insert(System.Math.Max(0, System.Math.Min(index, list.Count)), this);
+		}
+		public bool IsChildOf(Transform parent)
+		{
+			for (Transform t = this; (object)t != null; t = t.m_Parent)
+			{
+				if ((object)t == (object)parent)
+					return true;
+			}
+			return false;
+		}
 
-	public partial class RangeAttribute : UnityEngine.PropertyAttribute
-	{
-		public RangeAttribute(float min, float max) { }
-	}
+		/// <summary>A direct child by name, or a "a/b/c" path of names; inactive children are found too.</summary>
+		public Transform Find(string name)
+		{
+			Transform t = this;
+			foreach (string seg in name.Split('/'))
+			{
+				if (seg.Length == 0)
+					continue;
+				Transform next = null;
+				foreach (Transform c in t.m_Children)
+				{
+					if (c.m_GameObject.m_Name == seg)
+					{
+						next = c;
+						break;
+					}
+				}
+				if ((object)next == null)
+					return null;
+				t = next;
+			}
+			return t;
+		}
 
-	public partial class RequireComponent : System.Attribute
-	{
-		public RequireComponent(System.Type requiredComponent) { }
-	}
+		public Vector3 TransformPoint(Vector3 position)
+		{
+			Vector3 p = m_LocalPosition + m_LocalRotation * Vector3.Scale(m_LocalScale, position);
+			return (object)m_Parent == null ? p : m_Parent.TransformPoint(p);
+		}
+		public Vector3 InverseTransformPoint(Vector3 position)
+		{
+			Vector3 p = (object)m_Parent == null ? position : m_Parent.InverseTransformPoint(position);
+			p = Quaternion.Inverse(m_LocalRotation) * (p - m_LocalPosition);
+			return new Vector3(Div(p.x, m_LocalScale.x), Div(p.y, m_LocalScale.y), Div(p.z, m_LocalScale.z));
+		}
+		static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
+		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
+		public Vector3 InverseTransformDirection(Vector3 direction) { return Quaternion.Inverse(rotation) * direction; }
+		public void Translate(Vector3 translation) { position = position + rotation * translation; }
+		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
+		public void LookAt(Vector3 worldPosition, Vector3 worldUp)
+		{
+			Vector3 dir = worldPosition - position;
+			if (dir.x != 0f || dir.y != 0f || dir.z != 0f)
+				rotation = Quaternion.LookRotation(dir, worldUp);
+		}
 
-	public partial class Resources
-	{
-		public static UnityEngine.Object Load(string path) => throw null;
-		public static T Load<T>(string path) where T : UnityEngine.Object => throw null;
-		public static AsyncOperation UnloadUnusedAssets() => throw null;
-	}
-
-	public enum RuntimePlatform { None }
-
-	public partial class Screen
-	{
-		public static int width { get; set; }
-		public static int height { get; set; }
+		public void SetParent(Transform parent) { SetParent(parent, true); }
+		public void SetParent(Transform parent, bool worldPositionStays)
+		{
+			if ((object)parent == (object)m_Parent || m_Destroyed)
+				return;
+			if ((object)parent != null && parent.IsChildOf(this))
+			{
+				Debug.LogError("Cannot make " + name + " a child of its own descendant " + parent.name);
+				return;
+			}
+			Vector3 pos = default(Vector3), scale = default(Vector3);
+			Quaternion rot = default(Quaternion);
+			if (worldPositionStays)
+			{
+				pos = position;
+				rot = rotation;
+				scale = lossyScale;
+			}
+			GameObject go = m_GameObject;
+			bool before = go.activeInHierarchy;
+			if ((object)m_Parent != null)
+				m_Parent.m_Children.Remove(this);
+			m_Parent = parent;
+			if ((object)parent != null)
+				parent.m_Children.Add(this);
+			if (worldPositionStays)
+			{
+				position = pos;
+				rotation = rot;
+				Vector3 ps = (object)parent == null ? new Vector3(1f, 1f, 1f) : parent.lossyScale;
+				m_LocalScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
+			}
+			Engine.HierarchyActiveChanged(go, before);
+		}
+		public void DetachChildren()
+		{
+			foreach (Transform c in new List<Transform>(m_Children))
+				c.SetParent(null, true);
+		}
 	}
 
 	public partial class ScriptableObject : UnityEngine.Object
+	{
+		public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
+		public static ScriptableObject CreateInstance(System.Type type)
+		{
+			ScriptableObject o = (ScriptableObject)System.Activator.CreateInstance(type, true);
+			o.m_Name = "";
+			return o;
+		}
+	}
+
+	public partial class TrackedReference
+	{
+		public static bool operator ==(TrackedReference x, TrackedReference y) { return ReferenceEquals(x, y); }
+		public static bool operator !=(TrackedReference x, TrackedReference y) { return !ReferenceEquals(x, y); }
+		public override bool Equals(object o) { return ReferenceEquals(this, o); }
+		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
+		public static implicit operator bool(TrackedReference exists) { return (object)exists != null; }
+	}
+
+	public partial class YieldInstruction
+	{
+	}
+
+	public partial class WaitForSeconds : UnityEngine.YieldInstruction
+	{
+		internal float m_Seconds;
+		public WaitForSeconds(float seconds) { m_Seconds = seconds; }
+	}
+
+	public partial class AsyncOperation : UnityEngine.YieldInstruction
+	{
+		internal bool m_Done;
+		public bool isDone { get { return m_Done; } }
+		public float progress { get { return m_Done ? 1f : 0f; } }
+		public int priority { get; set; }
+	}
+
+	public partial class Coroutine : UnityEngine.YieldInstruction
+	{
+		internal MonoBehaviour m_Owner;
+		internal IEnumerator m_Routine;
+		internal string m_Method;
+		internal bool m_Done;
+		internal int m_LastFrame;
+		internal double m_ResumeAt;
+		internal object m_Wait;
+	}
+
+	[System.AttributeUsage(System.AttributeTargets.Class, AllowMultiple = true, Inherited = true)]
+	public partial class RequireComponent : System.Attribute
+	{
+		internal System.Type[] m_Types;
+		public RequireComponent(System.Type requiredComponent) { m_Types = new System.Type[] { requiredComponent }; }
+		public RequireComponent(System.Type requiredComponent, System.Type requiredComponent2) { m_Types = new System.Type[] { requiredComponent, requiredComponent2 }; }
+	}
+
+	public partial class ExecuteInEditMode : System.Attribute
 	{
 	}
 
@@ -208,73 +548,36 @@ namespace UnityEngine
 	{
 	}
 
-	public partial class SpaceAttribute : UnityEngine.PropertyAttribute
+	public partial class HideInInspector : System.Attribute
 	{
-		public SpaceAttribute(float height) { }
 	}
 
-	public partial class Time
+	public partial class PropertyAttribute : System.Attribute
 	{
-		public static float deltaTime { get; set; }
-		public static float fixedDeltaTime { get; set; }
-		public static float fixedTime { get; set; }
-		public static float realtimeSinceStartup { get; set; }
-		public static float timeScale { get; set; }
+	}
+
+	public partial class HeaderAttribute : UnityEngine.PropertyAttribute
+	{
+		public readonly string header;
+		public HeaderAttribute(string header) { this.header = header; }
+	}
+
+	public partial class RangeAttribute : UnityEngine.PropertyAttribute
+	{
+		public readonly float min;
+		public readonly float max;
+		public RangeAttribute(float min, float max) { this.min = min; this.max = max; }
+	}
+
+	public partial class SpaceAttribute : UnityEngine.PropertyAttribute
+	{
+		public readonly float height;
+		public SpaceAttribute(float height) { this.height = height; }
 	}
 
 	public partial class TooltipAttribute : UnityEngine.PropertyAttribute
 	{
-		public TooltipAttribute(string tooltip) { }
-	}
-
-	public partial struct Touch
-	{
-		public Vector2 position { get => throw null; set { } }
-		public TouchPhase phase { get => throw null; set { } }
-	}
-
-	public enum TouchPhase { Began, Moved, Ended, Canceled }
-
-	public partial class TrackedReference
-	{
-		public static bool operator ==(TrackedReference x, TrackedReference y) => throw null;
-		public static bool operator !=(TrackedReference x, TrackedReference y) => throw null;
-		public override bool Equals(object o) => throw null;
-		public override int GetHashCode() => throw null;
-		public static implicit operator bool(TrackedReference exists) => throw null;
-	}
-
-	public partial class Transform : UnityEngine.Component
-	{
-		public Vector3 position { get; set; }
-		public Vector3 localPosition { get; set; }
-		public Vector3 eulerAngles { get; set; }
-		public Vector3 localScale { get; set; }
-		public Quaternion rotation { get; set; }
-		public Quaternion localRotation { get; set; }
-		public Vector3 forward { get; set; }
-		public Matrix4x4 localToWorldMatrix { get; set; }
-		public Transform parent { get; set; }
-		public int childCount { get; set; }
-		public Matrix4x4 worldToLocalMatrix { get; set; }
-		public Transform Find(string name) => throw null;
-		public Transform GetChild(int index) => throw null;
-		public Vector3 TransformDirection(Vector3 direction) => throw null;
-		public Vector3 TransformPoint(Vector3 position) => throw null;
-		public Vector3 InverseTransformPoint(Vector3 position) => throw null;
-		public void Translate(Vector3 translation) => throw null;
-		public void LookAt(Vector3 worldPosition) => throw null;
-		public void LookAt(Vector3 worldPosition, Vector3 worldUp) => throw null;
-		public void SetParent(Transform parent, bool worldPositionStays) => throw null;
-		public void DetachChildren() => throw null;
-	}
-
-	public partial class WaitForSeconds : UnityEngine.YieldInstruction
-	{
-		public WaitForSeconds(float seconds) { }
-	}
-
-	public partial class YieldInstruction
-	{
+		public readonly string tooltip;
+		public TooltipAttribute(string tooltip) { this.tooltip = tooltip; }
 	}
 }

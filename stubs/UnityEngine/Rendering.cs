@@ -1,256 +1,761 @@
+// Stand-in for the engine's cameras, renderers, materials, shaders and meshes: state only (nothing is drawn), with one simple consistent projection for the cameras and real bounds for renderers and meshes.
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
 namespace UnityEngine
 {
-	public partial class Animation : UnityEngine.Behaviour
-	{
-		public AnimationClip clip { get; set; }
-		public bool isPlaying { get; set; }
-		public WrapMode wrapMode { get; set; }
-		public AnimationState this[string name] { get => throw null; set { } }
-		public void AddClip(AnimationClip clip, string newName) => throw null;
-		public bool Play() => throw null;
-		public bool Play(string animation) => throw null;
-		public bool IsPlaying(string name) => throw null;
-		public void CrossFade(string animation) => throw null;
-		public void CrossFade(string animation, float fadeLength) => throw null;
-		public void Stop() => throw null;
-		public IEnumerator GetEnumerator() => throw null;
-	}
-
-	public partial class AnimationClip : UnityEngine.Object
-	{
-		public float length { get; set; }
-	}
-
-	public partial class AnimationState : UnityEngine.TrackedReference
-	{
-		public bool enabled { get; set; }
-		public float time { get; set; }
-		public float speed { get; set; }
-		public float length { get; set; }
-		public string name { get; set; }
-		public WrapMode wrapMode { get; set; }
-	}
-
-	public partial class Animator : UnityEngine.Behaviour
-	{
-		public int layerCount { get; set; }
-		public float speed { get; set; }
-		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => throw null;
-		public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) => throw null;
-		public bool IsInTransition(int layerIndex) => throw null;
-		public void SetLayerWeight(int layerIndex, float weight) => throw null;
-		public void Play(string stateName) => throw null;
-		public void Play(string stateName, int layer, float normalizedTime) => throw null;
-		public void CrossFade(string stateName, float transitionDuration) => throw null;
-		public void SetInteger(string name, int value) => throw null;
-		public void SetFloat(string name, float value) => throw null;
-	}
-
-	public partial struct AnimatorStateInfo
-	{
-		public bool IsName(string name) => throw null;
-		public int nameHash { get => throw null; set { } }
-		public float normalizedTime { get => throw null; set { } }
-	}
-
-	public partial class AudioClip : UnityEngine.Object
-	{
-	}
-
-	public enum AudioRolloffMode { Linear }
-
-	public partial class AudioSource : UnityEngine.Behaviour
-	{
-		public AudioClip clip { get; set; }
-		public bool loop { get; set; }
-		public float volume { get; set; }
-		public float minDistance { get; set; }
-		public float maxDistance { get; set; }
-		public bool playOnAwake { get; set; }
-		public AudioRolloffMode rolloffMode { get; set; }
-		public void PlayDelayed(float delay) => throw null;
-		public void Stop() => throw null;
-	}
-
-	public partial class BoxCollider : UnityEngine.Collider
-	{
-		public Vector3 center { get; set; }
-		public Vector3 size { get; set; }
-	}
-
+	/// <summary>
+	/// Projection of the stand-in. Camera space is the camera's world position and rotation
+	/// (scale ignored, as the engine does); the camera looks down +Z. Perspective: screen.x =
+	/// W/2 + x/(z*tan(fov/2)) * H/2, screen.y = H/2 + y/(z*tan(fov/2)) * H/2, screen.z = z.
+	/// Orthographic: screen.x = W/2 + x * (H/2)/orthographicSize, the same for y, screen.z = z.
+	/// Viewport = screen / (W, H). W, H = pixelWidth, pixelHeight (Screen size, or the target texture's).
+	/// </summary>
 	public partial class Camera : UnityEngine.Behaviour
 	{
-		public static Camera main { get; set; }
-		public float nearClipPlane { get; set; }
-		public float farClipPlane { get; set; }
-		public int pixelWidth { get; set; }
-		public int pixelHeight { get; set; }
-		public Ray ScreenPointToRay(Vector3 position) => throw null;
-		public Vector3 ScreenToWorldPoint(Vector3 position) => throw null;
-		public Vector3 WorldToScreenPoint(Vector3 position) => throw null;
-		public Ray ViewportPointToRay(Vector3 position) => throw null;
+		float m_FieldOfView = 60f;
+		bool m_Orthographic;
+		float m_OrthographicSize = 5f;
+		float m_Near = 0.3f;
+		float m_Far = 1000f;
+		float m_Depth;
+		int m_CullingMask = -1;
+		Color m_BackgroundColor = new Color(0.19215687f, 0.3019608f, 0.4745098f, 0f);
+		RenderTexture m_TargetTexture;
+		Rect m_Rect = new Rect(0f, 0f, 1f, 1f);
+
+		/// <summary>The first enabled camera on an active object tagged "MainCamera"; else the first enabled camera.</summary>
+		public static Camera main
+		{
+			get
+			{
+				Camera[] all = Object.FindObjectsOfType<Camera>();
+				Camera first = null;
+				for (int i = 0; i < all.Length; i++)
+				{
+					Camera c = all[i];
+					if (!c.enabled || !c.gameObject.activeInHierarchy)
+					{
+						continue;
+					}
+					if (c.gameObject.tag == "MainCamera")
+					{
+						return c;
+					}
+					if ((object)first == null)
+					{
+						first = c;
+					}
+				}
+				return first;
+			}
+			set { }
+		}
+
+		/// <summary>Enabled cameras on active objects.</summary>
+		public static Camera[] allCameras
+		{
+			get
+			{
+				List<Camera> list = new List<Camera>();
+				Camera[] all = Object.FindObjectsOfType<Camera>();
+				for (int i = 0; i < all.Length; i++)
+				{
+					if (all[i].enabled && all[i].gameObject.activeInHierarchy)
+					{
+						list.Add(all[i]);
+					}
+				}
+				return list.ToArray();
+			}
+		}
+
+		public static int allCamerasCount { get { return allCameras.Length; } }
+
+		public float fieldOfView { get { return m_FieldOfView; } set { m_FieldOfView = value; } }
+		public bool orthographic { get { return m_Orthographic; } set { m_Orthographic = value; } }
+		public bool isOrthoGraphic { get { return m_Orthographic; } set { m_Orthographic = value; } }
+		public float orthographicSize { get { return m_OrthographicSize; } set { m_OrthographicSize = value; } }
+		public float nearClipPlane { get { return m_Near; } set { m_Near = value; } }
+		public float farClipPlane { get { return m_Far; } set { m_Far = value; } }
+		public float depth { get { return m_Depth; } set { m_Depth = value; } }
+		public int cullingMask { get { return m_CullingMask; } set { m_CullingMask = value; } }
+		public Color backgroundColor { get { return m_BackgroundColor; } set { m_BackgroundColor = value; } }
+		public RenderTexture targetTexture { get { return m_TargetTexture; } set { m_TargetTexture = value; } }
+		public Rect rect { get { return m_Rect; } set { m_Rect = value; } }
+		public float aspect { get { return (float)pixelWidth / pixelHeight; } set { } }
+
+		int FullWidth { get { return !Object.IsNull(m_TargetTexture) ? m_TargetTexture.width : (Screen.width > 0 ? Screen.width : 1024); } }
+		int FullHeight { get { return !Object.IsNull(m_TargetTexture) ? m_TargetTexture.height : (Screen.height > 0 ? Screen.height : 768); } }
+
+		public int pixelWidth { get { return System.Math.Max(1, (int)(FullWidth * m_Rect.width)); } set { } }
+		public int pixelHeight { get { return System.Math.Max(1, (int)(FullHeight * m_Rect.height)); } set { } }
+
+		public Rect pixelRect
+		{
+			get { return new Rect(m_Rect.x * FullWidth, m_Rect.y * FullHeight, pixelWidth, pixelHeight); }
+			set { m_Rect = new Rect(value.x / FullWidth, value.y / FullHeight, value.width / FullWidth, value.height / FullHeight); }
+		}
+
+		/// <summary>No drawing in the stand-in.</summary>
+		public void Render()
+		{
+		}
+
+		Vector3 CamPosition { get { return transform.position; } }
+		Quaternion CamRotation { get { return transform.rotation; } }
+
+		/// <summary>World to camera space (no scale), camera looking down +Z.</summary>
+		public Matrix4x4 worldToCameraMatrix
+		{
+			get { return Matrix4x4.TRS(CamPosition, CamRotation, Vector3.one).inverse; }
+		}
+
+		public Matrix4x4 cameraToWorldMatrix
+		{
+			get { return Matrix4x4.TRS(CamPosition, CamRotation, Vector3.one); }
+		}
+
+		float TanHalfFov { get { return Mathf.Tan(m_FieldOfView * 0.5f * Mathf.Deg2Rad); } }
+
+		Vector3 CameraToScreen(Vector3 c)
+		{
+			float w = pixelWidth;
+			float h = pixelHeight;
+			if (m_Orthographic)
+			{
+				float k = (h * 0.5f) / m_OrthographicSize;
+				return new Vector3(w * 0.5f + c.x * k, h * 0.5f + c.y * k, c.z);
+			}
+			float d = c.z * TanHalfFov;
+			if (Mathf.Abs(d) < 1e-12f)
+			{
+				d = 1e-12f;
+			}
+			return new Vector3(w * 0.5f + c.x / d * h * 0.5f, h * 0.5f + c.y / d * h * 0.5f, c.z);
+		}
+
+		Vector3 ScreenToCamera(Vector3 s)
+		{
+			float w = pixelWidth;
+			float h = pixelHeight;
+			if (m_Orthographic)
+			{
+				float k = m_OrthographicSize / (h * 0.5f);
+				return new Vector3((s.x - w * 0.5f) * k, (s.y - h * 0.5f) * k, s.z);
+			}
+			float d = s.z * TanHalfFov;
+			return new Vector3((s.x - w * 0.5f) / (h * 0.5f) * d, (s.y - h * 0.5f) / (h * 0.5f) * d, s.z);
+		}
+
+		public Vector3 WorldToScreenPoint(Vector3 position)
+		{
+			return CameraToScreen(worldToCameraMatrix.MultiplyPoint3x4(position));
+		}
+
+		/// <summary>position.z is the distance along the view direction.</summary>
+		public Vector3 ScreenToWorldPoint(Vector3 position)
+		{
+			return cameraToWorldMatrix.MultiplyPoint3x4(ScreenToCamera(position));
+		}
+
+		public Vector3 WorldToViewportPoint(Vector3 position)
+		{
+			return ScreenToViewportPoint(WorldToScreenPoint(position));
+		}
+
+		public Vector3 ViewportToWorldPoint(Vector3 position)
+		{
+			return ScreenToWorldPoint(ViewportToScreenPoint(position));
+		}
+
+		public Vector3 ViewportToScreenPoint(Vector3 position)
+		{
+			return new Vector3(position.x * pixelWidth, position.y * pixelHeight, position.z);
+		}
+
+		public Vector3 ScreenToViewportPoint(Vector3 position)
+		{
+			return new Vector3(position.x / pixelWidth, position.y / pixelHeight, position.z);
+		}
+
+		/// <summary>Perspective: from the camera's position through the point. Orthographic: parallel to the view, from the near plane.</summary>
+		public Ray ScreenPointToRay(Vector3 position)
+		{
+			Vector3 pos = CamPosition;
+			if (m_Orthographic)
+			{
+				Vector3 origin = ScreenToWorldPoint(new Vector3(position.x, position.y, m_Near));
+				return new Ray(origin, CamRotation * Vector3.forward);
+			}
+			Vector3 through = ScreenToWorldPoint(new Vector3(position.x, position.y, 1f));
+			return new Ray(pos, through - pos);
+		}
+
+		public Ray ViewportPointToRay(Vector3 position)
+		{
+			return ScreenPointToRay(ViewportToScreenPoint(position));
+		}
 	}
 
-	public partial class Canvas : UnityEngine.Behaviour
-	{
-		public bool overrideSorting { get; set; }
-		public int sortingOrder { get; set; }
-	}
-
-	public partial class Collider : UnityEngine.Component
-	{
-		public bool enabled { get; set; }
-		public bool isTrigger { get; set; }
-	}
-
-	public partial class GL
-	{
-		public static void LoadPixelMatrix(float left, float right, float bottom, float top) => throw null;
-		public static void PushMatrix() => throw null;
-		public static void PopMatrix() => throw null;
-	}
-
-	public partial class Graphics
-	{
-		public static void Blit(Texture source, RenderTexture dest) => throw null;
-		public static void Blit(Texture source, RenderTexture dest, Material mat) => throw null;
-		public static void DrawTexture(Rect screenRect, Texture texture, Material mat) => throw null;
-	}
-
-	public partial class GUILayer : UnityEngine.Behaviour
-	{
-	}
-
-	public partial class Material : UnityEngine.Object
-	{
-		public Material(Shader shader) { }
-		public Color color { get; set; }
-		public Texture mainTexture { get; set; }
-		public int renderQueue { get; set; }
-		public Texture GetTexture(string propertyName) => throw null;
-		public bool HasProperty(string propertyName) => throw null;
-		public void SetColor(string propertyName, Color color) => throw null;
-		public void SetFloat(string propertyName, float value) => throw null;
-		public void SetTexture(string propertyName, Texture texture) => throw null;
-		public void SetVector(string propertyName, Vector4 vector) => throw null;
-	}
-
-	public partial class Mesh : UnityEngine.Object
-	{
-		public Mesh() { }
-		public void CombineMeshes(CombineInstance[] combine) => throw null;
-	}
-
-	public partial class MeshCollider : UnityEngine.Collider
-	{
-		public Mesh sharedMesh { get; set; }
-		public bool convex { get; set; }
-	}
-
-	public partial class MeshFilter : UnityEngine.Component
-	{
-		public Mesh sharedMesh { get; set; }
-	}
-
-	public partial class NavMeshAgent : UnityEngine.Behaviour
-	{
-		public bool SetDestination(Vector3 target) => throw null;
-		public void Stop() => throw null;
-	}
-
-	public partial class ParticleEmitter : UnityEngine.Component
-	{
-		public bool emit { get; set; }
-	}
-
-	public partial class ParticleSystem : UnityEngine.Component
-	{
-		public float emissionRate { get; set; }
-		public bool enableEmission { get; set; }
-		public Color startColor { get; set; }
-		public bool isPlaying { get; set; }
-		public bool isStopped { get; set; }
-		public bool IsAlive(bool withChildren) => throw null;
-		public void Play() => throw null;
-		public void Play(bool withChildren) => throw null;
-		public void Stop() => throw null;
-		public void Pause() => throw null;
-	}
-
-	public partial class Physics
-	{
-		public static bool Raycast(Ray ray) => throw null;
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo) => throw null;
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) => throw null;
-		public static RaycastHit[] RaycastAll(Ray ray) => throw null;
-		public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance, int layermask) => throw null;
-	}
-
-	public partial class Projector : UnityEngine.Behaviour
-	{
-		public Material material { get; set; }
-	}
-
-	public partial class RectTransform : UnityEngine.Transform
-	{
-	}
-
+	/// <summary>Base of the renderers. A renderer always has at least one material (a blank "Default-Material" when none was given).</summary>
 	public partial class Renderer : UnityEngine.Component
 	{
-		public Material material { get; set; }
-		public Material[] materials { get; set; }
-		public Material sharedMaterial { get; set; }
-		public Material[] sharedMaterials { get; set; }
-		public int sortingOrder { get; set; }
+		bool m_Enabled = true;
+		Material[] m_Shared;
+		List<Material> m_Owned = new List<Material>();
+		int m_OwnerId;
+		int m_SortingOrder;
+		string m_SortingLayerName = "Default";
+		bool m_CastShadows = true;
+		bool m_ReceiveShadows = true;
+
+		public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
+		internal override bool EnabledSelf { get { return m_Enabled; } }
+		public bool isVisible { get { return m_Enabled && gameObject.activeInHierarchy; } }
+		public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
+		public string sortingLayerName { get { return m_SortingLayerName; } set { m_SortingLayerName = value; } }
+		public bool castShadows { get { return m_CastShadows; } set { m_CastShadows = value; } }
+		public bool receiveShadows { get { return m_ReceiveShadows; } set { m_ReceiveShadows = value; } }
+
+		Material[] Shared
+		{
+			get
+			{
+				if (m_OwnerId != GetInstanceID())
+				{
+					// New renderer, or a copy made by Instantiate: the copy shares the materials
+					// but owns none of the instances.
+					m_OwnerId = GetInstanceID();
+					m_Shared = m_Shared != null ? (Material[])m_Shared.Clone() : null;
+					m_Owned = new List<Material>();
+				}
+				if (m_Shared == null)
+				{
+					Material m = new Material((Shader)null);
+					m.name = "Default-Material";
+					m_Shared = new Material[] { m };
+				}
+				return m_Shared;
+			}
+		}
+
+		bool Owns(Material m)
+		{
+			for (int i = 0; i < m_Owned.Count; i++)
+			{
+				if (ReferenceEquals(m_Owned[i], m))
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		Material Instanced(int index)
+		{
+			Material[] shared = Shared;
+			Material m = shared[index];
+			if (Object.IsNull(m))
+			{
+				return null;
+			}
+			if (!Owns(m))
+			{
+				Material copy = new Material(m);
+				copy.name = m.name + " (Instance)";
+				shared[index] = copy;
+				m_Owned.Add(copy);
+				m = copy;
+			}
+			return m;
+		}
+
+		public Material sharedMaterial
+		{
+			get
+			{
+				Material[] shared = Shared;
+				return shared.Length > 0 ? shared[0] : null;
+			}
+			set
+			{
+				Material[] shared = Shared;
+				if (shared.Length == 0)
+				{
+					m_Shared = new Material[] { value };
+				}
+				else
+				{
+					shared[0] = value;
+				}
+			}
+		}
+
+		/// <summary>Setting an array fills its null entries with blank materials, so `sharedMaterials = new Material[n]` gives n materials.</summary>
+		public Material[] sharedMaterials
+		{
+			get { return (Material[])Shared.Clone(); }
+			set
+			{
+				Material[] dummy = Shared;
+				Material[] copy = value != null ? (Material[])value.Clone() : new Material[0];
+				for (int i = 0; i < copy.Length; i++)
+				{
+					if (Object.IsNull(copy[i]))
+					{
+						copy[i] = new Material((Shader)null);
+						copy[i].name = "Material " + i;
+					}
+				}
+				m_Shared = copy;
+			}
+		}
+
+		/// <summary>This renderer's own copy of its first material, made on first use (like the engine).</summary>
+		public Material material
+		{
+			get { return Shared.Length > 0 ? Instanced(0) : null; }
+			set { sharedMaterial = value; }
+		}
+
+		/// <summary>This renderer's own copies of all its materials, made on first use.</summary>
+		public Material[] materials
+		{
+			get
+			{
+				Material[] shared = Shared;
+				Material[] result = new Material[shared.Length];
+				for (int i = 0; i < shared.Length; i++)
+				{
+					result[i] = Instanced(i);
+				}
+				return result;
+			}
+			set
+			{
+				Material[] dummy = Shared;
+				m_Shared = value != null ? (Material[])value.Clone() : new Material[0];
+			}
+		}
+
+		/// <summary>Local-space bounds: the mesh's (MeshFilter, or a skinned renderer's mesh) or a unit cube.</summary>
+		internal virtual Bounds LocalBounds
+		{
+			get
+			{
+				MeshFilter mf = GetComponent<MeshFilter>();
+				if (!Object.IsNull(mf) && !Object.IsNull(mf.sharedMesh) && mf.sharedMesh.HasGeometry)
+				{
+					return mf.sharedMesh.bounds;
+				}
+				return new Bounds(Vector3.zero, Vector3.one);
+			}
+		}
+
+		/// <summary>World axis-aligned box around LocalBounds.</summary>
+		public Bounds bounds
+		{
+			get { return Mesh.TransformBounds(LocalBounds, transform.localToWorldMatrix); }
+		}
 	}
 
-	public partial class RenderTexture : UnityEngine.Texture
+	public partial class MeshRenderer : UnityEngine.Renderer
 	{
-		public RenderTexture(int width, int height, int depth, RenderTextureFormat format) { }
-		public static RenderTexture active { get; set; }
-		public bool Create() => throw null;
-		public void Release() => throw null;
-	}
-
-	public enum RenderTextureFormat { ARGB32 }
-
-	public partial class Shader : UnityEngine.Object
-	{
-		public static Shader Find(string name) => throw null;
 	}
 
 	public partial class SkinnedMeshRenderer : UnityEngine.Renderer
 	{
 		public Mesh sharedMesh { get; set; }
-		public void BakeMesh(Mesh mesh) => throw null;
+
+		internal override Bounds LocalBounds
+		{
+			get
+			{
+				if (!Object.IsNull(sharedMesh) && sharedMesh.HasGeometry)
+				{
+					return sharedMesh.bounds;
+				}
+				return base.LocalBounds;
+			}
+		}
+
+		public Bounds localBounds
+		{
+			get { return LocalBounds; }
+			set { }
+		}
+
+		/// <summary>Copies the mesh as it stands (no skinning in the stand-in) into mesh.</summary>
+		public void BakeMesh(Mesh mesh)
+		{
+			if (Object.IsNull(mesh))
+			{
+				return;
+			}
+			mesh.Clear();
+			if (!Object.IsNull(sharedMesh))
+			{
+				mesh.CopyFrom(sharedMesh);
+			}
+		}
 	}
 
-	public partial class Sprite : UnityEngine.Object
+	/// <summary>Shader properties kept in dictionaries; color is "_Color", mainTexture is "_MainTex". HasProperty answers for properties that were set (the host sets the ones its shaders have).</summary>
+	public partial class Material : UnityEngine.Object
 	{
-		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => throw null;
+		Shader m_Shader;
+		int m_RenderQueue = -1;
+		Dictionary<string, float> m_Floats = new Dictionary<string, float>();
+		Dictionary<string, Color> m_Colors = new Dictionary<string, Color>();
+		Dictionary<string, Vector4> m_Vectors = new Dictionary<string, Vector4>();
+		Dictionary<string, Texture> m_Textures = new Dictionary<string, Texture>();
+		Dictionary<string, Vector2> m_Offsets = new Dictionary<string, Vector2>();
+		Dictionary<string, Vector2> m_Scales = new Dictionary<string, Vector2>();
+
+		public Material(Shader shader)
+		{
+			m_Shader = shader;
+			name = !Object.IsNull(shader) ? shader.name : "Material";
+			m_Colors["_Color"] = Color.white;
+		}
+
+		public Material(Material source)
+		{
+			name = source.name;
+			CopyPropertiesFromMaterial(source);
+			m_Shader = source.m_Shader;
+			m_RenderQueue = source.m_RenderQueue;
+		}
+
+		public Shader shader { get { return m_Shader; } set { m_Shader = value; } }
+
+		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
+		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
+		public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
+		public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
+
+		/// <summary>2000 (geometry) unless set.</summary>
+		public int renderQueue
+		{
+			get { return m_RenderQueue >= 0 ? m_RenderQueue : (!Object.IsNull(m_Shader) ? m_Shader.renderQueue : 2000); }
+			set { m_RenderQueue = value; }
+		}
+
+		public bool HasProperty(string propertyName)
+		{
+			return m_Floats.ContainsKey(propertyName) || m_Colors.ContainsKey(propertyName) || m_Vectors.ContainsKey(propertyName) || m_Textures.ContainsKey(propertyName);
+		}
+
+		public void SetFloat(string propertyName, float value) { m_Floats[propertyName] = value; }
+		public void SetInt(string propertyName, int value) { m_Floats[propertyName] = value; }
+		public void SetColor(string propertyName, Color color) { m_Colors[propertyName] = color; }
+		public void SetVector(string propertyName, Vector4 vector) { m_Vectors[propertyName] = vector; }
+		public void SetTexture(string propertyName, Texture texture) { m_Textures[propertyName] = texture; }
+		public void SetTextureOffset(string propertyName, Vector2 offset) { m_Offsets[propertyName] = offset; }
+		public void SetTextureScale(string propertyName, Vector2 scale) { m_Scales[propertyName] = scale; }
+
+		public float GetFloat(string propertyName)
+		{
+			float f;
+			return m_Floats.TryGetValue(propertyName, out f) ? f : 0f;
+		}
+
+		public int GetInt(string propertyName)
+		{
+			return (int)GetFloat(propertyName);
+		}
+
+		public Color GetColor(string propertyName)
+		{
+			Color c;
+			if (m_Colors.TryGetValue(propertyName, out c))
+			{
+				return c;
+			}
+			Vector4 v;
+			return m_Vectors.TryGetValue(propertyName, out v) ? (Color)v : new Color(0f, 0f, 0f, 0f);
+		}
+
+		public Vector4 GetVector(string propertyName)
+		{
+			Vector4 v;
+			if (m_Vectors.TryGetValue(propertyName, out v))
+			{
+				return v;
+			}
+			Color c;
+			return m_Colors.TryGetValue(propertyName, out c) ? (Vector4)c : Vector4.zero;
+		}
+
+		public Texture GetTexture(string propertyName)
+		{
+			Texture t;
+			return m_Textures.TryGetValue(propertyName, out t) ? t : null;
+		}
+
+		public Vector2 GetTextureOffset(string propertyName)
+		{
+			Vector2 v;
+			return m_Offsets.TryGetValue(propertyName, out v) ? v : Vector2.zero;
+		}
+
+		public Vector2 GetTextureScale(string propertyName)
+		{
+			Vector2 v;
+			return m_Scales.TryGetValue(propertyName, out v) ? v : Vector2.one;
+		}
+
+		public void CopyPropertiesFromMaterial(Material mat)
+		{
+			m_Floats = new Dictionary<string, float>(mat.m_Floats);
+			m_Colors = new Dictionary<string, Color>(mat.m_Colors);
+			m_Vectors = new Dictionary<string, Vector4>(mat.m_Vectors);
+			m_Textures = new Dictionary<string, Texture>(mat.m_Textures);
+			m_Offsets = new Dictionary<string, Vector2>(mat.m_Offsets);
+			m_Scales = new Dictionary<string, Vector2>(mat.m_Scales);
+		}
 	}
 
-	public partial class Texture : UnityEngine.Object
+	/// <summary>Shader.Find gives a named placeholder (the same one for the same name).</summary>
+	public partial class Shader : UnityEngine.Object
 	{
-		public virtual int width { get; set; }
-		public virtual int height { get; set; }
+		static Dictionary<string, Shader> s_Found = new Dictionary<string, Shader>();
+		static Dictionary<string, int> s_Ids = new Dictionary<string, int>();
+
+		int m_RenderQueue = 2000;
+
+		static Shader()
+		{
+			EngineHost.Resetting += () => s_Found.Clear();
+		}
+
+		public int renderQueue { get { return m_RenderQueue; } set { m_RenderQueue = value; } }
+		public bool isSupported { get { return true; } }
+
+		public static Shader Find(string name)
+		{
+			if (name == null)
+			{
+				return null;
+			}
+			Shader s;
+			if (!s_Found.TryGetValue(name, out s) || !s)
+			{
+				s = new Shader();
+				s.name = name;
+				s_Found[name] = s;
+			}
+			return s;
+		}
+
+		public static int PropertyToID(string name)
+		{
+			int id;
+			if (!s_Ids.TryGetValue(name, out id))
+			{
+				id = s_Ids.Count + 1;
+				s_Ids[name] = id;
+			}
+			return id;
+		}
 	}
 
-	public partial class Texture2D : UnityEngine.Texture
+	/// <summary>Geometry kept as arrays; bounds computed from the vertices (or set directly by the host).</summary>
+	public partial class Mesh : UnityEngine.Object
 	{
-		public Texture2D(int width, int height) { }
-		public Texture2D(int width, int height, TextureFormat format, bool mipmap) { }
-		public void Apply() => throw null;
-		public byte[] EncodeToPNG() => throw null;
-		public bool LoadImage(byte[] data) => throw null;
-		public void ReadPixels(Rect source, int destX, int destY) => throw null;
+		Vector3[] m_Vertices = new Vector3[0];
+		Vector3[] m_Normals = new Vector3[0];
+		Vector2[] m_UV = new Vector2[0];
+		Color[] m_Colors = new Color[0];
+		int[] m_Triangles = new int[0];
+		Bounds m_Bounds;
+		bool m_BoundsSet;
+
+		public Mesh()
+		{
+		}
+
+		/// <summary>True when the mesh has vertices or its bounds were set.</summary>
+		internal bool HasGeometry { get { return m_Vertices.Length > 0 || m_BoundsSet; } }
+
+		public Vector3[] vertices
+		{
+			get { return (Vector3[])m_Vertices.Clone(); }
+			set
+			{
+				m_Vertices = value != null ? (Vector3[])value.Clone() : new Vector3[0];
+				RecalculateBounds();
+			}
+		}
+
+		public Vector3[] normals { get { return (Vector3[])m_Normals.Clone(); } set { m_Normals = value != null ? (Vector3[])value.Clone() : new Vector3[0]; } }
+		public Vector2[] uv { get { return (Vector2[])m_UV.Clone(); } set { m_UV = value != null ? (Vector2[])value.Clone() : new Vector2[0]; } }
+		public Color[] colors { get { return (Color[])m_Colors.Clone(); } set { m_Colors = value != null ? (Color[])value.Clone() : new Color[0]; } }
+		public int[] triangles { get { return (int[])m_Triangles.Clone(); } set { m_Triangles = value != null ? (int[])value.Clone() : new int[0]; } }
+		public int vertexCount { get { return m_Vertices.Length; } }
+		public int subMeshCount { get { return 1; } set { } }
+
+		public Bounds bounds
+		{
+			get { return m_Bounds; }
+			set
+			{
+				m_Bounds = value;
+				m_BoundsSet = true;
+			}
+		}
+
+		public void RecalculateBounds()
+		{
+			if (m_Vertices.Length == 0)
+			{
+				m_Bounds = new Bounds(Vector3.zero, Vector3.zero);
+				return;
+			}
+			Bounds b = new Bounds(m_Vertices[0], Vector3.zero);
+			for (int i = 1; i < m_Vertices.Length; i++)
+			{
+				b.Encapsulate(m_Vertices[i]);
+			}
+			m_Bounds = b;
+		}
+
+		public void RecalculateNormals()
+		{
+		}
+
+		public void Clear()
+		{
+			m_Vertices = new Vector3[0];
+			m_Normals = new Vector3[0];
+			m_UV = new Vector2[0];
+			m_Colors = new Color[0];
+			m_Triangles = new int[0];
+			m_Bounds = new Bounds(Vector3.zero, Vector3.zero);
+			m_BoundsSet = false;
+		}
+
+		internal void CopyFrom(Mesh other)
+		{
+			m_Vertices = (Vector3[])other.m_Vertices.Clone();
+			m_Normals = (Vector3[])other.m_Normals.Clone();
+			m_UV = (Vector2[])other.m_UV.Clone();
+			m_Colors = (Color[])other.m_Colors.Clone();
+			m_Triangles = (int[])other.m_Triangles.Clone();
+			m_Bounds = other.m_Bounds;
+			m_BoundsSet = other.m_BoundsSet;
+		}
+
+		public void CombineMeshes(CombineInstance[] combine)
+		{
+			CombineMeshes(combine, true, true);
+		}
+
+		public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes)
+		{
+			CombineMeshes(combine, mergeSubMeshes, true);
+		}
+
+		/// <summary>Joins the meshes, each moved by its transform. A missing mesh counts as a unit cube (the stand-in's shape for objects without art).</summary>
+		public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices)
+		{
+			Clear();
+			if (combine == null || combine.Length == 0)
+			{
+				return;
+			}
+			List<Vector3> verts = new List<Vector3>();
+			List<Vector2> uvs = new List<Vector2>();
+			List<int> tris = new List<int>();
+			bool any = false;
+			Bounds total = new Bounds();
+			for (int i = 0; i < combine.Length; i++)
+			{
+				Matrix4x4 m = useMatrices ? combine[i].transform : Matrix4x4.identity;
+				Mesh mesh = combine[i].mesh;
+				Bounds local;
+				if (!Object.IsNull(mesh) && mesh.HasGeometry)
+				{
+					int offset = verts.Count;
+					for (int v = 0; v < mesh.m_Vertices.Length; v++)
+					{
+						verts.Add(m.MultiplyPoint3x4(mesh.m_Vertices[v]));
+						uvs.Add(v < mesh.m_UV.Length ? mesh.m_UV[v] : Vector2.zero);
+					}
+					for (int t = 0; t < mesh.m_Triangles.Length; t++)
+					{
+						tris.Add(mesh.m_Triangles[t] + offset);
+					}
+					local = mesh.bounds;
+				}
+				else
+				{
+					local = new Bounds(Vector3.zero, Vector3.one);
+				}
+				Bounds b = TransformBounds(local, m);
+				if (!any)
+				{
+					total = b;
+					any = true;
+				}
+				else
+				{
+					total.Encapsulate(b);
+				}
+			}
+			m_Vertices = verts.ToArray();
+			m_UV = uvs.ToArray();
+			m_Triangles = tris.ToArray();
+			bounds = total;
+		}
+
+		/// <summary>The axis-aligned box around the eight corners of b moved by m.</summary>
+		internal static Bounds TransformBounds(Bounds b, Matrix4x4 m)
+		{
+			Vector3 c = b.center;
+			Vector3 e = b.extents;
+			Bounds result = new Bounds(m.MultiplyPoint3x4(c), Vector3.zero);
+			for (int i = 0; i < 8; i++)
+			{
+				Vector3 corner = new Vector3(
+					c.x + ((i & 1) != 0 ? e.x : -e.x),
+					c.y + ((i & 2) != 0 ? e.y : -e.y),
+					c.z + ((i & 4) != 0 ? e.z : -e.z));
+				result.Encapsulate(m.MultiplyPoint3x4(corner));
+			}
+			return result;
+		}
 	}
 
-	public enum TextureFormat { ARGB32 }
+	public partial class MeshFilter : UnityEngine.Component
+	{
+		Mesh m_Mesh;
+		int m_OwnerId;
 
-	public enum WrapMode { Once, Loop }
+		public Mesh sharedMesh { get { return m_Mesh; } set { m_Mesh = value; m_OwnerId = 0; } }
+
+		/// <summary>This filter's own copy of the mesh, made on first use (like the engine).</summary>
+		public Mesh mesh
+		{
+			get
+			{
+				if (Object.IsNull(m_Mesh))
+				{
+					return null;
+				}
+				if (m_OwnerId != GetInstanceID())
+				{
+					Mesh copy = new Mesh();
+					copy.CopyFrom(m_Mesh);
+					copy.name = m_Mesh.name + " Instance";
+					m_Mesh = copy;
+					m_OwnerId = GetInstanceID();
+				}
+				return m_Mesh;
+			}
+			set { sharedMesh = value; }
+		}
+	}
 }

@@ -1,3 +1,6 @@
+// Stand-in for the engine's UI system (UnityEngine.UI, UnityEngine.Events, UnityEngine.EventSystems):
+// UnityEvent listeners that really run; graphics, raycasters and the event system are state only
+// (no uGUI graphics exist, so an event-system raycast finds nothing).
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -8,16 +11,44 @@ namespace UnityEngine.Events
 
 	public partial class UnityEvent : UnityEngine.Events.UnityEventBase
 	{
+		List<UnityAction> mListeners = new List<UnityAction>();
+
 		public UnityEvent() { }
-		public void AddListener(UnityEngine.Events.UnityAction call) => throw null;
-		public void Invoke() => throw null;
+
+		public void AddListener(UnityEngine.Events.UnityAction call)
+		{
+			if (call != null)
+			{
+				mListeners.Add(call);
+			}
+		}
+
+		public void RemoveListener(UnityEngine.Events.UnityAction call)
+		{
+			mListeners.Remove(call);
+		}
+
+		public void RemoveAllListeners()
+		{
+			mListeners.Clear();
+		}
+
+		/// <summary>Calls every listener, in the order they were added.</summary>
+		public void Invoke()
+		{
+			UnityAction[] calls = mListeners.ToArray();
+			for (int i = 0; i < calls.Length; i++)
+			{
+				calls[i]();
+			}
+		}
 	}
 
 	public abstract partial class UnityEventBase
 	{
 	}
-
 }
+
 namespace UnityEngine.EventSystems
 {
 	public abstract partial class AbstractEventData
@@ -31,8 +62,44 @@ namespace UnityEngine.EventSystems
 
 	public partial class EventSystem : UnityEngine.EventSystems.UIBehaviour
 	{
-		public static UnityEngine.EventSystems.EventSystem current { get; set; }
-		public void RaycastAll(UnityEngine.EventSystems.PointerEventData eventData, List<UnityEngine.EventSystems.RaycastResult> raycastResults) => throw null;
+		static EventSystem sCurrent;
+
+		/// <summary>The event system set, else the first enabled one in the scene (null when none).</summary>
+		public static UnityEngine.EventSystems.EventSystem current
+		{
+			get
+			{
+				if (sCurrent != null)
+				{
+					return sCurrent;
+				}
+				EventSystem[] all = Object.FindObjectsOfType<EventSystem>();
+				if (all != null)
+				{
+					for (int i = 0; i < all.Length; i++)
+					{
+						if (all[i] != null && all[i].enabled)
+						{
+							return all[i];
+						}
+					}
+				}
+				return null;
+			}
+			set
+			{
+				sCurrent = value;
+			}
+		}
+
+		/// <summary>No uGUI graphics are drawn by the stand-in, so nothing is hit: the list is emptied.</summary>
+		public void RaycastAll(UnityEngine.EventSystems.PointerEventData eventData, List<UnityEngine.EventSystems.RaycastResult> raycastResults)
+		{
+			if (raycastResults != null)
+			{
+				raycastResults.Clear();
+			}
+		}
 	}
 
 	public partial class PointerEventData : UnityEngine.EventSystems.BaseEventData
@@ -43,14 +110,14 @@ namespace UnityEngine.EventSystems
 
 	public partial struct RaycastResult
 	{
-		public GameObject gameObject { get => throw null; set { } }
+		public GameObject gameObject { get; set; }
 	}
 
 	public partial class UIBehaviour : UnityEngine.MonoBehaviour
 	{
 	}
-
 }
+
 namespace UnityEngine.UI
 {
 	public partial class BaseRaycaster : UnityEngine.EventSystems.UIBehaviour
@@ -72,5 +139,4 @@ namespace UnityEngine.UI
 	public partial class MaskableGraphic : UnityEngine.UI.Graphic
 	{
 	}
-
 }

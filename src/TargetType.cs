@@ -1,0 +1,10 @@
+/// <summary>
+/// Kind of material property a LightFlash drives.
+/// </summary>
+public enum TargetType
+{
+	Color,
+	Float,
+	Vector,
+	Texture,
+}

@@ -1,0 +1,70 @@
+// Stand-in for the company SDK's application object WJApplication (global namespace), base of the
+// project's ApplicationScene: it becomes AppInstance, survives scene loads, and calls the virtual
+// OnApplicationStart once from Start, after the boot scene has been built and woken.
+using UnityEngine;
+
+public enum MoreGameEvent { Show, Selected, Close }
+
+public partial class WJApplication : UnityEngine.MonoBehaviour
+{
+	static WJApplication sInstance;
+	bool mStarted;
+
+	/// <summary>The application object (the one that woke last; found in the scene if none woke yet).</summary>
+	public static WJApplication AppInstance
+	{
+		get
+		{
+			if (sInstance == null)
+			{
+				sInstance = Object.FindObjectOfType<WJApplication>();
+			}
+			return sInstance;
+		}
+		set { sInstance = value; }
+	}
+
+	protected void Awake()
+	{
+		sInstance = this;
+		DontDestroyOnLoad(gameObject);
+	}
+
+	protected void Start()
+	{
+		if (!mStarted)
+		{
+			mStarted = true;
+			OnApplicationStart();
+		}
+	}
+
+	/// <summary>Sent by the platform on pause/resume: leaving calls OnApplicationDidEnterBackground, coming back OnApplicationWillEnterForeground.</summary>
+	protected void OnApplicationPause(bool paused)
+	{
+		if (paused)
+		{
+			OnApplicationDidEnterBackground();
+		}
+		else
+		{
+			OnApplicationWillEnterForeground();
+		}
+	}
+
+	public virtual void OnApplicationStart()
+	{
+	}
+
+	public virtual void OnApplicationWillEnterForeground()
+	{
+	}
+
+	public virtual void OnApplicationDidEnterBackground()
+	{
+	}
+
+	public virtual void OnMoreGameEvent(MoreGameEvent e)
+	{
+	}
+}

@@ -1,0 +1,319 @@
+// Stand-in for the engine's static services: Application (scene loads, paths), Resources (host
+// prefabs and blank art placeholders), PlayerPrefs (a text file), Debug (the host log), Input (keys
+// the host feeds), Time (the host's frame clock), Random (seeded, repeatable), Screen and the GUI
+// state types (OnGUI never runs).
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using UnityEngine;
+
+namespace UnityEngine
+{
+	public enum RuntimePlatform { None = -1, IPhonePlayer = 8, Android = 11 }
+
+	public enum KeyCode { None = 0, Escape = 27 }
+
+	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+
+	public partial struct Touch
+	{
+		Vector2 m_Position;
+		TouchPhase m_Phase;
+		public Vector2 position { get { return m_Position; } set { m_Position = value; } }
+		public TouchPhase phase { get { return m_Phase; } set { m_Phase = value; } }
+	}
+
+	public partial class Application
+	{
+		internal static string s_LoadedLevelName = "";
+
+		public static void LoadLevel(string name) { Engine.RequestLoad(name, false, null); }
+		public static void LoadLevelAdditive(string name) { Engine.RequestLoad(name, true, null); }
+		public static AsyncOperation LoadLevelAsync(string levelName)
+		{
+			AsyncOperation op = new AsyncOperation();
+			Engine.RequestLoad(levelName, false, op);
+			return op;
+		}
+		public static string loadedLevelName { get { return s_LoadedLevelName; } }
+		public static bool isPlaying { get { return true; } set { } }
+		public static string persistentDataPath { get; set; }
+		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } set { } }
+		public static int targetFrameRate { get; set; }
+		public static void OpenURL(string url) { EngineHost.Print("[sdk] Application.OpenURL(" + url + ")"); }
+	}
+
+	public partial class Resources
+	{
+		internal static Dictionary<string, UnityEngine.Object> s_Assets = new Dictionary<string, UnityEngine.Object>();
+		internal static Dictionary<string, UnityEngine.Object> s_Art = new Dictionary<string, UnityEngine.Object>();
+
+		/// <summary>The prefab (EngineHost.Prefabs) or other asset (EngineHost.Assets) registered at path, built once; null when none.</summary>
+		public static UnityEngine.Object Load(string path)
+		{
+			UnityEngine.Object o;
+			if (s_Assets.TryGetValue(path, out o) && o)
+				return o;
+			o = null;
+			System.Func<GameObject> prefab;
+			System.Func<UnityEngine.Object> asset;
+			if (EngineHost.Prefabs.TryGetValue(path, out prefab))
+				o = Engine.BuildAsset(() => prefab());
+			else if (EngineHost.Assets.TryGetValue(path, out asset))
+				o = Engine.BuildAsset(asset);
+			if (o != null)
+				s_Assets[path] = o;
+			return o;
+		}
+
+		public static T Load<T>(string path) where T : UnityEngine.Object
+		{
+			UnityEngine.Object o = Load(path);
+			if (o is GameObject && typeof(Component).IsAssignableFrom(typeof(T)))
+				return ((GameObject)o).GetComponent(typeof(T)) as T;
+			if (o is T || typeof(T) == typeof(GameObject) || typeof(Component).IsAssignableFrom(typeof(T)))
+				return o as T;
+			if (typeof(T).Assembly != typeof(UnityEngine.Object).Assembly || typeof(T).IsAbstract && typeof(T) != typeof(Texture))
+				return null;
+			if (!s_Art.TryGetValue(path, out o) || !(o is T) || !o)
+			{
+				o = Placeholder(typeof(T), path);
+				s_Art[path] = o;
+			}
+			return (T)o;
+		}
+
+		static UnityEngine.Object Placeholder(System.Type type, string path)
+		{
+			Engine.s_AssetDepth++;
+			try
+			{
+				UnityEngine.Object o;
+				if (type == typeof(Texture) || type == typeof(Texture2D))
+					o = new Texture2D(4, 4);
+				else if (type == typeof(Material))
+					o = new Material((Shader)Placeholder(typeof(Shader), "Default"));
+				else
+				{
+					try
+					{
+						o = (UnityEngine.Object)System.Activator.CreateInstance(type, true);
+					}
+					catch (System.MissingMethodException)
+					{
+						o = (UnityEngine.Object)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+						o.NewIdentity();
+					}
+				}
+				int slash = path.LastIndexOf('/');
+				o.name = slash >= 0 ? path.Substring(slash + 1) : path;
+				return o;
+			}
+			finally
+			{
+				Engine.s_AssetDepth--;
+			}
+		}
+
+		public static AsyncOperation UnloadUnusedAssets()
+		{
+			AsyncOperation op = new AsyncOperation();
+			op.m_Done = true;
+			return op;
+		}
+	}
+
+	public partial class PlayerPrefs
+	{
+		// key -> int, float or string
+		static Dictionary<string, object> s_Values = new Dictionary<string, object>();
+
+		static string FilePath { get { return Path.Combine(Application.persistentDataPath ?? ".", "PlayerPrefs.txt"); } }
+
+		internal static void Reload()
+		{
+			s_Values.Clear();
+			if (!File.Exists(FilePath))
+				return;
+			foreach (string line in File.ReadAllLines(FilePath))
+			{
+				string[] parts = line.Split('\t');
+				if (parts.Length < 3)
+					continue;
+				string key = Unescape(parts[0]);
+				string value = Unescape(parts[2]);
+				if (parts[1] == "int")
+					s_Values[key] = int.Parse(value, CultureInfo.InvariantCulture);
+				else if (parts[1] == "float")
+					s_Values[key] = float.Parse(value, CultureInfo.InvariantCulture);
+				else
+					s_Values[key] = value;
+			}
+		}
+
+		static string Escape(string s) { return s.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r"); }
+		static string Unescape(string s)
+		{
+			if (s.IndexOf('\\') < 0)
+				return s;
+			StringBuilder sb = new StringBuilder();
+			for (int i = 0; i < s.Length; i++)
+			{
+				char c = s[i];
+				if (c == '\\' && i + 1 < s.Length)
+				{
+					char n = s[++i];
+					sb.Append(n == 't' ? '\t' : n == 'n' ? '\n' : n == 'r' ? '\r' : n);
+				}
+				else
+					sb.Append(c);
+			}
+			return sb.ToString();
+		}
+
+		public static void Save()
+		{
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(FilePath)));
+			List<string> keys = new List<string>(s_Values.Keys);
+			keys.Sort(System.StringComparer.Ordinal);
+			StringBuilder sb = new StringBuilder();
+			foreach (string key in keys)
+			{
+				object v = s_Values[key];
+				string kind = v is int ? "int" : v is float ? "float" : "string";
+				string text = v is float ? ((float)v).ToString("R", CultureInfo.InvariantCulture) : System.Convert.ToString(v, CultureInfo.InvariantCulture);
+				sb.Append(Escape(key)).Append('\t').Append(kind).Append('\t').Append(Escape(text)).Append('\n');
+			}
+			File.WriteAllText(FilePath, sb.ToString());
+		}
+
+		public static bool HasKey(string key) { return s_Values.ContainsKey(key); }
+		public static void DeleteKey(string key) { s_Values.Remove(key); }
+		public static void DeleteAll() { s_Values.Clear(); }
+		public static int GetInt(string key) { return GetInt(key, 0); }
+		public static int GetInt(string key, int defaultValue)
+		{
+			object v;
+			return s_Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
+		}
+		public static float GetFloat(string key) { return GetFloat(key, 0f); }
+		public static float GetFloat(string key, float defaultValue)
+		{
+			object v;
+			return s_Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
+		}
+		public static string GetString(string key) { return GetString(key, ""); }
+		public static string GetString(string key, string defaultValue)
+		{
+			object v;
+			return s_Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
+		}
+		public static void SetInt(string key, int value) { s_Values[key] = value; }
+		public static void SetFloat(string key, float value) { s_Values[key] = value; }
+		public static void SetString(string key, string value) { s_Values[key] = value ?? ""; }
+	}
+
+	public partial class Debug
+	{
+		static string Text(object message) { return message == null ? "Null" : message.ToString(); }
+		public static void Log(object message) { EngineHost.Print("[log] " + Text(message)); }
+		public static void Log(object message, UnityEngine.Object context) { Log(message); }
+		public static void LogWarning(object message) { EngineHost.Print("[warning] " + Text(message)); }
+		public static void LogWarning(object message, UnityEngine.Object context) { LogWarning(message); }
+		public static void LogError(object message) { EngineHost.Print("[error] " + Text(message)); }
+		public static void LogError(object message, UnityEngine.Object context) { LogError(message); }
+		public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
+		public static void LogException(System.Exception exception) { Engine.Report(exception); }
+		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
+		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
+	}
+
+	public partial class Input
+	{
+		internal static HashSet<KeyCode> s_Pending = new HashSet<KeyCode>();
+		internal static HashSet<KeyCode> s_Keys = new HashSet<KeyCode>();
+
+		public static bool GetKeyUp(KeyCode key) { return s_Keys.Contains(key); }
+		public static bool GetKeyDown(KeyCode key) { return s_Keys.Contains(key); }
+		public static bool GetKey(KeyCode key) { return s_Keys.Contains(key); }
+		public static bool GetMouseButton(int button) { return false; }
+		public static bool GetMouseButtonDown(int button) { return false; }
+		public static bool GetMouseButtonUp(int button) { return false; }
+		public static Vector3 mousePosition { get { return new Vector3(0f, 0f, 0f); } set { } }
+		public static int touchCount { get { return 0; } set { } }
+		public static Touch[] touches { get { return new Touch[0]; } set { } }
+	}
+
+	public partial class Time
+	{
+		public static float time { get { return (float)Engine.s_Time; } }
+		public static float deltaTime { get { return Engine.s_DeltaTime; } set { } }
+		public static float unscaledDeltaTime { get { return EngineHost.FrameTime; } }
+		public static float fixedDeltaTime { get; set; } = 0.02f;
+		public static float fixedTime { get { return (float)Engine.s_Time; } set { } }
+		public static float realtimeSinceStartup { get { return (float)Engine.s_RealTime; } set { } }
+		public static int frameCount { get { return Engine.s_FrameCount; } }
+		public static float timeScale { get; set; } = 1f;
+	}
+
+	public partial class Random
+	{
+		internal static System.Random s_Random = new System.Random(Engine.RandomSeed);
+
+		/// <summary>min inclusive, max exclusive (min when max &lt;= min).</summary>
+		public static int Range(int min, int max) { return max <= min ? min : s_Random.Next(min, max); }
+		/// <summary>min and max inclusive.</summary>
+		public static float Range(float min, float max) { return min + (float)s_Random.NextDouble() * (max - min); }
+		public static float value { get { return (float)s_Random.NextDouble(); } }
+	}
+
+	public partial class Screen
+	{
+		public static int width { get; set; } = 1024;
+		public static int height { get; set; } = 768;
+	}
+
+	public partial class GUI
+	{
+		public static GUISkin skin { get; set; }
+	}
+
+	public partial class GUILayout
+	{
+		public static void BeginArea(Rect screenRect) { }
+		public static void EndArea() { }
+		public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) { return false; }
+	}
+
+	public partial class GUILayoutOption
+	{
+	}
+
+	public partial class GUISkin : UnityEngine.ScriptableObject
+	{
+		public GUIStyle button { get; set; } = new GUIStyle();
+	}
+
+	public partial class GUIStyle
+	{
+		public GUIStyle() { }
+		public GUIStyle(GUIStyle other)
+		{
+			if (other != null)
+			{
+				fontSize = other.fontSize;
+				normal = new GUIStyleState();
+				normal.textColor = other.normal.textColor;
+			}
+		}
+		public int fontSize { get; set; }
+		public GUIStyleState normal { get; set; } = new GUIStyleState();
+	}
+
+	public partial class GUIStyleState
+	{
+		public Color textColor { get; set; }
+	}
+}
