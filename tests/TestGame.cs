@@ -25,6 +25,8 @@ namespace Tests
 				sHooked = true;
 			}
 			sLines.Clear();
+			// A game static that a test ending mid scene change would leave set (a new run starts it false).
+			LoadingScene.IsLoading = false;
 			Data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
 			Example.Host.Start(Data);
 		}

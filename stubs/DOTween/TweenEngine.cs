@@ -665,6 +665,13 @@ namespace TweenStandIn
 					}
 					m.Advance(dt);
 				}
+				catch (NullReferenceException) when (!m.IsHOTween)
+				{
+					// DOTween's safe mode: a tween whose target is missing (e.g. DOColor on a null
+					// material) is killed quietly, with a warning.
+					m.Active = false;
+					Debug.LogWarning("DOTween safe mode: a tween with a missing target was killed");
+				}
 				catch (Exception e)
 				{
 					// Like the engine with an exception in a script: reported and logged, and the frame goes on.

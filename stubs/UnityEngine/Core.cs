@@ -320,7 +320,6 @@ namespace UnityEngine
 		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, null, routine, null); }
 		public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, null, null, routine); }
 		public void StopAllCoroutines() { Engine.StopCoroutines(this, null, null, null); }
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public partial class Transform : UnityEngine.Component, IEnumerable

@@ -1,6 +1,7 @@
 // Stand-in for the engine's Instantiate: clones an object tree with its components, copying what
 // the engine would serialize for the game's own scripts (all fields for stand-in components), and
 // points references into the source tree at their copies.
+#pragma warning disable SYSLIB0050 // IsSerializable/IsNotSerialized read the [Serializable]/[NonSerialized] marks the engine honours
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;

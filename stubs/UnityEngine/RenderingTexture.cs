@@ -449,6 +449,8 @@ namespace UnityEngine
 			float xlo = Mathf.Min(x0, x1);
 			float xhi = Mathf.Max(x0, x1);
 			Color tint = !Object.IsNull(mat) && mat.HasProperty("_Color") ? mat.color : Color.white;
+			// A paint layer (_DrawTex, the makeup canvas shaders' strokes, once _BeginDraw is set) is laid over the texture.
+			Texture paint = !Object.IsNull(mat) && mat.GetFloat("_BeginDraw") != 0f ? mat.GetTexture("_DrawTex") : null;
 			bool cover = !Object.IsNull(mat) && !Object.IsNull(mat.shader) && mat.shader.name != null && mat.shader.name.Contains("Cover");
 			Color[] dp = target.Pixels;
 			int ix0 = System.Math.Max(0, (int)Mathf.Floor(xlo));
@@ -472,6 +474,12 @@ namespace UnityEngine
 						continue;
 					}
 					Color src = texture.Sample(u, tv) * tint;
+					if (!Object.IsNull(paint))
+					{
+						Color p = paint.Sample(u, tv);
+						float pa = Mathf.Clamp01(p.a);
+						src = new Color(src.r * (1f - pa) + p.r * pa, src.g * (1f - pa) + p.g * pa, src.b * (1f - pa) + p.b * pa, Mathf.Max(src.a, pa));
+					}
 					int k = y * tw + x;
 					if (cover)
 					{

@@ -1,0 +1,105 @@
+// The P001 scene (makeup: tap or brush makeup on the princess) and the prefabs only P001 loads.
+using UnityEngine;
+
+namespace Example
+{
+	public static partial class Scenes
+	{
+		/// <summary>The makeup tabs, in the order they show (the first is the one opened on entry).</summary>
+		static readonly string[] P001Tabs = { "Brow", "Eyes", "Eyelash", "Eyeline", "Eyeshadow", "Blusher", "Lipstick", "Lipgloss", "Facepaint" };
+		/// <summary>Length of the camera's zoom clips aniEyesPos and aniMouthPos.</summary>
+		public const float P001ZoomLength = 0.5f;
+
+		static partial void RegisterP001()
+		{
+			EngineHost.Scenes["P001"] = BuildP001;
+			RegisterRolePrefabs();
+			RegisterScrollItemPrefab();
+			foreach (string particle in new string[] { "home/click", "home/fangshe", "home/unlock", "p001/makeupface01", "p001/makeupface02", "p001/clean" })
+			{
+				string path = "Particles/" + particle;
+				EngineHost.Prefabs[path] = () =>
+				{
+					GameObject root = Build.Obj(path.Substring(path.LastIndexOf('/') + 1));
+					root.AddComponent<ParticleSystem>();
+					return root;
+				};
+			}
+			// The brush hints: materials 0 Blusher, 1 Eyeline, 2 Lipstick/Lipgloss, 3 Eyeshadow.
+			EngineHost.Prefabs["Entities/Character/Prefab/Tips"] = () =>
+			{
+				GameObject root = Build.Obj("Tips");
+				root.AddComponent<MeshRenderer>().sharedMaterials = new Material[4];
+				return root;
+			};
+		}
+
+		/// <summary>
+		/// The page object (P001Scene + RandomIdleController); Art with the main camera "Camera"
+		/// (its zoom clips aniEyesPos and aniMouthPos), BackGround (touched for the sparkle) and the
+		/// princess placeholder under Role, facing the camera; under UI Root the makeup list
+		/// MakeUpScrollContainer (tabs under Types, one page "&lt;Tab&gt;Page" each beside Types,
+		/// finger) and NextSceneBtn. The face is framed so that an Eyeline brush dragged straight
+		/// left from the first item of its page crosses both eyes.
+		/// </summary>
+		static void BuildP001()
+		{
+			GameObject uiRoot = Page();
+
+			GameObject art = Build.Obj("Art");
+			// The page's main camera is the scene's camera, which the makeup zooms animate.
+			GameObject cam = GameObject.Find("Main Camera");
+			cam.name = "Camera";
+			cam.transform.parent = art.transform;
+			cam.transform.localPosition = new Vector3(0f, 1.47f, -1.3f);
+			Animation zoom = cam.AddComponent<Animation>();
+			foreach (string clipName in new string[] { "aniEyesPos", "aniMouthPos" })
+			{
+				AnimationClip clip = new AnimationClip();
+				clip.name = clipName;
+				clip.length = P001ZoomLength;
+				zoom.AddClip(clip, clipName);
+			}
+			GameObject bg = Build.Obj("BackGround", art, new Vector3(0f, 1f, 5f));
+			bg.AddComponent<NGUIEventDelegate>();
+			bg.AddComponent<BoxCollider>().size = new Vector3(20f, 10f, 0.1f);
+			GameObject role = Build.Obj("Role", art);
+			Build.Obj("princess", role).transform.localRotation = Quaternion.Euler(0f, 180f, 0f);
+
+			GameObject page = Build.Obj("P001Scene");
+			page.AddComponent<P001Scene>();
+			page.AddComponent<RandomIdleController>();
+
+			// The makeup list: tabs under Types, their pages beside Types (a page's parent carries
+			// the UIPanel a dragged icon moves to).
+			GameObject list = Build.Obj("MakeUpScrollContainer", uiRoot, new Vector3(330f, 0f, 0f));
+			list.AddComponent<UIPanel>();
+			ScrollContainer container = list.AddComponent<ScrollContainer>();
+			container.ScrollItemPrefabPath = ScrollItemPrefabPath;
+			container.ItemSpace = 110f;
+			container.ItemOffset = new Vector3(0f, -82f, 0f);
+			container.ItemDragValue = new Vector2(-30f, 0f);
+			GameObject types = Build.Obj("Types", list, new Vector3(110f, 0f, 0f));
+			types.AddComponent<UIPanel>();
+			types.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
+			for (int i = 0; i < P001Tabs.Length; i++)
+			{
+				GameObject tabPage = Build.Obj(P001Tabs[i] + "Page", list);
+				tabPage.AddComponent<UIPanel>();
+				tabPage.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
+
+				GameObject tab = Build.Obj(P001Tabs[i], types, new Vector3(0f, 320f - 80f * i, 0f));
+				tab.AddComponent<UISprite>();
+				tab.AddComponent<BoxCollider>().size = new Vector3(70f, 70f, 1f);
+				ScrollCheckBox checkBox = tab.AddComponent<ScrollCheckBox>();
+				checkBox.ScrollItemKey = P001Tabs[i];
+				checkBox.TargetPage = tabPage;
+			}
+			GameObject finger = Build.Obj("finger", list);
+			finger.AddComponent<SkeletonAnimation>();
+			finger.AddComponent<FingerTip>();
+
+			Button("NextSceneBtn", uiRoot).transform.localPosition = new Vector3(420f, 300f, 0f);
+		}
+	}
+}

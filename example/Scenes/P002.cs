@@ -1,0 +1,106 @@
+// The P002 scene (dress-up, then the photo-pose mode) and the prefabs only P002 loads.
+using UnityEngine;
+
+namespace Example
+{
+	public static partial class Scenes
+	{
+		/// <summary>The dress-up tabs, in the order they show (the first is the one opened on entry).</summary>
+		static readonly string[] P002Tabs = { "Hair", "Earring", "Crown", "Necklace", "Dress", "Glove", "Bracelets", "Shoes" };
+
+		static partial void RegisterP002()
+		{
+			EngineHost.Scenes["P002"] = BuildP002;
+			RegisterRolePrefabs();
+			RegisterScrollItemPrefab();
+			foreach (string path in new string[] { "Particles/home/click", "Particles/home/fangshe" })
+			{
+				if (!EngineHost.Prefabs.ContainsKey(path))
+				{
+					string name = path.Substring(path.LastIndexOf('/') + 1);
+					EngineHost.Prefabs[path] = () =>
+					{
+						GameObject root = Build.Obj(name);
+						root.AddComponent<ParticleSystem>();
+						return root;
+					};
+				}
+			}
+		}
+
+		/// <summary>
+		/// The page object (P002Scene + RandomIdleController); Art with BackGround (touched for the
+		/// sparkle), Camera and its two framing points Camera_01 (head) and Camera_02 (shoes), and
+		/// the princess placeholder under Role; under UI Root the dress list DressUpScrollContainer
+		/// (tabs under Types, one page "&lt;Tab&gt;Page" each, MagicCameraBtn, finger), the pose list
+		/// EffectScrollLayer (items under ItemPage, ReturnNormalCameraBtn), NextSceneBtn and
+		/// ActionCameraBtn.
+		/// </summary>
+		static void BuildP002()
+		{
+			GameObject uiRoot = Page();
+
+			GameObject art = Build.Obj("Art");
+			GameObject bg = Build.Obj("BackGround", art, new Vector3(0f, 1f, 5f));
+			bg.AddComponent<NGUIEventDelegate>();
+			bg.AddComponent<BoxCollider>().size = new Vector3(20f, 10f, 0.1f);
+			Build.Obj("Camera", art, new Vector3(0f, 1f, -4f));
+			Build.Obj("Camera_01", art, new Vector3(0f, 1.6f, -2f));
+			Build.Obj("Camera_02", art, new Vector3(0f, 0.3f, -2.5f));
+			GameObject role = Build.Obj("Role", art);
+			Build.Obj("princess", role).transform.localRotation = Quaternion.Euler(0f, 180f, 0f);
+
+			GameObject page = Build.Obj("P002Scene");
+			P002Scene scene = page.AddComponent<P002Scene>();
+			page.AddComponent<RandomIdleController>();
+
+			// The dress list: tabs under Types, their pages beside Types (a page's parent carries the
+			// UIPanel a dragged icon moves to).
+			GameObject dress = Build.Obj("DressUpScrollContainer", uiRoot, new Vector3(300f, 0f, 0f));
+			dress.AddComponent<UIPanel>();
+			ScrollContainer container = dress.AddComponent<ScrollContainer>();
+			container.ScrollItemPrefabPath = ScrollItemPrefabPath;
+			container.ItemSpace = 110f;
+			container.ItemOffset = new Vector3(0f, 200f, 0f);
+			container.ItemDragValue = new Vector2(-30f, 0f);
+			GameObject types = Build.Obj("Types", dress, new Vector3(100f, 0f, 0f));
+			types.AddComponent<UIPanel>();
+			types.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
+			for (int i = 0; i < P002Tabs.Length; i++)
+			{
+				GameObject tabPage = Build.Obj(P002Tabs[i] + "Page", dress);
+				tabPage.AddComponent<UIPanel>();
+				tabPage.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
+
+				GameObject tab = Build.Obj(P002Tabs[i], types, new Vector3(0f, 300f - 80f * i, 0f));
+				tab.AddComponent<UISprite>();
+				tab.AddComponent<BoxCollider>().size = new Vector3(70f, 70f, 1f);
+				ScrollCheckBox checkBox = tab.AddComponent<ScrollCheckBox>();
+				checkBox.ScrollItemKey = P002Tabs[i];
+				checkBox.TargetPage = tabPage;
+			}
+			Button("MagicCameraBtn", dress, scene, "OnMagicCameraClick").transform.localPosition = new Vector3(0f, -330f, 0f);
+			GameObject finger = Build.Obj("finger", dress);
+			finger.AddComponent<SkeletonAnimation>();
+			finger.AddComponent<FingerTip>();
+
+			// The pose list: the five photo items under ItemPage.
+			GameObject effects = Build.Obj("EffectScrollLayer", uiRoot, new Vector3(300f, 0f, 0f));
+			effects.AddComponent<UIPanel>();
+			GameObject itemPage = Build.Obj("ItemPage", effects);
+			itemPage.AddComponent<UIPanel>();
+			itemPage.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
+			ScrollLayer layer = effects.AddComponent<ScrollLayer>();
+			layer.ItemType = "photo";
+			layer.ItemPage = itemPage;
+			layer.ScrollItemPrefabPath = ScrollItemPrefabPath;
+			layer.ItemSpace = 110f;
+			layer.ItemOffset = new Vector3(0f, 200f, 0f);
+			layer.ItemDragValue = new Vector2(-30f, 0f);
+			Button("ReturnNormalCameraBtn", effects, scene, "OnReturnNormalCameraClick").transform.localPosition = new Vector3(0f, -330f, 0f);
+
+			Button("NextSceneBtn", uiRoot).transform.localPosition = new Vector3(420f, 300f, 0f);
+			Button("ActionCameraBtn", uiRoot).transform.localPosition = new Vector3(0f, -300f, 0f);
+		}
+	}
+}

@@ -1,0 +1,130 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	public class P003Tests
+	{
+		const string Move = "scrollLayer/ItemPage/ScrollItem#";
+
+		/// <summary>Boots, skips the title, and opens the dance page with no saved replay.</summary>
+		static TestGame ToP003()
+		{
+			var game = new TestGame();
+			game.Run("wait 4", "tap EventCover", "tap Skip", "wait 4");
+			PlayerPrefs.SetString("[select_role_key]", "1002");
+			EngineHost.LoadScene("P003");
+			EngineHost.Frame();
+			Assert.Equal(-1, GameProgressData.CurrentVideoIndex);
+			return game;
+		}
+
+		/// <summary>Arranges moves 1, 3, 2, 4 once the list is in, starts the dance and waits for the save popup.</summary>
+		static TestGame DanceToTheSavePop()
+		{
+			var game = ToP003();
+			game.Run("wait 4.5", "tap " + Move + "1/Icon", "tap " + Move + "3/Icon", "tap " + Move + "2/Icon", "tap " + Move + "4/Icon", "wait 1", "tap Next", "wait 30");
+			Assert.NotNull(GameObject.Find("SavePop"));
+			return game;
+		}
+
+		static BarItem Slot(int n)
+		{
+			return GameObject.Find("UI Root/Screen_Top/bar/Item" + n).GetComponent<BarItem>();
+		}
+
+		static bool NextShown()
+		{
+			return GameObject.Find("Next").GetComponent<BoxCollider>().size != Vector3.zero;
+		}
+
+		static bool Plays(Animator animator, string state)
+		{
+			return animator.GetCurrentAnimatorStateInfo(0).IsName(state) || animator.GetNextAnimatorStateInfo(0).IsName(state);
+		}
+
+		[Fact]
+		public void ArrangedMovesDanceInOrderWithTappedEffectsAndEndOnTheSavePop()
+		{
+			var game = ToP003();
+			Vector3 barHidden = GameObject.Find("bar").transform.localPosition;
+			Vector3 listHidden = GameObject.Find("scrollLayer").transform.localPosition;
+			game.Run("wait 4.5");
+			Assert.True(GameObject.Find("bar").transform.localPosition.y < barHidden.y);
+			Assert.True(GameObject.Find("scrollLayer").transform.localPosition.x < listHidden.x);
+
+			// Four taps fill the slots in order, each previewed by the dancers; Next shows at four.
+			Animator princess = GameObject.Find("princess").GetComponent<UserControlAI>().characterAnimation.animator;
+			int[] taps = { 1, 3, 2, 4 };
+			for (int i = 0; i < 4; i++)
+			{
+				Assert.False(NextShown());
+				game.Run("tap " + Move + taps[i] + "/Icon");
+				Assert.Equal(taps[i] - 1, Slot(i + 1).type);
+				Assert.True(Plays(princess, "Dance" + (taps[i] - 1)));
+			}
+			Assert.True(NextShown());
+
+			// A fifth raises the bar-full popup; a move dragged off the bar leaves it and hides Next.
+			game.Run("tap " + Move + "5/Icon");
+			Assert.NotNull(GameObject.Find("NullPop"));
+			game.Run("tap Close", "wait 1", "drag bar/Icon#4 0 -300", "wait 1");
+			Assert.Null(Slot(4).node);
+			Assert.False(NextShown());
+			game.Run("tap " + Move + "4/Icon", "wait 1", "tap Next", "wait 15");
+
+			// The order is stored and played move after move; the bar and the list are gone.
+			DirectorManual director = GameObject.Find("DirectorManual").GetComponent<DirectorManual>();
+			Assert.Equal(new int[] { 0, 2, 1, 3 }, director.roleXML.savedType.orderList.ToArray());
+			Assert.Null(GameObject.Find("bar"));
+			Assert.Null(GameObject.Find("scrollLayer"));
+			Assert.True(game.Printed("[log] 0 Dance0"));
+
+			// An effect tapped during the dance plays and is recorded with its time.
+			game.Run("tap container/ItemPage/ScrollItem#1/Icon");
+			Assert.True(GameObject.Find("princess/1002/show001").GetComponent<ParticleSystem>().isPlaying);
+			Assert.Single(director.roleXML.savedType.typeList);
+			Assert.Equal("show001", director.roleXML.savedType.typeList[0].location);
+			Assert.True(director.roleXML.savedType.typeList[0].time > 0f);
+
+			game.Run("wait 15");
+			Assert.True(game.IndexOf("[log] 1 Dance2") < game.IndexOf("[log] 2 Dance1"));
+			Assert.True(game.IndexOf("[log] 2 Dance1") < game.IndexOf("[log] 3 Dance3"));
+			Assert.True(File.Exists(Path.Combine(game.Data, "SavedVideo0.png")));
+			Assert.NotNull(GameObject.Find("SavePop"));
+		}
+
+		[Fact]
+		public void SavingWritesTheDanceAndDressThenFireworksAndNextGoesToSelect()
+		{
+			var game = DanceToTheSavePop();
+			game.Run("tap Save", "wait 1");
+			string xml = File.ReadAllText(Path.Combine(game.Data, "SavedVideo0.xml"));
+			Assert.Contains("<order>2</order>", xml);
+			Assert.Contains("<key>RoleKey</key>", File.ReadAllText(Path.Combine(game.Data, "SavedDress0", "role.plist")));
+			Assert.Equal(1, PlayerPrefs.GetInt("Data0"));
+			Assert.Equal(1, PlayerPrefs.GetInt("SavedVideo"));
+
+			game.Run("wait 2");
+			Assert.True(NextShown());
+			game.Run("tap FireWork");
+			Assert.NotNull(GameObject.Find("FireworkPool/ParamoveEntity"));
+			game.Run("tap Next", "wait 4");
+			Assert.Equal("Select", EngineHost.LoadedScenes[EngineHost.LoadedScenes.Count - 1]);
+		}
+
+		[Fact]
+		public void CancelWritesNothingButStillStartsTheFireworks()
+		{
+			var game = DanceToTheSavePop();
+			game.Run("tap Cancel", "wait 3");
+			Assert.False(File.Exists(Path.Combine(game.Data, "SavedVideo0.xml")));
+			Assert.False(Directory.Exists(Path.Combine(game.Data, "SavedDress0")));
+			Assert.False(PlayerPrefs.HasKey("Data0"));
+			Assert.False(PlayerPrefs.HasKey("SavedVideo"));
+			Assert.NotNull(GameObject.Find("FireWork"));
+			Assert.True(NextShown());
+		}
+	}
+}
