@@ -12,7 +12,7 @@ namespace Tests
 		{
 			var game = new TestGame();
 			game.Run("wait 3.5", "tap Skip", "wait 3", "tap 1001_Root", "wait 9", "wait 2", "tap BrowPage/ScrollItem#2/Icon", "wait 1", "tap NextSceneBtn", "wait 4");
-			game.Run("wait 2", "drag 1001 100 0", "tap BackGround", "wait 1", "tap ItemPage/ScrollItem#2/Icon", "wait 4", "tap ActionCameraBtn", "wait 4");
+			game.Run("wait 2", "drag 1001 100 0", "tap BackGround", "wait 1", "tap MagicCameraBtn", "wait 2", "tap ItemPage/ScrollItem#2/Icon", "wait 4", "tap ActionCameraBtn", "wait 4", "tap ButtonClose", "tap ReturnNormalCameraBtn", "wait 2");
 			P("rot " + GameObject.Find("Art/Role/1001").transform.localRotation.eulerAngles);
 			var role = GameObject.Find("Art/Role/1001");
 			P("role " + (role != null) + " shadow " + role.transform.Find("shadow").localScale);

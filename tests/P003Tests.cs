@@ -34,9 +34,11 @@ namespace Tests
 			return GameObject.Find("UI Root/Screen_Top/bar/Item" + n).GetComponent<BarItem>();
 		}
 
+		/// <summary>Next is in view below the top-right corner and can be hit (hidden, it sits above the corner with an empty collider).</summary>
 		static bool NextShown()
 		{
-			return GameObject.Find("Next").GetComponent<BoxCollider>().size != Vector3.zero;
+			GameObject next = GameObject.Find("Next");
+			return next.transform.localPosition.y < 0f && next.GetComponent<BoxCollider>().size != Vector3.zero;
 		}
 
 		static bool Plays(Animator animator, string state)
@@ -59,12 +61,11 @@ namespace Tests
 			int[] taps = { 1, 3, 2, 4 };
 			for (int i = 0; i < 4; i++)
 			{
-				Assert.False(NextShown());
-				game.Run("tap " + Move + taps[i] + "/Icon");
+				game.Run("tap " + Move + taps[i] + "/Icon", "wait 0.5");
 				Assert.Equal(taps[i] - 1, Slot(i + 1).type);
 				Assert.True(Plays(princess, "Dance" + (taps[i] - 1)));
+				Assert.Equal(i == 3, NextShown());
 			}
-			Assert.True(NextShown());
 
 			// A fifth raises the bar-full popup; a move dragged off the bar leaves it and hides Next.
 			game.Run("tap " + Move + "5/Icon");

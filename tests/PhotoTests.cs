@@ -6,18 +6,35 @@ namespace Tests
 	public class PhotoTests
 	{
 		[Fact]
-		public void Scratch()
+		public void TheArrowsFollowTheBooksPageAndHideWhileTheBigImageShowsAndGobackGoesToSelect()
 		{
 			var game = new TestGame();
-			EngineHost.LoadScene("Photo");
-			game.Run("wait 1");
-			System.Console.WriteLine("L " + (Example.Host.Find("left") != null) + " R " + (Example.Host.Find("right") != null));
-			game.Run("drag Book -100 0", "wait 0.1");
-			System.Console.WriteLine("page " + Object.FindObjectOfType<Book>().currentPage);
-			game.Run("drag Book -100 0", "drag Book -100 0", "drag Book -100 0", "wait 0.1");
-			System.Console.WriteLine("page " + Object.FindObjectOfType<Book>().currentPage + " L " + (Example.Host.Find("left") != null) + " R " + (Example.Host.Find("right") != null));
+			game.Run("wait 4", "tap EventCover", "tap Skip", "wait 4", "tap PhotoAlbum", "wait 3");
+			Photo photo = Object.FindObjectOfType<Photo>();
+			Assert.NotNull(photo);
+			Assert.False(photo.left.gameObject.activeSelf);
+			Assert.True(photo.right.gameObject.activeSelf);
+
+			game.Run("drag Book -100 0");
+			Assert.Equal(2, photo.book.currentPage);
+			game.Run("drag Book -100 0", "drag Book -100 0");
+			Assert.Equal(photo.book.TotalPageCount, photo.book.currentPage);
+			Assert.True(photo.left.gameObject.activeSelf);
+			Assert.False(photo.right.gameObject.activeSelf);
+
+			photo.book.bigImage.transform.localScale = Vector3.one;
+			game.Run("wait 0.1");
+			Assert.False(photo.left.gameObject.activeSelf);
+			Assert.False(photo.right.gameObject.activeSelf);
+			photo.book.bigImage.transform.localScale = Vector3.zero;
+
+			game.Run("drag Book 300 0", "drag Book 300 0", "drag Book 300 0");
+			Assert.Equal(0, photo.book.currentPage);
+			Assert.False(photo.left.gameObject.activeSelf);
+			Assert.True(photo.right.gameObject.activeSelf);
+
 			game.Run("tap Goback", "wait 3");
-			foreach (string l in game.Lines) System.Console.WriteLine(l);
+			Assert.Equal("Select", EngineHost.LoadedScenes[EngineHost.LoadedScenes.Count - 1]);
 		}
 	}
 }

@@ -33,12 +33,20 @@ namespace Tests
 				Environment.SetEnvironmentVariable("GAME_REPLAY", null);
 			}
 			float t0 = Time.time;
-			for (int i = 0; i < 60; i++)
+			while (!game.Printed("[log] 0 Dance4")) game.Run("wait 0.1");
+			Console.WriteLine("dance start at " + (Time.time - t0));
+			game.Run("wait 1", "tap Pause");
+			var ps = GameObject.Find("princess").GetComponentsInChildren<ParticleSystem>();
+			var an = GameObject.Find("princess").GetComponentInChildren<Animator>();
+			Console.WriteLine("paused: speed " + an.speed + " state " + an.GetCurrentAnimatorStateInfo(0).normalizedTime);
+			game.Run("wait 5");
+			Console.WriteLine("after 5: speed " + an.speed + " state " + an.GetCurrentAnimatorStateInfo(0).normalizedTime);
+			game.Run("tap Pause");
+			for (int i = 0; i < 30; i++)
 			{
 				game.Run("wait 0.5");
-				var pr = GameObject.Find("princess");
-				Console.WriteLine("t=" + (Time.time - t0) + " idx=" + GameProgressData.CurrentVideoIndex);
 			}
+			Console.WriteLine("idx " + GameProgressData.CurrentVideoIndex);
 			foreach (string l in game.Lines) Console.WriteLine(l.Length > 300 ? l.Substring(0, 300) : l);
 		}
 	}

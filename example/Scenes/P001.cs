@@ -25,6 +25,13 @@ namespace Example
 					return root;
 				};
 			}
+			// The makeup canvases' default brush: a 32 px white dab (a placeholder would be 4 px).
+			EngineHost.Assets["Textures/none_texture"] = () =>
+			{
+				Texture2D brush = new Texture2D(32, 32);
+				brush.name = "none_texture";
+				return brush;
+			};
 			// The brush hints: materials 0 Blusher, 1 Eyeline, 2 Lipstick/Lipgloss, 3 Eyeshadow.
 			EngineHost.Prefabs["Entities/Character/Prefab/Tips"] = () =>
 			{

@@ -32,7 +32,11 @@ namespace Example
 		static readonly string[] RoleIdles = { "makeupIdle", "aniDressUpIdle", "aniPhotoIdle" };
 		static readonly string[] RoleReactions = { "aniLook", "aniNod", "aniThinking", "aniHappy", "aniClose", "aniClose_A", "aniClose_B", "aniQueer", "aniHope", "aniYield", "aniWow", "aniAkimbo" };
 		public const float RoleReactionLength = 1.5f;
-		/// <summary>The photo poses aniShow01-05: PoseEnding (the pose is held, P002 captures) and AniFinish near the end.</summary>
+		/// <summary>
+		/// The photo poses aniShow01-05: PoseEnding (the pose is held, P002 captures) and AniFinish near the end.
+		/// They loop, so P002's ActionCameraBtn, which does not restart a pose still playing, meets a
+		/// PoseEnding in the next round after a previewed pose.
+		/// </summary>
 		public const float RoleShowLength = 3f;
 
 		/// <summary>Registers every role prefab, the hair and crown prefabs and the shadow (idempotent).</summary>
@@ -74,7 +78,7 @@ namespace Example
 			for (int i = 1; i <= 5; i++)
 			{
 				string show = "aniShow0" + i;
-				animator.AddState(show, RoleShowLength);
+				animator.AddState(show, RoleShowLength, true);
 				animator.AddEvent(show, RoleShowLength * 0.6f, "PoseEnding", "");
 				animator.AddEvent(show, RoleShowLength * 0.95f, "AniFinish", "");
 			}
