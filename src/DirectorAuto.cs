@@ -103,10 +103,9 @@ public class DirectorAuto : DirectorBase
 						Action.resumeAllAction(followCamera.gameObject);
 			// On resume, all particles are stopped. Only those whose CustomMark is open are
 			// restarted. Particles without a CustomMark stay stopped and log a warning.
-			StopParticle();
-
 			foreach(var t in particleList)
 			{
+				t.Stop();
 				var mark = t.GetComponent<CustomMark>();
 								if(mark && mark.open)
 								{

@@ -8,14 +8,14 @@ namespace Tests
 	{
 		const string Move = "scrollLayer/ItemPage/ScrollItem#";
 
-		/// <summary>Boots, skips the title, and opens the dance page with no saved replay.</summary>
+		/// <summary>Boots, skips the title, chooses princess 1002, puts on a brow and a dress and goes Next to the dance page.</summary>
 		static TestGame ToP003()
 		{
 			var game = new TestGame();
-			game.Run("wait 4", "tap EventCover", "tap Skip", "wait 4");
-			PlayerPrefs.SetString("[select_role_key]", "1002");
-			EngineHost.LoadScene("P003");
-			EngineHost.Frame();
+			game.Run("wait 4", "tap EventCover", "tap Skip", "wait 4", "tap 1002_Root", "wait 7",
+				"tap BrowPage/ScrollItem#2/Icon", "wait 1", "tap NextSceneBtn", "wait 4",
+				"tap Dress", "wait 1", "tap DressPage/ScrollItem#2/Icon", "wait 1", "tap NextSceneBtn", "wait 4");
+			Assert.Equal("P003", EngineHost.LoadedScenes[EngineHost.LoadedScenes.Count - 1]);
 			Assert.Equal(-1, GameProgressData.CurrentVideoIndex);
 			return game;
 		}
@@ -68,7 +68,7 @@ namespace Tests
 			}
 
 			// A fifth raises the bar-full popup; a move dragged off the bar leaves it and hides Next.
-			game.Run("tap " + Move + "5/Icon");
+			game.Run("tap " + Move + "1/Icon");
 			Assert.NotNull(GameObject.Find("NullPop"));
 			game.Run("tap Close", "wait 1", "drag bar/Icon#4 0 -300", "wait 1");
 			Assert.Null(Slot(4).node);

@@ -1,6 +1,5 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -9,45 +8,53 @@ namespace Tests
 	public class ReplayTests
 	{
 		[Fact]
-		public void Scratch()
+		public void ASavedDanceReplaysInOrderWithItsEffectPausesAndResumesThenGoesToPhoto()
 		{
 			var game = new TestGame();
-			File.WriteAllText(Path.Combine(game.Data, "SavedVideo0.xml"),
-				"<?xml version=\"1.0\" encoding=\"utf-8\"?><SavedType><typeList>" +
-				"<innerType><time>1.5</time><location>show003</location></innerType>" +
-				"<innerType><time>3.2</time><location>show003</location></innerType>" +
-				"</typeList><orderList><order>4</order><order>1</order><order>7</order></orderList></SavedType>");
-			Directory.CreateDirectory(Path.Combine(game.Data, "SavedDress0"));
-			var dic = new Dictionary<string, object>();
-			dic.Add("RoleKey", "1001");
-			PlistCS.Plist.writeXml(dic, Path.Combine(game.Data, "SavedDress0", "role.plist"));
-			Environment.SetEnvironmentVariable("GAME_REPLAY", "1");
 			try
 			{
-				game.Run("wait 3.5");
+				// J17: dance moves 3, 1, 2, 4 in manual mode, switch on effect 2 while it plays, save.
+				const string Move = "scrollLayer/ItemPage/ScrollItem#";
+				game.Run("wait 4", "tap EventCover", "tap Skip", "wait 4");
 				EngineHost.LoadScene("P003");
-				game.Run("wait 1");
+				game.Run("wait 4.5", "tap " + Move + "3/Icon", "tap " + Move + "1/Icon", "tap " + Move + "2/Icon", "tap " + Move + "4/Icon",
+					"wait 1", "tap Next", "wait 15", "tap container/ItemPage/ScrollItem#2/Icon", "wait 15", "tap Save", "wait 1");
+				float recorded = GameObject.Find("roleXML").GetComponent<RoleXML>().savedType.typeList[0].time;
+
+				// J19: the replay setting opens the saved dance.
+				Environment.SetEnvironmentVariable("GAME_REPLAY", "1");
+				EngineHost.LoadScene("P003");
+				EngineHost.Frame();
+				Environment.SetEnvironmentVariable("GAME_REPLAY", null);
+				int from = game.Lines.Count;
+				Func<string, int> at = text => game.Lines.FindIndex(from, l => l.Contains(text));
+				for (int i = 0; i < 300 && at("[log] auto modeshow002") < 0; i++)
+					game.Run("wait 0.1");
+				string line = game.Lines[at("[log] auto modeshow002")];
+				Assert.Equal(recorded, float.Parse(line.Substring(line.LastIndexOf(' ') + 1), CultureInfo.CurrentCulture), 2);
+				Assert.True(at("[log] 0 Dance2") >= 0);
+				ParticleSystem effect = GameObject.Find("princess/1001/show002").GetComponent<ParticleSystem>();
+				Assert.True(effect.isPlaying);
+
+				// Pause freezes the dancers, the effect and the dance clock; a second tap resumes them.
+				Animator princess = GameObject.Find("princess").GetComponent<UserControlAI>().characterAnimation.animator;
+				game.Run("tap Pause", "wait 5");
+				Assert.Equal(0f, princess.speed);
+				Assert.True(effect.isPaused);
+				Assert.True(at("[log] 1 Dance0") < 0);
+				game.Run("tap Pause");
+				Assert.Equal(1f, princess.speed);
+				Assert.True(effect.isPlaying);
+				game.Run("wait 15");
+				Assert.True(at("[log] 0 Dance2") < at("[log] 1 Dance0") && at("[log] 1 Dance0") < at("[log] 2 Dance1") && at("[log] 2 Dance1") < at("[log] 3 Dance3"));
+				Assert.True(at("[log] 3 Dance3") < at("[scene] Photo"));
+				Assert.Equal(-1, GameProgressData.CurrentVideoIndex);
 			}
 			finally
 			{
 				Environment.SetEnvironmentVariable("GAME_REPLAY", null);
+				GameProgressData.CurrentVideoIndex = -1;
 			}
-			float t0 = Time.time;
-			while (!game.Printed("[log] 0 Dance4")) game.Run("wait 0.1");
-			Console.WriteLine("dance start at " + (Time.time - t0));
-			game.Run("wait 1", "tap Pause");
-			var ps = GameObject.Find("princess").GetComponentsInChildren<ParticleSystem>();
-			var an = GameObject.Find("princess").GetComponentInChildren<Animator>();
-			Console.WriteLine("paused: speed " + an.speed + " state " + an.GetCurrentAnimatorStateInfo(0).normalizedTime);
-			game.Run("wait 5");
-			Console.WriteLine("after 5: speed " + an.speed + " state " + an.GetCurrentAnimatorStateInfo(0).normalizedTime);
-			game.Run("tap Pause");
-			for (int i = 0; i < 30; i++)
-			{
-				game.Run("wait 0.5");
-			}
-			Console.WriteLine("idx " + GameProgressData.CurrentVideoIndex);
-			foreach (string l in game.Lines) Console.WriteLine(l.Length > 300 ? l.Substring(0, 300) : l);
 		}
 	}
 }

@@ -58,6 +58,8 @@ namespace Example
 			GameObject cam = GameObject.Find("Main Camera");
 			cam.name = "Camera";
 			cam.transform.parent = art.transform;
+			// Level with the eyes, 1.2 in front of the face: the face (RolePrefab's makeup elements)
+			// fills the middle of the screen at about 560 pixels a unit.
 			cam.transform.localPosition = new Vector3(0f, 1.47f, -1.3f);
 			Animation zoom = cam.AddComponent<Animation>();
 			foreach (string clipName in new string[] { "aniEyesPos", "aniMouthPos" })

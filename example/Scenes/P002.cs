@@ -13,19 +13,7 @@ namespace Example
 			EngineHost.Scenes["P002"] = BuildP002;
 			RegisterRolePrefabs();
 			RegisterScrollItemPrefab();
-			foreach (string path in new string[] { "Particles/home/click", "Particles/home/fangshe" })
-			{
-				if (!EngineHost.Prefabs.ContainsKey(path))
-				{
-					string name = path.Substring(path.LastIndexOf('/') + 1);
-					EngineHost.Prefabs[path] = () =>
-					{
-						GameObject root = Build.Obj(name);
-						root.AddComponent<ParticleSystem>();
-						return root;
-					};
-				}
-			}
+			// The particles P002 shows (Particles/home/click, home/fangshe) are registered by RegisterP001.
 		}
 
 		/// <summary>
