@@ -14,7 +14,7 @@ namespace Tests
 			var game = new TestGame();
 			game.Run("wait 4", "tap EventCover", "tap Skip", "wait 4", "tap 1002_Root", "wait 7",
 				"tap BrowPage/ScrollItem#2/Icon", "wait 1", "tap NextSceneBtn", "wait 4",
-				"tap Dress", "wait 1", "tap DressPage/ScrollItem#2/Icon", "wait 1", "tap NextSceneBtn", "wait 4");
+				"tap Dress", "wait 1", "tap DressPage/ScrollItem#2/Icon", "wait 1", "tap NextSceneBtn", "wait 2.5");
 			Assert.Equal("P003", EngineHost.LoadedScenes[EngineHost.LoadedScenes.Count - 1]);
 			Assert.Equal(-1, GameProgressData.CurrentVideoIndex);
 			return game;
