@@ -103,7 +103,9 @@ namespace Tests
 			game.Run("tap Save", "wait 1");
 			string xml = File.ReadAllText(Path.Combine(game.Data, "SavedVideo0.xml"));
 			Assert.Contains("<order>2</order>", xml);
-			Assert.Contains("<key>RoleKey</key>", File.ReadAllText(Path.Combine(game.Data, "SavedDress0", "role.plist")));
+			string plist = File.ReadAllText(Path.Combine(game.Data, "SavedDress0", "role.plist"));
+			Assert.Contains("<string>1002</string>", plist);
+			Assert.Contains("<string>Dress_02</string>", plist);
 			Assert.Equal(1, PlayerPrefs.GetInt("Data0"));
 			Assert.Equal(1, PlayerPrefs.GetInt("SavedVideo"));
 
