@@ -349,8 +349,10 @@ namespace UnityEngine
 
 		public bool SetDestination(Vector3 target)
 		{
+			// A new destination sets a stopped agent walking again: the game never calls Resume.
 			m_Destination = target;
 			m_HasPath = true;
+			m_Stopped = false;
 			return true;
 		}
 
