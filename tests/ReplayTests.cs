@@ -56,5 +56,29 @@ namespace Tests
 				GameProgressData.CurrentVideoIndex = -1;
 			}
 		}
+
+		[Fact]
+		public void WithNoSavedDanceTheReplayReportsItAndStillEndsOnPhoto()
+		{
+			var game = new TestGame();
+			try
+			{
+				game.Run("wait 4", "tap EventCover", "tap Skip", "wait 4");
+				Environment.SetEnvironmentVariable("GAME_REPLAY", "1");
+				EngineHost.LoadScene("P003");
+				EngineHost.Frame();
+				Environment.SetEnvironmentVariable("GAME_REPLAY", null);
+				game.Run("wait 30");
+				Assert.True(game.Printed("[error] No XML files"));
+				Assert.False(game.Printed("[log] 0 Dance"));
+				Assert.Equal("Photo", EngineHost.LoadedScenes[EngineHost.LoadedScenes.Count - 1]);
+				Assert.Equal(-1, GameProgressData.CurrentVideoIndex);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("GAME_REPLAY", null);
+				GameProgressData.CurrentVideoIndex = -1;
+			}
+		}
 	}
 }
