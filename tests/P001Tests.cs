@@ -13,8 +13,8 @@ namespace Tests
 
 		static TestGame ToP001()
 		{
-			var game = new TestGame();
-			game.Run("wait 3.5", "tap EventCover", "tap Skip", "wait 4", "tap 1001_Root", "wait 8");
+			var game = new TestGame().ToSelect();
+			game.Run("tap 1001_Root", "wait 8");
 			Assert.Contains("P001", EngineHost.LoadedScenes);
 			return game;
 		}

@@ -8,10 +8,9 @@ namespace Tests
 		/// <summary>Boot, skip the title, choose princess 1001, put on a brow in P001 and go Next to P002.</summary>
 		static TestGame ToP002()
 		{
-			var game = new TestGame();
-			game.Run("wait 3.5", "tap Skip", "wait 3", "tap 1001_Root", "wait 9", "wait 2",
-				"tap BrowPage/ScrollItem#2/Icon", "wait 1", "tap NextSceneBtn", "wait 6");
-			Assert.Equal("P002", EngineHost.LoadedScenes[EngineHost.LoadedScenes.Count - 1]);
+			var game = new TestGame().ToSelect();
+			game.Run("tap 1001_Root", "wait 11", "tap BrowPage/ScrollItem#2/Icon", "wait 1", "tap NextSceneBtn", "wait 6");
+			Assert.Equal("P002", TestGame.Current);
 			return game;
 		}
 

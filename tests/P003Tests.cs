@@ -11,11 +11,11 @@ namespace Tests
 		/// <summary>Boots, skips the title, chooses princess 1002, puts on a brow and a dress and goes Next to the dance page.</summary>
 		static TestGame ToP003()
 		{
-			var game = new TestGame();
-			game.Run("wait 4", "tap EventCover", "tap Skip", "wait 4", "tap 1002_Root", "wait 7",
+			var game = new TestGame().ToSelect();
+			game.Run("tap 1002_Root", "wait 7",
 				"tap BrowPage/ScrollItem#2/Icon", "wait 1", "tap NextSceneBtn", "wait 4",
 				"tap Dress", "wait 1", "tap DressPage/ScrollItem#2/Icon", "wait 1", "tap NextSceneBtn", "wait 2.5");
-			Assert.Equal("P003", EngineHost.LoadedScenes[EngineHost.LoadedScenes.Count - 1]);
+			Assert.Equal("P003", TestGame.Current);
 			Assert.Equal(-1, GameProgressData.CurrentVideoIndex);
 			return game;
 		}
@@ -41,11 +41,6 @@ namespace Tests
 			return next.transform.localPosition.y < 0f && next.GetComponent<BoxCollider>().size != Vector3.zero;
 		}
 
-		static bool Plays(Animator animator, string state)
-		{
-			return animator.GetCurrentAnimatorStateInfo(0).IsName(state) || animator.GetNextAnimatorStateInfo(0).IsName(state);
-		}
-
 		[Fact]
 		public void ArrangedMovesDanceInOrderWithTappedEffectsAndEndOnTheSavePop()
 		{
@@ -63,7 +58,7 @@ namespace Tests
 			{
 				game.Run("tap " + Move + taps[i] + "/Icon", "wait 0.5");
 				Assert.Equal(taps[i] - 1, Slot(i + 1).type);
-				Assert.True(Plays(princess, "Dance" + (taps[i] - 1)));
+				Assert.True(TestGame.Plays(princess, 0, "Dance" + (taps[i] - 1)));
 				Assert.Equal(i == 3, NextShown());
 			}
 

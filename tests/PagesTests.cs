@@ -10,21 +10,20 @@ namespace Tests
 		/// <summary>The way from the boot, page by page: the page, then what the player does to reach it.</summary>
 		static readonly string[][] Way =
 		{
-			new string[] { "Select", "wait 4", "tap EventCover", "tap Skip", "wait 4" },
 			new string[] { "P001", "tap 1001_Root", "wait 7" },
 			new string[] { "P002", "tap BrowPage/ScrollItem#2/Icon", "wait 1", "tap NextSceneBtn", "wait 4" },
 		};
 
-		static string Current { get { return EngineHost.LoadedScenes[EngineHost.LoadedScenes.Count - 1]; } }
-
 		/// <summary>Boots and plays the way to the page (skip the title, princess 1001, a brow).</summary>
 		static TestGame PlayTo(string page)
 		{
-			var game = new TestGame();
+			var game = new TestGame().ToSelect();
+			if (page == "Select")
+				return game;
 			foreach (string[] step in Way)
 			{
 				game.Run(step[1..]);
-				Assert.Equal(step[0], Current);
+				Assert.Equal(step[0], TestGame.Current);
 				if (step[0] == page)
 					break;
 			}
@@ -105,14 +104,14 @@ namespace Tests
 		{
 			var game = PlayTo("P002");
 			game.Run("back", "wait 4");
-			Assert.Equal("P001", Current);
+			Assert.Equal("P001", TestGame.Current);
 			game.Run("back", "wait 4");
-			Assert.Equal("Select", Current);
+			Assert.Equal("Select", TestGame.Current);
 			game.Run("tap PhotoAlbum", "back", "wait 4");
-			Assert.Equal("Photo", Current);
+			Assert.Equal("Photo", TestGame.Current);
 			Assert.False(game.Printed("[sdk] WJUtils.CallAction_Void(16, )"));
 			game.Run("back", "wait 4", "back");
-			Assert.Equal("Select", Current);
+			Assert.Equal("Select", TestGame.Current);
 			Assert.True(game.Printed("[sdk] WJUtils.CallAction_Void(16, )"));
 		}
 
@@ -121,12 +120,12 @@ namespace Tests
 		{
 			var game = PlayTo("P002");
 			game.Run("tap Goback", "wait 4");
-			Assert.Equal("P001", Current);
+			Assert.Equal("P001", TestGame.Current);
 			game.Run("tap Eyeline", "wait 1.5", "drag EyelinePage/ScrollItem#1/Icon -400 0", "wait 1", "tap Goback");
 			Assert.True(Saved(game, "eyeline_R.png"));
 			Assert.True(Saved(game, "eyeline_L.png"));
 			game.Run("wait 4");
-			Assert.Equal("Select", Current);
+			Assert.Equal("Select", TestGame.Current);
 		}
 	}
 }

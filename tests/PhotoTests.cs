@@ -8,8 +8,8 @@ namespace Tests
 		[Fact]
 		public void TheArrowsFollowTheBooksPageAndHideWhileTheBigImageShowsAndGobackGoesToSelect()
 		{
-			var game = new TestGame();
-			game.Run("wait 4", "tap EventCover", "tap Skip", "wait 4", "tap PhotoAlbum", "wait 3");
+			var game = new TestGame().ToSelect();
+			game.Run("tap PhotoAlbum", "wait 3");
 			Photo photo = Object.FindObjectOfType<Photo>();
 			Assert.NotNull(photo);
 			Assert.False(photo.left.gameObject.activeSelf);

@@ -10,12 +10,11 @@ namespace Tests
 		[Fact]
 		public void ASavedDanceReplaysInOrderWithItsEffectPausesAndResumesThenGoesToPhoto()
 		{
-			var game = new TestGame();
+			var game = new TestGame().ToSelect();
 			try
 			{
 				// J17: dance moves 3, 1, 2, 4 in manual mode, switch on effect 2 while it plays, save.
 				const string Move = "scrollLayer/ItemPage/ScrollItem#";
-				game.Run("wait 4", "tap EventCover", "tap Skip", "wait 4");
 				EngineHost.LoadScene("P003");
 				game.Run("wait 4.5", "tap " + Move + "3/Icon", "tap " + Move + "1/Icon", "tap " + Move + "2/Icon", "tap " + Move + "4/Icon",
 					"wait 1", "tap Next", "wait 15", "tap container/ItemPage/ScrollItem#2/Icon", "wait 15", "tap Save", "wait 1");
@@ -60,10 +59,9 @@ namespace Tests
 		[Fact]
 		public void WithNoSavedDanceTheReplayReportsItAndStillEndsOnPhoto()
 		{
-			var game = new TestGame();
+			var game = new TestGame().ToSelect();
 			try
 			{
-				game.Run("wait 4", "tap EventCover", "tap Skip", "wait 4");
 				Environment.SetEnvironmentVariable("GAME_REPLAY", "1");
 				EngineHost.LoadScene("P003");
 				EngineHost.Frame();

@@ -5,18 +5,9 @@ namespace Tests
 {
 	public class SelectTests
 	{
-		/// <summary>Boots, skips the title movie and waits on the Select page, as a player would.</summary>
 		static TestGame ToSelect()
 		{
-			var game = new TestGame();
-			game.Run("wait 4", "tap EventCover", "tap Skip", "wait 4");
-			Assert.Equal("Select", EngineHost.LoadedScenes[EngineHost.LoadedScenes.Count - 1]);
-			return game;
-		}
-
-		static bool Plays(Animator animator, int layer, string state)
-		{
-			return animator.GetCurrentAnimatorStateInfo(layer).IsName(state) || animator.GetNextAnimatorStateInfo(layer).IsName(state);
+			return new TestGame().ToSelect();
 		}
 
 		[Fact]
@@ -27,8 +18,8 @@ namespace Tests
 			game.Run("tap 1003_Root");
 			Assert.Equal("1003", game.Pref("[select_role_key]"));
 			Animator animator = GameObject.Find("Art/1003_Root/princess").GetComponent<Animator>();
-			Assert.True(Plays(animator, 0, "touch"));
-			Assert.True(Plays(animator, 2, "talk"));
+			Assert.True(TestGame.Plays(animator, 0, "touch"));
+			Assert.True(TestGame.Plays(animator, 2, "talk"));
 			Assert.True(game.Printed("[sound] Audio/Princess03_005"));
 			game.Run("wait 3.3");
 			Assert.Equal(loaded, EngineHost.LoadedScenes.Count);
@@ -44,7 +35,7 @@ namespace Tests
 			Assert.Equal("1003", game.Pref("[select_role_key]"));
 			Assert.False(game.Printed("[sound] Audio/Princess01_005"));
 			Animator other = GameObject.Find("Art/1001_Root/princess").GetComponent<Animator>();
-			Assert.False(Plays(other, 0, "touch"));
+			Assert.False(TestGame.Plays(other, 0, "touch"));
 		}
 
 		[Fact]

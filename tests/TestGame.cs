@@ -31,6 +31,23 @@ namespace Tests
 			Example.Host.Start(Data);
 		}
 
+		/// <summary>The player's way from the boot to Select: skip the title movie.</summary>
+		public TestGame ToSelect()
+		{
+			Run("wait 4", "tap EventCover", "tap Skip", "wait 4");
+			Assert.Equal("Select", Current);
+			return this;
+		}
+
+		/// <summary>The scene loaded last.</summary>
+		public static string Current { get { return EngineHost.LoadedScenes[EngineHost.LoadedScenes.Count - 1]; } }
+
+		/// <summary>The animator's layer is in, or fading into, the state.</summary>
+		public static bool Plays(Animator animator, int layer, string state)
+		{
+			return animator.GetCurrentAnimatorStateInfo(layer).IsName(state) || animator.GetNextAnimatorStateInfo(layer).IsName(state);
+		}
+
 		public void Run(params string[] commands)
 		{
 			foreach (string c in commands)
