@@ -50,15 +50,7 @@ namespace UnityEngine
 			public float length = 1f;
 			public bool loop;
 			public int layer;
-			public List<EventDef> events = new List<EventDef>();
-		}
-
-		[System.Serializable]
-		internal class EventDef
-		{
-			public float time;
-			public string function;
-			public string parameter;
+			public List<AnimationClip.EventDef> events = new List<AnimationClip.EventDef>();
 		}
 
 		internal class Playing
@@ -134,7 +126,7 @@ namespace UnityEngine
 				AddState(stateName, 1f);
 				def = FindDef(stateName, -1);
 			}
-			EventDef e = new EventDef();
+			AnimationClip.EventDef e = new AnimationClip.EventDef();
 			e.time = time;
 			e.function = functionName;
 			e.parameter = stringParameter;
@@ -413,35 +405,7 @@ namespace UnityEngine
 			float to = from + dt;
 			p.time = to;
 			StateDef def = p.def;
-			if (def.events.Count == 0)
-			{
-				return;
-			}
-			int firstCycle = def.loop ? (int)Mathf.Floor(from / def.length) : 0;
-			int lastCycle = def.loop ? (int)Mathf.Floor(to / def.length) : 0;
-			for (int cycle = firstCycle; cycle <= lastCycle; cycle++)
-			{
-				for (int e = 0; e < def.events.Count; e++)
-				{
-					EventDef ev = def.events[e];
-					float at = cycle * def.length + ev.time;
-					if (at >= from && at < to)
-					{
-						if (ev.parameter != null)
-						{
-							gameObject.SendMessage(ev.function, ev.parameter, SendMessageOptions.DontRequireReceiver);
-						}
-						else
-						{
-							gameObject.SendMessage(ev.function, SendMessageOptions.DontRequireReceiver);
-						}
-						if (Object.IsNull(this) || !gameObject)
-						{
-							return;
-						}
-					}
-				}
-			}
+			AnimationClip.SendEvents(this, def.events, def.length, def.loop, from, to);
 		}
 	}
 
@@ -473,6 +437,40 @@ namespace UnityEngine
 			e.function = functionName;
 			e.parameter = parameter;
 			m_Events.Add(e);
+		}
+
+		/// <summary>Sends owner's object each event whose time, in any cycle of a looping state (else the first), falls in [from, to); stops once owner is destroyed.</summary>
+		internal static void SendEvents(Component owner, List<EventDef> events, float length, bool loop, float from, float to)
+		{
+			if (events.Count == 0)
+			{
+				return;
+			}
+			int firstCycle = loop ? (int)Mathf.Floor(from / length) : 0;
+			int lastCycle = loop ? (int)Mathf.Floor(to / length) : 0;
+			for (int cycle = firstCycle; cycle <= lastCycle; cycle++)
+			{
+				for (int e = 0; e < events.Count; e++)
+				{
+					EventDef ev = events[e];
+					float at = cycle * length + ev.time;
+					if (at >= from && at < to)
+					{
+						if (ev.parameter != null)
+						{
+							owner.gameObject.SendMessage(ev.function, ev.parameter, SendMessageOptions.DontRequireReceiver);
+						}
+						else
+						{
+							owner.gameObject.SendMessage(ev.function, SendMessageOptions.DontRequireReceiver);
+						}
+						if (Object.IsNull(owner) || !owner.gameObject)
+						{
+							return;
+						}
+					}
+				}
+			}
 		}
 	}
 
@@ -831,36 +829,11 @@ namespace UnityEngine
 		void FireEvents(AnimationState s, float from, float to, bool loops)
 		{
 			AnimationClip c = s.m_Clip;
-			if (Object.IsNull(c) || c.m_Events.Count == 0)
+			if (Object.IsNull(c))
 			{
 				return;
 			}
-			float length = s.length > 0f ? s.length : 1f;
-			int firstCycle = loops ? (int)Mathf.Floor(from / length) : 0;
-			int lastCycle = loops ? (int)Mathf.Floor(to / length) : 0;
-			for (int cycle = firstCycle; cycle <= lastCycle; cycle++)
-			{
-				for (int e = 0; e < c.m_Events.Count; e++)
-				{
-					AnimationClip.EventDef ev = c.m_Events[e];
-					float at = cycle * length + ev.time;
-					if (at >= from && at < to)
-					{
-						if (ev.parameter != null)
-						{
-							gameObject.SendMessage(ev.function, ev.parameter, SendMessageOptions.DontRequireReceiver);
-						}
-						else
-						{
-							gameObject.SendMessage(ev.function, SendMessageOptions.DontRequireReceiver);
-						}
-						if (Object.IsNull(this) || !gameObject)
-						{
-							return;
-						}
-					}
-				}
-			}
+			AnimationClip.SendEvents(this, c.m_Events, s.length > 0f ? s.length : 1f, loops, from, to);
 		}
 	}
 }
