@@ -79,31 +79,7 @@ namespace Example
 			page.AddComponent<P001Scene>();
 			page.AddComponent<RandomIdleController>();
 
-			// The makeup list: tabs under Types, their pages beside Types (a page's parent carries
-			// the UIPanel a dragged icon moves to).
-			GameObject list = Build.Obj("MakeUpScrollContainer", uiRoot, new Vector3(330f, 0f, 0f));
-			list.AddComponent<UIPanel>();
-			ScrollContainer container = list.AddComponent<ScrollContainer>();
-			container.ScrollItemPrefabPath = ScrollItemPrefabPath;
-			container.ItemSpace = 110f;
-			container.ItemOffset = new Vector3(0f, -82f, 0f);
-			container.ItemDragValue = new Vector2(-30f, 0f);
-			GameObject types = Build.Obj("Types", list, new Vector3(110f, 0f, 0f));
-			types.AddComponent<UIPanel>();
-			types.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
-			for (int i = 0; i < P001Tabs.Length; i++)
-			{
-				GameObject tabPage = Build.Obj(P001Tabs[i] + "Page", list);
-				tabPage.AddComponent<UIPanel>();
-				tabPage.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
-
-				GameObject tab = Build.Obj(P001Tabs[i], types, new Vector3(0f, 320f - 80f * i, 0f));
-				tab.AddComponent<UISprite>();
-				tab.AddComponent<BoxCollider>().size = new Vector3(70f, 70f, 1f);
-				ScrollCheckBox checkBox = tab.AddComponent<ScrollCheckBox>();
-				checkBox.ScrollItemKey = P001Tabs[i];
-				checkBox.TargetPage = tabPage;
-			}
+			GameObject list = TabbedList("MakeUpScrollContainer", uiRoot, new Vector3(330f, 0f, 0f), 110f, new Vector3(0f, -82f, 0f), P001Tabs, 320f).gameObject;
 			GameObject finger = Build.Obj("finger", list);
 			finger.AddComponent<SkeletonAnimation>();
 			finger.AddComponent<FingerTip>();

@@ -42,31 +42,7 @@ namespace Example
 			P002Scene scene = page.AddComponent<P002Scene>();
 			page.AddComponent<RandomIdleController>();
 
-			// The dress list: tabs under Types, their pages beside Types (a page's parent carries the
-			// UIPanel a dragged icon moves to).
-			GameObject dress = Build.Obj("DressUpScrollContainer", uiRoot, new Vector3(300f, 0f, 0f));
-			dress.AddComponent<UIPanel>();
-			ScrollContainer container = dress.AddComponent<ScrollContainer>();
-			container.ScrollItemPrefabPath = ScrollItemPrefabPath;
-			container.ItemSpace = 110f;
-			container.ItemOffset = new Vector3(0f, 200f, 0f);
-			container.ItemDragValue = new Vector2(-30f, 0f);
-			GameObject types = Build.Obj("Types", dress, new Vector3(100f, 0f, 0f));
-			types.AddComponent<UIPanel>();
-			types.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
-			for (int i = 0; i < P002Tabs.Length; i++)
-			{
-				GameObject tabPage = Build.Obj(P002Tabs[i] + "Page", dress);
-				tabPage.AddComponent<UIPanel>();
-				tabPage.AddComponent<UIScrollView>().movement = UIScrollView.Movement.Vertical;
-
-				GameObject tab = Build.Obj(P002Tabs[i], types, new Vector3(0f, 300f - 80f * i, 0f));
-				tab.AddComponent<UISprite>();
-				tab.AddComponent<BoxCollider>().size = new Vector3(70f, 70f, 1f);
-				ScrollCheckBox checkBox = tab.AddComponent<ScrollCheckBox>();
-				checkBox.ScrollItemKey = P002Tabs[i];
-				checkBox.TargetPage = tabPage;
-			}
+			GameObject dress = TabbedList("DressUpScrollContainer", uiRoot, new Vector3(300f, 0f, 0f), 100f, new Vector3(0f, 200f, 0f), P002Tabs, 300f).gameObject;
 			Button("MagicCameraBtn", dress, scene, "OnMagicCameraClick").transform.localPosition = new Vector3(0f, -330f, 0f);
 			GameObject finger = Build.Obj("finger", dress);
 			finger.AddComponent<SkeletonAnimation>();
