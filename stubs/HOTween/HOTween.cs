@@ -55,7 +55,6 @@ namespace Holoville.HOTween
 				}
 			}
 			Tweener t = new Tweener();
-			t.motion = m;
 			Clock.Add(m);
 			return t;
 		}
@@ -102,7 +101,6 @@ namespace Holoville.HOTween
 
 	public partial class Tweener
 	{
-		internal Motion motion;
 	}
 
 	public partial class TweenParms

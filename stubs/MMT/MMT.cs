@@ -19,18 +19,6 @@ namespace MMT
 		bool mPlaying;
 		float mPosition;
 
-		/// <summary>Whether the movie is playing.</summary>
-		public bool IsPlaying
-		{
-			get { return mPlaying; }
-		}
-
-		/// <summary>Seconds played so far.</summary>
-		public float PlayPosition
-		{
-			get { return mPosition; }
-		}
-
 		/// <summary>Plays from the start.</summary>
 		public void Play()
 		{

@@ -460,32 +460,16 @@ public partial class UIButton : UnityEngine.MonoBehaviour
 
 public partial class UIScrollView : UnityEngine.MonoBehaviour
 {
-	public enum Movement { Horizontal, Vertical, Unrestricted, Custom }
+	public enum Movement { Horizontal, Vertical }
 
 	public UIScrollView.Movement movement = UIScrollView.Movement.Horizontal;
 
 	bool mPressed;
 
-	/// <summary>Whether a finger holds the view (Press(true) and not yet released or cancelled).</summary>
-	public bool isDragging
-	{
-		get { return mPressed; }
-	}
-
 	/// <summary>The finger goes down on (true) or leaves (false) the view; false also cancels a drag in progress.</summary>
 	public void Press(bool pressed)
 	{
 		mPressed = pressed;
-	}
-
-	/// <summary>While pressed, moves the view by the current touch's delta along its movement axis.</summary>
-	public void Drag()
-	{
-		if (!mPressed || UICamera.currentTouch == null)
-		{
-			return;
-		}
-		Drag(UICamera.currentTouch.delta);
 	}
 
 	internal void Drag(Vector2 screenDelta)
@@ -524,92 +508,10 @@ public partial class UIScrollView : UnityEngine.MonoBehaviour
 		return b - a;
 	}
 
-	/// <summary>Moves the view by relative (its parent's space), shifting its panel's clip offset back so the window stays put.</summary>
+	/// <summary>Moves the view by relative (its parent's space).</summary>
 	public void MoveRelative(Vector3 relative)
 	{
 		transform.localPosition += relative;
-		UIPanel p = GetComponent<UIPanel>();
-		if (p != null)
-		{
-			Vector2 co = p.clipOffset;
-			p.clipOffset = new Vector2(co.x - relative.x, co.y - relative.y);
-		}
-	}
-
-	/// <summary>The content's widget bounds in the view's local space.</summary>
-	public Bounds bounds
-	{
-		get { return NGUIMath.CalculateRelativeWidgetBounds(transform); }
-	}
-
-	// The panel's clip window in the view's local space (centre, size); size zero without clipping.
-	void GetClip(out Vector2 centre, out Vector2 size)
-	{
-		UIPanel p = GetComponent<UIPanel>();
-		centre = Vector2.zero;
-		size = Vector2.zero;
-		if (p != null)
-		{
-			Vector4 r = p.baseClipRegion;
-			centre = new Vector2(r.x + p.clipOffset.x, r.y + p.clipOffset.y);
-			size = new Vector2(r.z, r.w);
-		}
-	}
-
-	/// <summary>Scrolls so the clip window sits at x (0 left .. 1 right) and y (0 top .. 1 bottom) of the content, along the movement axes.</summary>
-	public void SetDragAmount(float x, float y, bool updateScrollbars)
-	{
-		Bounds b = bounds;
-		Vector2 centre;
-		Vector2 size;
-		GetClip(out centre, out size);
-		float targetX = Mathf.Lerp(b.min.x + size.x * 0.5f, b.max.x - size.x * 0.5f, x);
-		float targetY = Mathf.Lerp(b.max.y - size.y * 0.5f, b.min.y + size.y * 0.5f, y);
-		MoveRelative(Restrict(new Vector3(centre.x - targetX, centre.y - targetY, 0f)));
-	}
-
-	/// <summary>Back to the start of the content (left / top).</summary>
-	public void ResetPosition()
-	{
-		SetDragAmount(0f, 0f, false);
-	}
-
-	/// <summary>Moves the view so the clip window does not leave the content; true if it moved.</summary>
-	public bool RestrictWithinBounds(bool instant)
-	{
-		Bounds b = bounds;
-		Vector2 centre;
-		Vector2 size;
-		GetClip(out centre, out size);
-		if (size.x <= 0f || size.y <= 0f)
-		{
-			return false;
-		}
-		Vector3 move = Vector3.zero;
-		move.x = OverEdge(centre.x - size.x * 0.5f, centre.x + size.x * 0.5f, b.min.x, b.max.x);
-		move.y = -OverEdge(-(centre.y + size.y * 0.5f), -(centre.y - size.y * 0.5f), -b.max.y, -b.min.y);
-		move = Restrict(move);
-		if (move.sqrMagnitude < 1e-6f)
-		{
-			return false;
-		}
-		MoveRelative(move);
-		return true;
-	}
-
-	// How far the view must move so the window [lo, hi] comes inside the content [min, max]
-	// (window start on content start when the content is smaller). Moving the view by +d shifts the window by -d.
-	static float OverEdge(float lo, float hi, float min, float max)
-	{
-		if (hi - lo >= max - min || lo < min)
-		{
-			return lo - min;
-		}
-		if (hi > max)
-		{
-			return hi - max;
-		}
-		return 0f;
 	}
 }
 

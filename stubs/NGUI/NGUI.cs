@@ -48,19 +48,6 @@ public partial class EventDelegate
 		return null;
 	}
 
-	/// <summary>True when there is something to call: a callback, or a living target with the method.</summary>
-	public bool isValid
-	{
-		get
-		{
-			if (mCallback != null)
-			{
-				return true;
-			}
-			return mTarget != null && mMethod != null;
-		}
-	}
-
 	/// <summary>Runs the callback or the target's method. False when there was nothing to call.</summary>
 	public bool Execute()
 	{

@@ -125,11 +125,6 @@ public partial class UIWidget : UIRect
 		}
 	}
 
-	public Vector2 localSize
-	{
-		get { return new Vector2(mWidth, mHeight); }
-	}
-
 	/// <summary>The panel that draws the widget: the one set, else the nearest UIPanel on it or an ancestor.</summary>
 	public UIPanel panel
 	{
@@ -212,8 +207,8 @@ public partial class UIWidget : UIRect
 
 public abstract partial class UIBasicSprite : UIWidget
 {
-	public enum Type { Simple, Sliced, Tiled, Filled, Advanced }
-	public enum FillDirection { Horizontal, Vertical, Radial90, Radial180, Radial360 }
+	public enum Type { Simple, Filled }
+	public enum FillDirection { Radial360 }
 
 	UIBasicSprite.Type mType = UIBasicSprite.Type.Simple;
 	float mFillAmount = 1f;
@@ -278,12 +273,6 @@ public partial class UIPanel : UIRect
 
 	public int depth { get; set; }
 
-	/// <summary>Clip rectangle in the panel's local space: centre (x, y) and size (z, w); zero size = no clipping.</summary>
-	public Vector4 baseClipRegion { get; set; }
-
-	/// <summary>Offset of the clip rectangle, moved against the panel when a scroll view scrolls.</summary>
-	public Vector2 clipOffset { get; set; }
-
 	public void AddWidget(UIWidget w)
 	{
 		if (w != null && !widgets.Contains(w))
@@ -343,25 +332,6 @@ public partial class UIRoot : UnityEngine.MonoBehaviour
 public partial class UIAtlas : UnityEngine.MonoBehaviour
 {
 	Dictionary<string, Vector2> mSprites = new Dictionary<string, Vector2>();
-
-	/// <summary>Host/stand-in API: names a sprite of the atlas, with its pixel size (used by MakePixelPerfect).</summary>
-	public void AddSprite(string name, int width, int height)
-	{
-		if (name != null)
-		{
-			mSprites[name] = new Vector2(width, height);
-		}
-	}
-
-	public bool HasSprite(string name)
-	{
-		return name != null && mSprites.ContainsKey(name);
-	}
-
-	public List<string> GetListOfSprites()
-	{
-		return new List<string>(mSprites.Keys);
-	}
 
 	internal bool TryGetSpriteSize(string name, out Vector2 size)
 	{

@@ -4,7 +4,7 @@ using UnityEngine;
 
 public partial class ScreenOverlay : UnityEngine.MonoBehaviour
 {
-	public enum OverlayBlendMode { Additive, ScreenBlend, Multiply, Overlay, AlphaBlend }
+	public enum OverlayBlendMode { Multiply, Overlay }
 
 	public ScreenOverlay.OverlayBlendMode blendMode = ScreenOverlay.OverlayBlendMode.Overlay;
 }

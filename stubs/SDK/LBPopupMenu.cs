@@ -41,12 +41,6 @@ public partial class LBPopupMenu : UnityEngine.MonoBehaviour
 		set { sCurrent = value; }
 	}
 
-	/// <summary>Whether the menu is open (its buttons shown).</summary>
-	public bool IsOpen
-	{
-		get { return mOpen; }
-	}
-
 	void Awake()
 	{
 		sCurrent = this;

@@ -8,8 +8,6 @@ public partial class LBSnapshot : UnityEngine.MonoBehaviour
 {
 	static LBSnapshot sCurrent;
 
-	/// <summary>The picture shown by the last ShowSnapshot (null while hidden).</summary>
-	public Texture2D SnapshotTexture;
 	bool mShowing;
 
 	/// <summary>The snapshot part that woke last (found in the scene if none woke yet).</summary>
@@ -60,16 +58,14 @@ public partial class LBSnapshot : UnityEngine.MonoBehaviour
 	public void ShowSnapshot(Texture2D tex)
 	{
 		EngineHost.Print("[sdk] LBSnapshot.ShowSnapshot(" + (tex != null ? tex.name : "null") + ")");
-		SnapshotTexture = tex;
 		mShowing = true;
 		SetContentActive(true);
 	}
 
-	/// <summary>Hides the content again and lets the picture go.</summary>
+	/// <summary>Hides the content again.</summary>
 	public void Hide()
 	{
 		mShowing = false;
-		SnapshotTexture = null;
 		SetContentActive(false);
 	}
 

@@ -21,7 +21,6 @@ public static partial class WJUtils
 	static HashSet<string> sGetFreeUnlocked = new HashSet<string>();
 	static bool sAdsRemoved;
 	static bool sAdsVisible;
-	static bool sIapDisabled;
 	static int sFirstRun = -1;
 	static Texture2D sLastScreenshot;
 
@@ -60,19 +59,12 @@ public static partial class WJUtils
 		sGetFreeUnlocked.Clear();
 		sAdsRemoved = false;
 		sAdsVisible = false;
-		sIapDisabled = false;
 		sFirstRun = -1;
 		sLastScreenshot = null;
 		sLastClickTimes.Clear();
 		OnGetFreeRewardVideoClose = null;
 		OnHuaWeiGiftCodeSuccessed = null;
 		WJSound2D.ResetForHost();
-	}
-
-	/// <summary>HOST/TESTS: the picture kept by the last CaptureScreen (null after ReleaseLastScreenshot).</summary>
-	public static Texture2D LastScreenshot
-	{
-		get { return sLastScreenshot; }
 	}
 
 	// ------------------------------------------------------------------ logging
@@ -286,7 +278,6 @@ public static partial class WJUtils
 	public static void SetIapDisabled(bool disabled)
 	{
 		Log("SetIapDisabled", disabled);
-		sIapDisabled = disabled;
 	}
 
 	/// <summary>True when any of the ids is purchased (in memory; nothing is unless set).</summary>

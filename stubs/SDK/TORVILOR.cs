@@ -40,7 +40,7 @@ namespace TORVILOR
 		}
 	}
 
-	public enum Language { English, Chinese }
+	public enum Language { English }
 
 	public partial class SettingAsset : UnityEngine.ScriptableObject
 	{

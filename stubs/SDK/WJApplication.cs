@@ -39,19 +39,6 @@ public partial class WJApplication : UnityEngine.MonoBehaviour
 		}
 	}
 
-	/// <summary>Sent by the platform on pause/resume: leaving calls OnApplicationDidEnterBackground, coming back OnApplicationWillEnterForeground.</summary>
-	protected void OnApplicationPause(bool paused)
-	{
-		if (paused)
-		{
-			OnApplicationDidEnterBackground();
-		}
-		else
-		{
-			OnApplicationWillEnterForeground();
-		}
-	}
-
 	public virtual void OnApplicationStart()
 	{
 	}

@@ -14,7 +14,6 @@ public partial class WJSound2D : UnityEngine.MonoBehaviour
 		public int id;
 		public string path;
 		public bool loop;
-		public float volume;
 		public float delay;
 		/// <summary>SDK clock time of the play call.</summary>
 		public float startTime;
@@ -51,33 +50,6 @@ public partial class WJSound2D : UnityEngine.MonoBehaviour
 	static int sNextId = 1;
 	static List<PlayingEffectInfo> sEffects = new List<PlayingEffectInfo>();
 	static string sMusic;
-
-	/// <summary>HOST/TESTS: the effects that still play (or are paused), oldest first.</summary>
-	public static List<PlayingEffectInfo> GetPlayingEffects()
-	{
-		Prune();
-		return new List<PlayingEffectInfo>(sEffects);
-	}
-
-	/// <summary>HOST/TESTS: the background music path now playing, or null.</summary>
-	public static string CurrentMusic
-	{
-		get { return sMusic; }
-	}
-
-	/// <summary>HOST/TESTS: whether an effect with that path still plays.</summary>
-	public static bool IsPlayingPath(string path)
-	{
-		float now = SdkClock.Now;
-		for (int i = 0; i < sEffects.Count; i++)
-		{
-			if (sEffects[i].path == path && sEffects[i].IsPlayingAt(now))
-			{
-				return true;
-			}
-		}
-		return false;
-	}
 
 	static WJSound2D()
 	{
@@ -120,7 +92,6 @@ public partial class WJSound2D : UnityEngine.MonoBehaviour
 		info.id = sNextId++;
 		info.path = path;
 		info.loop = loop;
-		info.volume = volume;
 		info.delay = delay > 0f ? delay : 0f;
 		info.startTime = SdkClock.Now;
 		info.length = ClipLength(path);

@@ -86,7 +86,6 @@ namespace Spine
 				mTracks.Add(null);
 			}
 			TrackEntry entry = new TrackEntry();
-			entry.TrackIndex = trackIndex;
 			entry.AnimationName = animationName;
 			entry.Loop = loop;
 			mTracks[trackIndex] = entry;
@@ -145,7 +144,6 @@ namespace Spine
 
 	public partial class TrackEntry
 	{
-		public int TrackIndex;
 		public string AnimationName;
 		public bool Loop;
 		/// <summary>Seconds into the animation.</summary>

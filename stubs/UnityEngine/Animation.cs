@@ -5,15 +5,13 @@ using UnityEngine;
 
 namespace UnityEngine
 {
-	public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 
 	public partial struct AnimatorStateInfo
 	{
 		internal string m_Name;
 		internal int m_Hash;
 		internal float m_NormalizedTime;
-		internal float m_Length;
-		internal bool m_Loop;
 
 		/// <summary>True for the state's name, or a "Layer.State" path ending in it.</summary>
 		public bool IsName(string name)
@@ -29,8 +27,6 @@ namespace UnityEngine
 		public int nameHash { get { return m_Hash; } set { m_Hash = value; } }
 		/// <summary>Time in the state / its length: the integer part counts the loops done (it keeps growing past 1 for a state that does not loop).</summary>
 		public float normalizedTime { get { return m_NormalizedTime; } set { m_NormalizedTime = value; } }
-		public float length { get { return m_Length; } }
-		public bool loop { get { return m_Loop; } }
 	}
 
 	/// <summary>
@@ -72,7 +68,6 @@ namespace UnityEngine
 		float m_Speed = 1f;
 		Dictionary<string, float> m_Floats = new Dictionary<string, float>();
 		Dictionary<string, int> m_Ints = new Dictionary<string, int>();
-		Dictionary<string, bool> m_Bools = new Dictionary<string, bool>();
 		Dictionary<int, float> m_Weights = new Dictionary<int, float>();
 		List<Layer> m_Layers;
 		int m_LayersOwner;
@@ -212,39 +207,8 @@ namespace UnityEngine
 			m_Weights[layerIndex] = weight;
 		}
 
-		public float GetLayerWeight(int layerIndex)
-		{
-			float w;
-			if (m_Weights.TryGetValue(layerIndex, out w))
-			{
-				return w;
-			}
-			return layerIndex == 0 ? 1f : 0f;
-		}
-
 		public void SetInteger(string name, int value) { m_Ints[name] = value; }
 		public void SetFloat(string name, float value) { m_Floats[name] = value; }
-		public void SetBool(string name, bool value) { m_Bools[name] = value; }
-		public void SetTrigger(string name) { m_Bools[name] = true; }
-		public void ResetTrigger(string name) { m_Bools[name] = false; }
-
-		public int GetInteger(string name)
-		{
-			int v;
-			return m_Ints.TryGetValue(name, out v) ? v : 0;
-		}
-
-		public float GetFloat(string name)
-		{
-			float v;
-			return m_Floats.TryGetValue(name, out v) ? v : 0f;
-		}
-
-		public bool GetBool(string name)
-		{
-			bool v;
-			return m_Bools.TryGetValue(name, out v) && v;
-		}
 
 		/// <summary>The state's definition; an unknown name becomes a state of length 1 on the layer asked (layer 0 when -1).</summary>
 		StateDef Resolve(string stateName, ref int layer)
@@ -275,11 +239,6 @@ namespace UnityEngine
 			Play(stateName, -1, float.NegativeInfinity);
 		}
 
-		public void Play(string stateName, int layer)
-		{
-			Play(stateName, layer, float.NegativeInfinity);
-		}
-
 		/// <summary>Switches at once; normalizedTime (negative infinity: 0) sets where the state starts.</summary>
 		public void Play(string stateName, int layer, float normalizedTime)
 		{
@@ -303,11 +262,6 @@ namespace UnityEngine
 		public void CrossFade(string stateName, float transitionDuration)
 		{
 			CrossFade(stateName, transitionDuration, -1, float.NegativeInfinity);
-		}
-
-		public void CrossFade(string stateName, float transitionDuration, int layer)
-		{
-			CrossFade(stateName, transitionDuration, layer, float.NegativeInfinity);
 		}
 
 		/// <summary>The new state becomes "next" (IsInTransition true) for transitionDuration times the current state's length, then current.</summary>
@@ -349,8 +303,6 @@ namespace UnityEngine
 			{
 				info.m_Name = p.def.name;
 				info.m_Hash = p.def.hash;
-				info.m_Length = p.def.length;
-				info.m_Loop = p.def.loop;
 				info.m_NormalizedTime = p.time / p.def.length;
 			}
 			return info;
@@ -409,7 +361,7 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>A clip: a name and a length in seconds (the host sets it; 1 by default), and the host's events.</summary>
+	/// <summary>A clip: a name and a length in seconds (the host sets it; 1 by default).</summary>
 	public partial class AnimationClip : UnityEngine.Object
 	{
 		[System.Serializable]
@@ -421,23 +373,10 @@ namespace UnityEngine
 		}
 
 		float m_Length = 1f;
-		bool m_Legacy = true;
 		WrapMode m_WrapMode = WrapMode.Default;
-		internal List<EventDef> m_Events = new List<EventDef>();
 
 		public float length { get { return m_Length; } set { m_Length = value; } }
-		public bool legacy { get { return m_Legacy; } set { m_Legacy = value; } }
 		public WrapMode wrapMode { get { return m_WrapMode; } set { m_WrapMode = value; } }
-
-		/// <summary>Host-only (not engine API): at `time` seconds into the clip the playing Animation sends SendMessage(functionName[, parameter], DontRequireReceiver) to its object.</summary>
-		public void AddEvent(float time, string functionName, object parameter = null)
-		{
-			EventDef e = new EventDef();
-			e.time = time;
-			e.function = functionName;
-			e.parameter = parameter;
-			m_Events.Add(e);
-		}
 
 		/// <summary>Sends owner's object each event whose time, in any cycle of a looping state (else the first), falls in [from, to); stops once owner is destroyed.</summary>
 		internal static void SendEvents(Component owner, List<EventDef> events, float length, bool loop, float from, float to)
@@ -485,9 +424,7 @@ namespace UnityEngine
 		public bool enabled { get; set; }
 		public float time { get; set; }
 		public float speed { get; set; } = 1f;
-		public float weight { get; set; } = 1f;
 		public WrapMode wrapMode { get; set; }
-		public AnimationClip clip { get { return m_Clip; } }
 
 		public float length
 		{
@@ -496,12 +433,6 @@ namespace UnityEngine
 		}
 
 		public string name { get { return m_Name; } set { m_Name = value; } }
-
-		public float normalizedTime
-		{
-			get { return length > 0f ? time / length : 0f; }
-			set { time = value * length; }
-		}
 
 		internal WrapMode EffectiveWrap
 		{
@@ -593,8 +524,6 @@ namespace UnityEngine
 			}
 		}
 
-		public bool playAutomatically { get { return m_PlayAutomatically; } set { m_PlayAutomatically = value; } }
-
 		public bool isPlaying
 		{
 			get
@@ -610,11 +539,6 @@ namespace UnityEngine
 				return false;
 			}
 			set { }
-		}
-
-		public int GetClipCount()
-		{
-			return States.Count;
 		}
 
 		AnimationState Find(string name)
@@ -637,12 +561,6 @@ namespace UnityEngine
 			set { }
 		}
 
-		public AnimationClip GetClip(string name)
-		{
-			AnimationState s = Find(name);
-			return s != null ? s.m_Clip : null;
-		}
-
 		public void AddClip(AnimationClip clip, string newName)
 		{
 			AnimationState s = Find(newName);
@@ -655,15 +573,6 @@ namespace UnityEngine
 			}
 			s.m_Clip = clip;
 			s.wrapMode = m_WrapMode;
-		}
-
-		public void RemoveClip(string clipName)
-		{
-			AnimationState s = Find(clipName);
-			if (s != null)
-			{
-				States.Remove(s);
-			}
 		}
 
 		AnimationState FindOrAdd(string name)
@@ -748,25 +657,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void Stop(string name)
-		{
-			AnimationState s = Find(name);
-			if (s != null)
-			{
-				s.enabled = false;
-				s.time = 0f;
-			}
-		}
-
-		public void Rewind()
-		{
-			List<AnimationState> states = States;
-			for (int i = 0; i < states.Count; i++)
-			{
-				states[i].time = 0f;
-			}
-		}
-
 		public IEnumerator GetEnumerator()
 		{
 			return new List<AnimationState>(States).GetEnumerator();
@@ -801,14 +691,6 @@ namespace UnityEngine
 				float length = s.length;
 				WrapMode wrap = s.EffectiveWrap;
 				bool loops = wrap == WrapMode.Loop || wrap == WrapMode.PingPong;
-				if (to > from)
-				{
-					FireEvents(s, from, to, loops);
-					if (Object.IsNull(this))
-					{
-						return;
-					}
-				}
 				if (loops)
 				{
 					continue;
@@ -824,16 +706,6 @@ namespace UnityEngine
 					s.time = 0f;
 				}
 			}
-		}
-
-		void FireEvents(AnimationState s, float from, float to, bool loops)
-		{
-			AnimationClip c = s.m_Clip;
-			if (Object.IsNull(c))
-			{
-				return;
-			}
-			AnimationClip.SendEvents(this, c.m_Events, s.length > 0f ? s.length : 1f, loops, from, to);
 		}
 	}
 }

@@ -98,17 +98,11 @@ namespace UnityEngine
 			m_Transform = new Transform();
 			Engine.Attach(this, m_Transform);
 		}
-		public GameObject(string name, params System.Type[] components) : this(name)
-		{
-			foreach (System.Type t in components)
-				AddComponent(t);
-		}
 
 		public Transform transform { get { return m_Transform; } set { } }
 		public GameObject gameObject { get { return this; } set { } }
 		public int layer { get; set; }
 		public string tag { get { return m_Tag; } set { m_Tag = value; } }
-		public bool CompareTag(string tag) { return m_Tag == tag; }
 		public bool activeSelf { get { return m_ActiveSelf; } set { SetActive(value); } }
 		public bool activeInHierarchy
 		{
@@ -125,8 +119,6 @@ namespace UnityEngine
 		}
 		public Animation animation { get { return GetComponent<Animation>(); } set { } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } set { } }
-		public Collider collider { get { return GetComponent<Collider>(); } set { } }
-		public Camera camera { get { return GetComponent<Camera>(); } set { } }
 		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } set { } }
 
 		public void SetActive(bool value)
@@ -148,15 +140,6 @@ namespace UnityEngine
 			foreach (Component c in m_Components)
 			{
 				if (type.IsInstanceOfType(c) && !c.m_Destroyed)
-					return c;
-			}
-			return null;
-		}
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in m_Components)
-			{
-				if (c.GetType().Name == type && !c.m_Destroyed)
 					return c;
 			}
 			return null;
@@ -205,19 +188,6 @@ namespace UnityEngine
 			foreach (Transform child in go.m_Transform.m_Children)
 				CollectInChildren(child.m_GameObject, includeInactive, list);
 		}
-		public T GetComponentInParent<T>()
-		{
-			for (Transform t = m_Transform; (object)t != null; t = t.m_Parent)
-			{
-				if (t.m_GameObject.activeInHierarchy)
-				{
-					T c = t.m_GameObject.GetComponent<T>();
-					if (c != null)
-						return c;
-				}
-			}
-			return default(T);
-		}
 
 		public void SendMessage(string methodName) { Engine.SendMessage(this, methodName, null, false, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { Engine.SendMessage(this, methodName, value, true, SendMessageOptions.RequireReceiver); }
@@ -235,7 +205,6 @@ namespace UnityEngine
 			if (!any && options == SendMessageOptions.RequireReceiver)
 				Engine.NoReceiver(this, methodName);
 		}
-		public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, SendMessageOptions.RequireReceiver); }
 	}
 
 	public partial class Component : UnityEngine.Object
@@ -262,28 +231,16 @@ namespace UnityEngine
 		}
 		public GameObject gameObject { get { return m_GameObject; } set { } }
 		public Transform transform { get { return (object)m_GameObject != null ? m_GameObject.m_Transform : null; } set { } }
-		public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
-		public bool CompareTag(string tag) { return m_GameObject.CompareTag(tag); }
 		public Animation animation { get { return GetComponent<Animation>(); } set { } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } set { } }
 		public Collider collider { get { return GetComponent<Collider>(); } set { } }
 		public Camera camera { get { return GetComponent<Camera>(); } set { } }
 		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } set { } }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
-		public Component GetComponent(System.Type type) { return m_GameObject.GetComponent(type); }
-		public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }
 		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
-		public T GetComponentInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentInChildren<T>(includeInactive); }
 		public T[] GetComponentsInChildren<T>() { return m_GameObject.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
-		public T GetComponentInParent<T>() { return m_GameObject.GetComponentInParent<T>(); }
-		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessage(methodName, value, options); }
-		public void BroadcastMessage(string methodName) { m_GameObject.BroadcastMessage(methodName); }
-		public void BroadcastMessage(string methodName, object parameter) { m_GameObject.BroadcastMessage(methodName, parameter); }
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { m_GameObject.BroadcastMessage(methodName, parameter, options); }
 	}
 
 	public partial class Behaviour : UnityEngine.Component
@@ -302,7 +259,6 @@ namespace UnityEngine
 				Engine.EnabledChanged(this);
 			}
 		}
-		public bool isActiveAndEnabled { get { return m_On; } }
 	}
 
 	public partial class MonoBehaviour : UnityEngine.Behaviour
@@ -333,7 +289,6 @@ namespace UnityEngine
 		public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; } }
 		public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
 		public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; } }
-		public Vector3 localEulerAngles { get { return m_LocalRotation.eulerAngles; } set { m_LocalRotation = Quaternion.Euler(value); } }
 
 		public Vector3 position
 		{
@@ -348,8 +303,6 @@ namespace UnityEngine
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 lossyScale { get { return (object)m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
 		public Matrix4x4 localToWorldMatrix
 		{
 			get
@@ -431,7 +384,6 @@ namespace UnityEngine
 		}
 		static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
 		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
-		public Vector3 InverseTransformDirection(Vector3 direction) { return Quaternion.Inverse(rotation) * direction; }
 		public void Translate(Vector3 translation) { position = position + rotation * translation; }
 		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
 		public void LookAt(Vector3 worldPosition, Vector3 worldUp)
@@ -441,7 +393,6 @@ namespace UnityEngine
 				rotation = Quaternion.LookRotation(dir, worldUp);
 		}
 
-		public void SetParent(Transform parent) { SetParent(parent, true); }
 		public void SetParent(Transform parent, bool worldPositionStays)
 		{
 			if ((object)parent == (object)m_Parent || m_Destroyed)
@@ -484,13 +435,6 @@ namespace UnityEngine
 
 	public partial class ScriptableObject : UnityEngine.Object
 	{
-		public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
-		public static ScriptableObject CreateInstance(System.Type type)
-		{
-			ScriptableObject o = (ScriptableObject)System.Activator.CreateInstance(type, true);
-			o.m_Name = "";
-			return o;
-		}
 	}
 
 	public partial class TrackedReference
@@ -515,9 +459,6 @@ namespace UnityEngine
 	public partial class AsyncOperation : UnityEngine.YieldInstruction
 	{
 		internal bool m_Done;
-		public bool isDone { get { return m_Done; } }
-		public float progress { get { return m_Done ? 1f : 0f; } }
-		public int priority { get; set; }
 	}
 
 	public partial class Coroutine : UnityEngine.YieldInstruction
@@ -536,7 +477,6 @@ namespace UnityEngine
 	{
 		internal System.Type[] m_Types;
 		public RequireComponent(System.Type requiredComponent) { m_Types = new System.Type[] { requiredComponent }; }
-		public RequireComponent(System.Type requiredComponent, System.Type requiredComponent2) { m_Types = new System.Type[] { requiredComponent, requiredComponent2 }; }
 	}
 
 	public partial class ExecuteInEditMode : System.Attribute
@@ -557,26 +497,21 @@ namespace UnityEngine
 
 	public partial class HeaderAttribute : UnityEngine.PropertyAttribute
 	{
-		public readonly string header;
-		public HeaderAttribute(string header) { this.header = header; }
+		public HeaderAttribute(string header) { }
 	}
 
 	public partial class RangeAttribute : UnityEngine.PropertyAttribute
 	{
-		public readonly float min;
-		public readonly float max;
-		public RangeAttribute(float min, float max) { this.min = min; this.max = max; }
+		public RangeAttribute(float min, float max) { }
 	}
 
 	public partial class SpaceAttribute : UnityEngine.PropertyAttribute
 	{
-		public readonly float height;
-		public SpaceAttribute(float height) { this.height = height; }
+		public SpaceAttribute(float height) { }
 	}
 
 	public partial class TooltipAttribute : UnityEngine.PropertyAttribute
 	{
-		public readonly string tooltip;
-		public TooltipAttribute(string tooltip) { this.tooltip = tooltip; }
+		public TooltipAttribute(string tooltip) { }
 	}
 }

@@ -728,7 +728,6 @@ namespace UnityEngine
 						DestroyGameObject(go);
 				}
 				Compact();
-				Application.s_LoadedLevelName = name;
 			}
 			EngineHost.LoadedScenes.Add(name);
 			EngineHost.Print("[scene] " + name);
@@ -847,7 +846,6 @@ namespace UnityEngine
 			Time.fixedDeltaTime = 0.02f;
 			Input.s_Keys.Clear();
 			Input.s_Pending.Clear();
-			Application.s_LoadedLevelName = "";
 			Application.targetFrameRate = -1;
 			Screen.width = 1024;
 			Screen.height = 768;

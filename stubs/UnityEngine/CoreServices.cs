@@ -11,11 +11,11 @@ using UnityEngine;
 
 namespace UnityEngine
 {
-	public enum RuntimePlatform { None = -1, IPhonePlayer = 8, Android = 11 }
+	public enum RuntimePlatform { Android = 11 }
 
-	public enum KeyCode { None = 0, Escape = 27 }
+	public enum KeyCode { Escape = 27 }
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended, Canceled }
 
 	public partial struct Touch
 	{
@@ -27,8 +27,6 @@ namespace UnityEngine
 
 	public partial class Application
 	{
-		internal static string s_LoadedLevelName = "";
-
 		public static void LoadLevel(string name) { Engine.RequestLoad(name, false, null); }
 		public static void LoadLevelAdditive(string name) { Engine.RequestLoad(name, true, null); }
 		public static AsyncOperation LoadLevelAsync(string levelName)
@@ -37,12 +35,10 @@ namespace UnityEngine
 			Engine.RequestLoad(levelName, false, op);
 			return op;
 		}
-		public static string loadedLevelName { get { return s_LoadedLevelName; } }
 		public static bool isPlaying { get { return true; } set { } }
 		public static string persistentDataPath { get; set; }
 		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } set { } }
 		public static int targetFrameRate { get; set; }
-		public static void OpenURL(string url) { EngineHost.Print("[sdk] Application.OpenURL(" + url + ")"); }
 	}
 
 	public partial class Resources
@@ -191,27 +187,18 @@ namespace UnityEngine
 
 		public static bool HasKey(string key) { return s_Values.ContainsKey(key); }
 		public static void DeleteKey(string key) { s_Values.Remove(key); }
-		public static void DeleteAll() { s_Values.Clear(); }
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue)
 		{
 			object v;
 			return s_Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
 		}
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-		public static float GetFloat(string key, float defaultValue)
-		{
-			object v;
-			return s_Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
-		}
-		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue)
 		{
 			object v;
 			return s_Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
 		}
 		public static void SetInt(string key, int value) { s_Values[key] = value; }
-		public static void SetFloat(string key, float value) { s_Values[key] = value; }
 		public static void SetString(string key, string value) { s_Values[key] = value ?? ""; }
 	}
 
@@ -219,15 +206,10 @@ namespace UnityEngine
 	{
 		static string Text(object message) { return message == null ? "Null" : message.ToString(); }
 		public static void Log(object message) { EngineHost.Print("[log] " + Text(message)); }
-		public static void Log(object message, UnityEngine.Object context) { Log(message); }
 		public static void LogWarning(object message) { EngineHost.Print("[warning] " + Text(message)); }
-		public static void LogWarning(object message, UnityEngine.Object context) { LogWarning(message); }
 		public static void LogError(object message) { EngineHost.Print("[error] " + Text(message)); }
-		public static void LogError(object message, UnityEngine.Object context) { LogError(message); }
-		public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
 		public static void LogException(System.Exception exception) { Engine.Report(exception); }
 		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
 	}
 
 	public partial class Input
@@ -236,11 +218,6 @@ namespace UnityEngine
 		internal static HashSet<KeyCode> s_Keys = new HashSet<KeyCode>();
 
 		public static bool GetKeyUp(KeyCode key) { return s_Keys.Contains(key); }
-		public static bool GetKeyDown(KeyCode key) { return s_Keys.Contains(key); }
-		public static bool GetKey(KeyCode key) { return s_Keys.Contains(key); }
-		public static bool GetMouseButton(int button) { return false; }
-		public static bool GetMouseButtonDown(int button) { return false; }
-		public static bool GetMouseButtonUp(int button) { return false; }
 		public static Vector3 mousePosition { get { return new Vector3(0f, 0f, 0f); } set { } }
 		public static int touchCount { get { return 0; } set { } }
 		public static Touch[] touches { get { return new Touch[0]; } set { } }
@@ -248,13 +225,10 @@ namespace UnityEngine
 
 	public partial class Time
 	{
-		public static float time { get { return (float)Engine.s_Time; } }
 		public static float deltaTime { get { return Engine.s_DeltaTime; } set { } }
-		public static float unscaledDeltaTime { get { return EngineHost.FrameTime; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float fixedTime { get { return (float)Engine.s_Time; } set { } }
 		public static float realtimeSinceStartup { get { return (float)Engine.s_RealTime; } set { } }
-		public static int frameCount { get { return Engine.s_FrameCount; } }
 		public static float timeScale { get; set; } = 1f;
 	}
 
@@ -264,9 +238,6 @@ namespace UnityEngine
 
 		/// <summary>min inclusive, max exclusive (min when max &lt;= min).</summary>
 		public static int Range(int min, int max) { return max <= min ? min : s_Random.Next(min, max); }
-		/// <summary>min and max inclusive.</summary>
-		public static float Range(float min, float max) { return min + (float)s_Random.NextDouble() * (max - min); }
-		public static float value { get { return (float)s_Random.NextDouble(); } }
 	}
 
 	public partial class Screen

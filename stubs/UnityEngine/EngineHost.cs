@@ -50,9 +50,6 @@ namespace UnityEngine
 				resetting();
 		}
 
-		/// <summary>Runs a builder as a batch: objects it creates get Awake/OnEnable after it returns.</summary>
-		public static void Build(System.Action builder) { Engine.Build(builder); }
-
 		/// <summary>Application.LoadLevel done at once: ends the current scene (but DontDestroyOnLoad objects) and builds scene name.</summary>
 		public static void LoadScene(string name) { Engine.LoadNow(name, false); }
 
@@ -69,7 +66,7 @@ namespace UnityEngine
 				Engine.Frame();
 		}
 
-		/// <summary>The key reads as down/up (GetKeyDown, GetKeyUp, GetKey) during the next frame only.</summary>
+		/// <summary>The key reads as up (GetKeyUp) during the next frame only.</summary>
 		public static void PressKey(KeyCode key) { Input.s_Pending.Add(key); }
 
 		/// <summary>Every live scene object (active or not, not assets, not destroyed), in creation order.</summary>

@@ -19,17 +19,6 @@ namespace UnityEngine
 		{
 			get { return new Bounds(Vector3.zero, Vector3.one); }
 		}
-
-		/// <summary>World axis-aligned box around the collider.</summary>
-		public Bounds bounds
-		{
-			get { return Mesh.TransformBounds(LocalBox, transform.localToWorldMatrix); }
-		}
-
-		public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
-		{
-			return Physics.TestCollider(this, ray, maxDistance, out hitInfo);
-		}
 	}
 
 	public partial class BoxCollider : UnityEngine.Collider
@@ -77,7 +66,6 @@ namespace UnityEngine
 	{
 		public const int IgnoreRaycastLayer = 1 << 2;
 		public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;
-		public const int AllLayers = ~0;
 
 		public static bool Raycast(Ray ray)
 		{
@@ -85,20 +73,9 @@ namespace UnityEngine
 			return Raycast(ray, out hit, Mathf.Infinity, DefaultRaycastLayers);
 		}
 
-		public static bool Raycast(Ray ray, float maxDistance)
-		{
-			RaycastHit hit;
-			return Raycast(ray, out hit, maxDistance, DefaultRaycastLayers);
-		}
-
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo)
 		{
 			return Raycast(ray, out hitInfo, Mathf.Infinity, DefaultRaycastLayers);
-		}
-
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
-		{
-			return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers);
 		}
 
 		/// <summary>The nearest hit among active, enabled colliders whose object's layer is in layerMask.</summary>
@@ -114,19 +91,9 @@ namespace UnityEngine
 			return true;
 		}
 
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
-		{
-			return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
-		}
-
 		public static RaycastHit[] RaycastAll(Ray ray)
 		{
 			return CastAll(ray, Mathf.Infinity, DefaultRaycastLayers).ToArray();
-		}
-
-		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask)
-		{
-			return CastAll(ray, maxDistance, layerMask).ToArray();
 		}
 
 		/// <summary>Every hit, nearest first (the engine gives no order; nearest first is one it may give).</summary>

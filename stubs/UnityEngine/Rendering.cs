@@ -21,7 +21,6 @@ namespace UnityEngine
 		float m_Far = 1000f;
 		float m_Depth;
 		int m_CullingMask = -1;
-		Color m_BackgroundColor = new Color(0.19215687f, 0.3019608f, 0.4745098f, 0f);
 		RenderTexture m_TargetTexture;
 		Rect m_Rect = new Rect(0f, 0f, 1f, 1f);
 
@@ -71,37 +70,18 @@ namespace UnityEngine
 			}
 		}
 
-		public static int allCamerasCount { get { return allCameras.Length; } }
-
-		public float fieldOfView { get { return m_FieldOfView; } set { m_FieldOfView = value; } }
 		public bool orthographic { get { return m_Orthographic; } set { m_Orthographic = value; } }
-		public bool isOrthoGraphic { get { return m_Orthographic; } set { m_Orthographic = value; } }
 		public float orthographicSize { get { return m_OrthographicSize; } set { m_OrthographicSize = value; } }
 		public float nearClipPlane { get { return m_Near; } set { m_Near = value; } }
 		public float farClipPlane { get { return m_Far; } set { m_Far = value; } }
 		public float depth { get { return m_Depth; } set { m_Depth = value; } }
 		public int cullingMask { get { return m_CullingMask; } set { m_CullingMask = value; } }
-		public Color backgroundColor { get { return m_BackgroundColor; } set { m_BackgroundColor = value; } }
-		public RenderTexture targetTexture { get { return m_TargetTexture; } set { m_TargetTexture = value; } }
-		public Rect rect { get { return m_Rect; } set { m_Rect = value; } }
-		public float aspect { get { return (float)pixelWidth / pixelHeight; } set { } }
 
 		int FullWidth { get { return !Object.IsNull(m_TargetTexture) ? m_TargetTexture.width : (Screen.width > 0 ? Screen.width : 1024); } }
 		int FullHeight { get { return !Object.IsNull(m_TargetTexture) ? m_TargetTexture.height : (Screen.height > 0 ? Screen.height : 768); } }
 
 		public int pixelWidth { get { return System.Math.Max(1, (int)(FullWidth * m_Rect.width)); } set { } }
 		public int pixelHeight { get { return System.Math.Max(1, (int)(FullHeight * m_Rect.height)); } set { } }
-
-		public Rect pixelRect
-		{
-			get { return new Rect(m_Rect.x * FullWidth, m_Rect.y * FullHeight, pixelWidth, pixelHeight); }
-			set { m_Rect = new Rect(value.x / FullWidth, value.y / FullHeight, value.width / FullWidth, value.height / FullHeight); }
-		}
-
-		/// <summary>No drawing in the stand-in.</summary>
-		public void Render()
-		{
-		}
 
 		Vector3 CamPosition { get { return transform.position; } }
 		Quaternion CamRotation { get { return transform.rotation; } }
@@ -160,24 +140,9 @@ namespace UnityEngine
 			return cameraToWorldMatrix.MultiplyPoint3x4(ScreenToCamera(position));
 		}
 
-		public Vector3 WorldToViewportPoint(Vector3 position)
-		{
-			return ScreenToViewportPoint(WorldToScreenPoint(position));
-		}
-
-		public Vector3 ViewportToWorldPoint(Vector3 position)
-		{
-			return ScreenToWorldPoint(ViewportToScreenPoint(position));
-		}
-
 		public Vector3 ViewportToScreenPoint(Vector3 position)
 		{
 			return new Vector3(position.x * pixelWidth, position.y * pixelHeight, position.z);
-		}
-
-		public Vector3 ScreenToViewportPoint(Vector3 position)
-		{
-			return new Vector3(position.x / pixelWidth, position.y / pixelHeight, position.z);
 		}
 
 		/// <summary>Perspective: from the camera's position through the point. Orthographic: parallel to the view, from the near plane.</summary>
@@ -207,17 +172,9 @@ namespace UnityEngine
 		List<Material> m_Owned = new List<Material>();
 		int m_OwnerId;
 		int m_SortingOrder;
-		string m_SortingLayerName = "Default";
-		bool m_CastShadows = true;
-		bool m_ReceiveShadows = true;
 
-		public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
 		internal override bool EnabledSelf { get { return m_Enabled; } }
-		public bool isVisible { get { return m_Enabled && gameObject.activeInHierarchy; } }
 		public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
-		public string sortingLayerName { get { return m_SortingLayerName; } set { m_SortingLayerName = value; } }
-		public bool castShadows { get { return m_CastShadows; } set { m_CastShadows = value; } }
-		public bool receiveShadows { get { return m_ReceiveShadows; } set { m_ReceiveShadows = value; } }
 
 		Material[] Shared
 		{
@@ -353,12 +310,6 @@ namespace UnityEngine
 				return new Bounds(Vector3.zero, Vector3.one);
 			}
 		}
-
-		/// <summary>World axis-aligned box around LocalBounds.</summary>
-		public Bounds bounds
-		{
-			get { return Mesh.TransformBounds(LocalBounds, transform.localToWorldMatrix); }
-		}
 	}
 
 	public partial class MeshRenderer : UnityEngine.Renderer
@@ -379,12 +330,6 @@ namespace UnityEngine
 				}
 				return base.LocalBounds;
 			}
-		}
-
-		public Bounds localBounds
-		{
-			get { return LocalBounds; }
-			set { }
 		}
 
 		/// <summary>Copies the mesh as it stands (no skinning in the stand-in) into mesh.</summary>
@@ -411,8 +356,6 @@ namespace UnityEngine
 		Dictionary<string, Color> m_Colors = new Dictionary<string, Color>();
 		Dictionary<string, Vector4> m_Vectors = new Dictionary<string, Vector4>();
 		Dictionary<string, Texture> m_Textures = new Dictionary<string, Texture>();
-		Dictionary<string, Vector2> m_Offsets = new Dictionary<string, Vector2>();
-		Dictionary<string, Vector2> m_Scales = new Dictionary<string, Vector2>();
 
 		public Material(Shader shader)
 		{
@@ -433,8 +376,6 @@ namespace UnityEngine
 
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-		public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-		public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
 
 		/// <summary>2000 (geometry) unless set.</summary>
 		public int renderQueue
@@ -449,22 +390,14 @@ namespace UnityEngine
 		}
 
 		public void SetFloat(string propertyName, float value) { m_Floats[propertyName] = value; }
-		public void SetInt(string propertyName, int value) { m_Floats[propertyName] = value; }
 		public void SetColor(string propertyName, Color color) { m_Colors[propertyName] = color; }
 		public void SetVector(string propertyName, Vector4 vector) { m_Vectors[propertyName] = vector; }
 		public void SetTexture(string propertyName, Texture texture) { m_Textures[propertyName] = texture; }
-		public void SetTextureOffset(string propertyName, Vector2 offset) { m_Offsets[propertyName] = offset; }
-		public void SetTextureScale(string propertyName, Vector2 scale) { m_Scales[propertyName] = scale; }
 
 		public float GetFloat(string propertyName)
 		{
 			float f;
 			return m_Floats.TryGetValue(propertyName, out f) ? f : 0f;
-		}
-
-		public int GetInt(string propertyName)
-		{
-			return (int)GetFloat(propertyName);
 		}
 
 		public Color GetColor(string propertyName)
@@ -478,33 +411,10 @@ namespace UnityEngine
 			return m_Vectors.TryGetValue(propertyName, out v) ? (Color)v : new Color(0f, 0f, 0f, 0f);
 		}
 
-		public Vector4 GetVector(string propertyName)
-		{
-			Vector4 v;
-			if (m_Vectors.TryGetValue(propertyName, out v))
-			{
-				return v;
-			}
-			Color c;
-			return m_Colors.TryGetValue(propertyName, out c) ? (Vector4)c : Vector4.zero;
-		}
-
 		public Texture GetTexture(string propertyName)
 		{
 			Texture t;
 			return m_Textures.TryGetValue(propertyName, out t) ? t : null;
-		}
-
-		public Vector2 GetTextureOffset(string propertyName)
-		{
-			Vector2 v;
-			return m_Offsets.TryGetValue(propertyName, out v) ? v : Vector2.zero;
-		}
-
-		public Vector2 GetTextureScale(string propertyName)
-		{
-			Vector2 v;
-			return m_Scales.TryGetValue(propertyName, out v) ? v : Vector2.one;
 		}
 
 		public void CopyPropertiesFromMaterial(Material mat)
@@ -513,8 +423,6 @@ namespace UnityEngine
 			m_Colors = new Dictionary<string, Color>(mat.m_Colors);
 			m_Vectors = new Dictionary<string, Vector4>(mat.m_Vectors);
 			m_Textures = new Dictionary<string, Texture>(mat.m_Textures);
-			m_Offsets = new Dictionary<string, Vector2>(mat.m_Offsets);
-			m_Scales = new Dictionary<string, Vector2>(mat.m_Scales);
 		}
 	}
 
@@ -522,7 +430,6 @@ namespace UnityEngine
 	public partial class Shader : UnityEngine.Object
 	{
 		static Dictionary<string, Shader> s_Found = new Dictionary<string, Shader>();
-		static Dictionary<string, int> s_Ids = new Dictionary<string, int>();
 
 		int m_RenderQueue = 2000;
 
@@ -532,7 +439,6 @@ namespace UnityEngine
 		}
 
 		public int renderQueue { get { return m_RenderQueue; } set { m_RenderQueue = value; } }
-		public bool isSupported { get { return true; } }
 
 		public static Shader Find(string name)
 		{
@@ -549,26 +455,13 @@ namespace UnityEngine
 			}
 			return s;
 		}
-
-		public static int PropertyToID(string name)
-		{
-			int id;
-			if (!s_Ids.TryGetValue(name, out id))
-			{
-				id = s_Ids.Count + 1;
-				s_Ids[name] = id;
-			}
-			return id;
-		}
 	}
 
 	/// <summary>Geometry kept as arrays; bounds computed from the vertices (or set directly by the host).</summary>
 	public partial class Mesh : UnityEngine.Object
 	{
 		Vector3[] m_Vertices = new Vector3[0];
-		Vector3[] m_Normals = new Vector3[0];
 		Vector2[] m_UV = new Vector2[0];
-		Color[] m_Colors = new Color[0];
 		int[] m_Triangles = new int[0];
 		Bounds m_Bounds;
 		bool m_BoundsSet;
@@ -580,23 +473,6 @@ namespace UnityEngine
 		/// <summary>True when the mesh has vertices or its bounds were set.</summary>
 		internal bool HasGeometry { get { return m_Vertices.Length > 0 || m_BoundsSet; } }
 
-		public Vector3[] vertices
-		{
-			get { return (Vector3[])m_Vertices.Clone(); }
-			set
-			{
-				m_Vertices = value != null ? (Vector3[])value.Clone() : new Vector3[0];
-				RecalculateBounds();
-			}
-		}
-
-		public Vector3[] normals { get { return (Vector3[])m_Normals.Clone(); } set { m_Normals = value != null ? (Vector3[])value.Clone() : new Vector3[0]; } }
-		public Vector2[] uv { get { return (Vector2[])m_UV.Clone(); } set { m_UV = value != null ? (Vector2[])value.Clone() : new Vector2[0]; } }
-		public Color[] colors { get { return (Color[])m_Colors.Clone(); } set { m_Colors = value != null ? (Color[])value.Clone() : new Color[0]; } }
-		public int[] triangles { get { return (int[])m_Triangles.Clone(); } set { m_Triangles = value != null ? (int[])value.Clone() : new int[0]; } }
-		public int vertexCount { get { return m_Vertices.Length; } }
-		public int subMeshCount { get { return 1; } set { } }
-
 		public Bounds bounds
 		{
 			get { return m_Bounds; }
@@ -607,31 +483,10 @@ namespace UnityEngine
 			}
 		}
 
-		public void RecalculateBounds()
-		{
-			if (m_Vertices.Length == 0)
-			{
-				m_Bounds = new Bounds(Vector3.zero, Vector3.zero);
-				return;
-			}
-			Bounds b = new Bounds(m_Vertices[0], Vector3.zero);
-			for (int i = 1; i < m_Vertices.Length; i++)
-			{
-				b.Encapsulate(m_Vertices[i]);
-			}
-			m_Bounds = b;
-		}
-
-		public void RecalculateNormals()
-		{
-		}
-
 		public void Clear()
 		{
 			m_Vertices = new Vector3[0];
-			m_Normals = new Vector3[0];
 			m_UV = new Vector2[0];
-			m_Colors = new Color[0];
 			m_Triangles = new int[0];
 			m_Bounds = new Bounds(Vector3.zero, Vector3.zero);
 			m_BoundsSet = false;
@@ -640,9 +495,7 @@ namespace UnityEngine
 		internal void CopyFrom(Mesh other)
 		{
 			m_Vertices = (Vector3[])other.m_Vertices.Clone();
-			m_Normals = (Vector3[])other.m_Normals.Clone();
 			m_UV = (Vector2[])other.m_UV.Clone();
-			m_Colors = (Color[])other.m_Colors.Clone();
 			m_Triangles = (int[])other.m_Triangles.Clone();
 			m_Bounds = other.m_Bounds;
 			m_BoundsSet = other.m_BoundsSet;
@@ -651,11 +504,6 @@ namespace UnityEngine
 		public void CombineMeshes(CombineInstance[] combine)
 		{
 			CombineMeshes(combine, true, true);
-		}
-
-		public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes)
-		{
-			CombineMeshes(combine, mergeSubMeshes, true);
 		}
 
 		/// <summary>Joins the meshes, each moved by its transform. A missing mesh counts as a unit cube (the stand-in's shape for objects without art).</summary>
@@ -732,30 +580,7 @@ namespace UnityEngine
 	public partial class MeshFilter : UnityEngine.Component
 	{
 		Mesh m_Mesh;
-		int m_OwnerId;
 
-		public Mesh sharedMesh { get { return m_Mesh; } set { m_Mesh = value; m_OwnerId = 0; } }
-
-		/// <summary>This filter's own copy of the mesh, made on first use (like the engine).</summary>
-		public Mesh mesh
-		{
-			get
-			{
-				if (Object.IsNull(m_Mesh))
-				{
-					return null;
-				}
-				if (m_OwnerId != GetInstanceID())
-				{
-					Mesh copy = new Mesh();
-					copy.CopyFrom(m_Mesh);
-					copy.name = m_Mesh.name + " Instance";
-					m_Mesh = copy;
-					m_OwnerId = GetInstanceID();
-				}
-				return m_Mesh;
-			}
-			set { sharedMesh = value; }
-		}
+		public Mesh sharedMesh { get { return m_Mesh; } set { m_Mesh = value; } }
 	}
 }

@@ -23,7 +23,6 @@ namespace UnityEngine
 		float m_StartLifetime = 5f;
 		float m_PlaybackSpeed = 1f;
 		bool m_PlayOnAwake = true;
-		int m_ParticleCount;
 
 		public float emissionRate { get { return m_EmissionRate; } set { m_EmissionRate = value; } }
 		public bool enableEmission { get { return m_EnableEmission; } set { m_EnableEmission = value; } }
@@ -31,10 +30,7 @@ namespace UnityEngine
 		public bool loop { get { return m_Loop; } set { m_Loop = value; } }
 		public float duration { get { return m_Duration; } set { m_Duration = value; } }
 		public float startLifetime { get { return m_StartLifetime; } set { m_StartLifetime = value; } }
-		public float playbackSpeed { get { return m_PlaybackSpeed; } set { m_PlaybackSpeed = value; } }
 		public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
-		public float time { get { return m_Time; } set { m_Time = value; } }
-		public int particleCount { get { return m_Playing ? System.Math.Max(1, m_ParticleCount) : m_ParticleCount; } }
 
 		public bool isPlaying { get { return m_Playing && !m_Paused; } set { } }
 		public bool isPaused { get { return m_Paused; } }
@@ -100,49 +96,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void Clear()
-		{
-			Clear(true);
-		}
-
-		public void Clear(bool withChildren)
-		{
-			foreach (ParticleSystem p in Family(withChildren))
-			{
-				p.m_ParticleCount = 0;
-			}
-		}
-
-		public void Simulate(float t)
-		{
-			Simulate(t, true, true);
-		}
-
-		public void Simulate(float t, bool withChildren)
-		{
-			Simulate(t, withChildren, true);
-		}
-
-		public void Simulate(float t, bool withChildren, bool restart)
-		{
-			foreach (ParticleSystem p in Family(withChildren))
-			{
-				p.m_Time = restart ? t : p.m_Time + t;
-				p.m_Playing = true;
-				p.m_Paused = true;
-			}
-		}
-
-		public void Emit(int count)
-		{
-			m_ParticleCount += count;
-		}
-
-		public bool IsAlive()
-		{
-			return IsAlive(true);
-		}
-
 		/// <summary>True while playing or paused (with children: while any of the family is).</summary>
 		public bool IsAlive(bool withChildren)
 		{
@@ -174,7 +127,6 @@ namespace UnityEngine
 			if (!m_Loop && m_Time >= m_Duration + m_StartLifetime)
 			{
 				m_Playing = false;
-				m_ParticleCount = 0;
 			}
 		}
 	}
@@ -186,12 +138,7 @@ namespace UnityEngine
 		bool m_Enabled = true;
 
 		public bool emit { get { return m_Emit; } set { m_Emit = value; } }
-		public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
 		internal override bool EnabledSelf { get { return m_Enabled; } }
-
-		public void ClearParticles()
-		{
-		}
 	}
 
 	/// <summary>A named sound with a length in seconds (1 unless the host sets it).</summary>
@@ -202,7 +149,7 @@ namespace UnityEngine
 		public float length { get { return m_Length; } set { m_Length = value; } }
 	}
 
-	public enum AudioRolloffMode { Logarithmic = 0, Linear = 1, Custom = 2 }
+	public enum AudioRolloffMode { Logarithmic = 0, Linear = 1 }
 
 	/// <summary>Play state only: a clip plays for its length (forever when looping), after its delay. Logs "[sound] &lt;clip name&gt;" when it starts and "[sound-stop] &lt;clip name&gt;" on Stop.</summary>
 	public partial class AudioSource : UnityEngine.Behaviour
@@ -214,7 +161,6 @@ namespace UnityEngine
 		float m_MinDistance = 1f;
 		float m_MaxDistance = 500f;
 		bool m_PlayOnAwake = true;
-		bool m_Mute;
 		AudioRolloffMode m_Rolloff = AudioRolloffMode.Logarithmic;
 		bool m_Playing;
 		float m_Delay;
@@ -224,14 +170,10 @@ namespace UnityEngine
 		public AudioClip clip { get { return m_Clip; } set { m_Clip = value; } }
 		public bool loop { get { return m_Loop; } set { m_Loop = value; } }
 		public float volume { get { return m_Volume; } set { m_Volume = Mathf.Clamp01(value); } }
-		public float pitch { get { return m_Pitch; } set { m_Pitch = value; } }
 		public float minDistance { get { return m_MinDistance; } set { m_MinDistance = value; } }
 		public float maxDistance { get { return m_MaxDistance; } set { m_MaxDistance = value; } }
 		public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
-		public bool mute { get { return m_Mute; } set { m_Mute = value; } }
 		public AudioRolloffMode rolloffMode { get { return m_Rolloff; } set { m_Rolloff = value; } }
-		public bool isPlaying { get { return m_Playing; } }
-		public float time { get { return m_Time; } set { m_Time = value; } }
 
 		public void Play()
 		{
@@ -247,14 +189,6 @@ namespace UnityEngine
 			if (m_Delay <= 0f)
 			{
 				Begin();
-			}
-		}
-
-		public void PlayOneShot(AudioClip clip)
-		{
-			if (!Object.IsNull(clip))
-			{
-				EngineHost.Print("[sound] " + clip.name);
 			}
 		}
 
@@ -276,11 +210,6 @@ namespace UnityEngine
 			m_Playing = false;
 			m_Started = false;
 			m_Time = 0f;
-		}
-
-		public void Pause()
-		{
-			m_Playing = false;
 		}
 
 		void Awake()
@@ -327,25 +256,6 @@ namespace UnityEngine
 		bool m_Stopped;
 		float m_Speed = 3.5f;
 		float m_StoppingDistance;
-		Vector3 m_Velocity;
-
-		public float speed { get { return m_Speed; } set { m_Speed = value; } }
-		public float stoppingDistance { get { return m_StoppingDistance; } set { m_StoppingDistance = value; } }
-		public Vector3 velocity { get { return m_Velocity; } set { m_Velocity = value; } }
-		public bool hasPath { get { return m_HasPath; } }
-		public bool isStopped { get { return m_Stopped; } set { m_Stopped = value; } }
-		public bool pathPending { get { return false; } }
-
-		public Vector3 destination
-		{
-			get { return m_HasPath ? m_Destination : transform.position; }
-			set { SetDestination(value); }
-		}
-
-		public float remainingDistance
-		{
-			get { return m_HasPath ? Vector3.Distance(transform.position, m_Destination) : 0f; }
-		}
 
 		public bool SetDestination(Vector3 target)
 		{
@@ -359,31 +269,12 @@ namespace UnityEngine
 		public void Stop()
 		{
 			m_Stopped = true;
-			m_Velocity = Vector3.zero;
-		}
-
-		public void Resume()
-		{
-			m_Stopped = false;
-		}
-
-		public void ResetPath()
-		{
-			m_HasPath = false;
-			m_Velocity = Vector3.zero;
-		}
-
-		public bool Warp(Vector3 newPosition)
-		{
-			transform.position = newPosition;
-			return true;
 		}
 
 		void Update()
 		{
 			if (!m_HasPath || m_Stopped)
 			{
-				m_Velocity = Vector3.zero;
 				return;
 			}
 			float dt = Time.deltaTime;
@@ -392,13 +283,11 @@ namespace UnityEngine
 			float dist = to.magnitude;
 			if (dist <= m_StoppingDistance || dist < 1e-5f || dt <= 0f)
 			{
-				m_Velocity = Vector3.zero;
 				return;
 			}
 			float step = Mathf.Min(m_Speed * dt, dist - m_StoppingDistance);
 			Vector3 dir = to / dist;
 			transform.position = pos + dir * step;
-			m_Velocity = dir * (step / dt);
 		}
 	}
 

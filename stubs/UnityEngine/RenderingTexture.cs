@@ -5,13 +5,9 @@ using UnityEngine;
 
 namespace UnityEngine
 {
-	public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
+	public enum TextureFormat { ARGB32 = 5 }
 
-	public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Default = 7 }
-
-	public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
-
-	public enum TextureWrapMode { Repeat = 0, Clamp = 1 }
+	public enum RenderTextureFormat { ARGB32 = 0 }
 
 	/// <summary>Base texture: a width x height pixel buffer, rows bottom-up (row 0 is the bottom), white unless written.</summary>
 	public partial class Texture : UnityEngine.Object
@@ -19,17 +15,11 @@ namespace UnityEngine
 		internal int m_Width = 4;
 		internal int m_Height = 4;
 		internal Color[] m_Pixels;
-		FilterMode m_FilterMode = FilterMode.Bilinear;
-		TextureWrapMode m_WrapMode = TextureWrapMode.Repeat;
-		int m_AnisoLevel = 1;
 
 		internal virtual Color InitialColor { get { return Color.white; } }
 
 		public virtual int width { get { return m_Width; } set { Reshape(value, m_Height); } }
 		public virtual int height { get { return m_Height; } set { Reshape(m_Width, value); } }
-		public FilterMode filterMode { get { return m_FilterMode; } set { m_FilterMode = value; } }
-		public TextureWrapMode wrapMode { get { return m_WrapMode; } set { m_WrapMode = value; } }
-		public int anisoLevel { get { return m_AnisoLevel; } set { m_AnisoLevel = value; } }
 
 		internal Color[] Pixels
 		{
@@ -91,8 +81,6 @@ namespace UnityEngine
 
 	public partial class Texture2D : UnityEngine.Texture
 	{
-		TextureFormat m_Format = TextureFormat.RGBA32;
-
 		public Texture2D(int width, int height)
 		{
 			Reshape(width, height);
@@ -101,20 +89,6 @@ namespace UnityEngine
 		public Texture2D(int width, int height, TextureFormat format, bool mipmap)
 		{
 			Reshape(width, height);
-			m_Format = format;
-		}
-
-		public TextureFormat format { get { return m_Format; } }
-		public int mipmapCount { get { return 1; } }
-
-		public Color GetPixel(int x, int y)
-		{
-			return PixelAt(x, y);
-		}
-
-		public Color GetPixelBilinear(float u, float v)
-		{
-			return Sample(u, v);
 		}
 
 		public void SetPixel(int x, int y, Color color)
@@ -129,19 +103,6 @@ namespace UnityEngine
 		public Color[] GetPixels()
 		{
 			return (Color[])Pixels.Clone();
-		}
-
-		public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
-		{
-			Color[] result = new Color[blockWidth * blockHeight];
-			for (int j = 0; j < blockHeight; j++)
-			{
-				for (int i = 0; i < blockWidth; i++)
-				{
-					result[j * blockWidth + i] = PixelAt(x + i, y + j);
-				}
-			}
-			return result;
 		}
 
 		public void SetPixels(Color[] colors)
@@ -167,27 +128,6 @@ namespace UnityEngine
 		/// <summary>Pixels are live already; nothing to upload.</summary>
 		public void Apply()
 		{
-		}
-
-		public void Apply(bool updateMipmaps)
-		{
-		}
-
-		public void Apply(bool updateMipmaps, bool makeNoLongerReadable)
-		{
-		}
-
-		public bool Resize(int width, int height)
-		{
-			Reshape(width, height);
-			return true;
-		}
-
-		public bool Resize(int width, int height, TextureFormat format, bool hasMipMap)
-		{
-			Reshape(width, height);
-			m_Format = format;
-			return true;
 		}
 
 		/// <summary>Copies the rectangle (pixels, from the bottom left) of the current target (RenderTexture.active, else the blank screen) to (destX, destY).</summary>
@@ -269,7 +209,6 @@ namespace UnityEngine
 	{
 		static RenderTexture s_Active;
 		static Texture2D s_Screen;
-		static List<RenderTexture> s_Temporary = new List<RenderTexture>();
 
 		/// <summary>Colour of the blank screen that ReadPixels reads when no render texture is active.</summary>
 		public static readonly Color ScreenColor = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -280,28 +219,14 @@ namespace UnityEngine
 			{
 				s_Active = null;
 				s_Screen = null;
-				s_Temporary.Clear();
 			};
 		}
 
-		int m_Depth;
-		RenderTextureFormat m_Format;
-		bool m_Created;
-		bool m_TemporaryInUse;
-
 		internal override Color InitialColor { get { return Color.clear; } }
-
-		public RenderTexture(int width, int height, int depth)
-		{
-			Reshape(width, height);
-			m_Depth = depth;
-		}
 
 		public RenderTexture(int width, int height, int depth, RenderTextureFormat format)
 		{
 			Reshape(width, height);
-			m_Depth = depth;
-			m_Format = format;
 		}
 
 		public static RenderTexture active { get { return s_Active; } set { s_Active = value; } }
@@ -326,63 +251,13 @@ namespace UnityEngine
 			}
 		}
 
-		public int depth { get { return m_Depth; } set { m_Depth = value; } }
-		public RenderTextureFormat format { get { return m_Format; } set { m_Format = value; } }
-
 		public bool Create()
 		{
-			m_Created = true;
 			return true;
 		}
 
 		public void Release()
 		{
-			m_Created = false;
-		}
-
-		public bool IsCreated()
-		{
-			return m_Created;
-		}
-
-		public void DiscardContents()
-		{
-		}
-
-		public static RenderTexture GetTemporary(int width, int height)
-		{
-			return GetTemporary(width, height, 0, RenderTextureFormat.Default);
-		}
-
-		public static RenderTexture GetTemporary(int width, int height, int depthBuffer)
-		{
-			return GetTemporary(width, height, depthBuffer, RenderTextureFormat.Default);
-		}
-
-		public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format)
-		{
-			for (int i = 0; i < s_Temporary.Count; i++)
-			{
-				RenderTexture t = s_Temporary[i];
-				if (!t.m_TemporaryInUse && t && t.width == width && t.height == height)
-				{
-					t.m_TemporaryInUse = true;
-					return t;
-				}
-			}
-			RenderTexture rt = new RenderTexture(width, height, depthBuffer, format);
-			rt.m_TemporaryInUse = true;
-			rt.m_Created = true;
-			s_Temporary.Add(rt);
-			return rt;
-		}
-
-		public static void ReleaseTemporary(RenderTexture temp)
-		{
-			if (!Object.IsNull(temp))
-			{
-				temp.m_TemporaryInUse = false;
-			}
 		}
 	}
 
@@ -410,11 +285,6 @@ namespace UnityEngine
 					dp[y * w + x] = source.Sample((x + 0.5f) / w, (y + 0.5f) / h);
 				}
 			}
-		}
-
-		public static void DrawTexture(Rect screenRect, Texture texture)
-		{
-			DrawTexture(screenRect, texture, null);
 		}
 
 		/// <summary>screenRect is in the current pixel matrix (GL.LoadPixelMatrix; default y down from the top, as the engine's GUI space).</summary>
@@ -501,7 +371,7 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Matrix state only (kept so DrawTexture can map its rectangle); Clear fills the active render texture.</summary>
+	/// <summary>Matrix state only (kept so DrawTexture can map its rectangle).</summary>
 	public partial class GL
 	{
 		internal static bool s_HasPixelMatrix;
@@ -536,12 +406,6 @@ namespace UnityEngine
 			s_Top = m[4];
 		}
 
-		public static void LoadPixelMatrix()
-		{
-			Texture t = RenderTexture.CurrentTarget;
-			LoadPixelMatrix(0f, t.width, 0f, t.height);
-		}
-
 		public static void LoadPixelMatrix(float left, float right, float bottom, float top)
 		{
 			s_HasPixelMatrix = true;
@@ -550,37 +414,13 @@ namespace UnityEngine
 			s_Bottom = bottom;
 			s_Top = top;
 		}
-
-		public static void LoadOrtho()
-		{
-			LoadPixelMatrix(0f, 1f, 0f, 1f);
-		}
-
-		public static void Clear(bool clearDepth, bool clearColor, Color backgroundColor)
-		{
-			if (clearColor && !Object.IsNull(RenderTexture.active))
-			{
-				RenderTexture.active.Fill(backgroundColor);
-			}
-		}
 	}
 
 	public partial class Sprite : UnityEngine.Object
 	{
-		Texture2D m_Texture;
-		Rect m_Rect;
-		Vector2 m_Pivot;
-
-		public Texture2D texture { get { return m_Texture; } }
-		public Rect rect { get { return m_Rect; } }
-		public Vector2 pivot { get { return m_Pivot; } }
-
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
 		{
 			Sprite s = new Sprite();
-			s.m_Texture = texture;
-			s.m_Rect = rect;
-			s.m_Pivot = pivot;
 			s.name = !Object.IsNull(texture) ? texture.name : "Sprite";
 			return s;
 		}

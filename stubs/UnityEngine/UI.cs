@@ -23,16 +23,6 @@ namespace UnityEngine.Events
 			}
 		}
 
-		public void RemoveListener(UnityEngine.Events.UnityAction call)
-		{
-			mListeners.Remove(call);
-		}
-
-		public void RemoveAllListeners()
-		{
-			mListeners.Clear();
-		}
-
 		/// <summary>Calls every listener, in the order they were added.</summary>
 		public void Invoke()
 		{
