@@ -66,6 +66,16 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheMoreGamesButtonShowsTheSdkDialogWithItsPopupAndCloseSounds()
+		{
+			var game = ToSelect();
+			game.Run("tap but_menu_open", "wait 1", "tap but_mgame");
+			Assert.True(game.Printed("[sdk] WJUtils.ShowMoreGameDialog("));
+			Assert.True(game.Printed("[sound] Audio/popup"));
+			Assert.True(game.Printed("[sound] Audio/close"));
+		}
+
+		[Fact]
 		public void TheInfoDialogShowsFromTheMenuAndCloseHidesAndDestroysIt()
 		{
 			var game = ToSelect();

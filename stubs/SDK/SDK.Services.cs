@@ -21,6 +21,7 @@ public static partial class WJUtils
 	static HashSet<string> sGetFreeUnlocked = new HashSet<string>();
 	static bool sAdsRemoved;
 	static bool sAdsVisible;
+	static bool sMoreGameData;
 	static int sFirstRun = -1;
 	static Texture2D sLastScreenshot;
 
@@ -59,6 +60,7 @@ public static partial class WJUtils
 		sGetFreeUnlocked.Clear();
 		sAdsRemoved = false;
 		sAdsVisible = false;
+		sMoreGameData = false;
 		sFirstRun = -1;
 		sLastScreenshot = null;
 		sLastClickTimes.Clear();
@@ -135,6 +137,7 @@ public static partial class WJUtils
 	public static void UpdateMoreGameData(string appId)
 	{
 		Log("UpdateMoreGameData", appId);
+		sMoreGameData = true;
 	}
 
 	public static void CheckRatingOnStartup(string title, string message, string url, bool b)
@@ -188,15 +191,21 @@ public static partial class WJUtils
 		Log("SharePhoto", path, text, facebookAppId);
 	}
 
-	/// <summary>No more-games data is available offline.</summary>
+	/// <summary>Enabled once the game has asked for the more-games data (UpdateMoreGameData).</summary>
 	public static bool IsMoreGameEnabled()
 	{
-		return false;
+		return sMoreGameData;
 	}
 
+	/// <summary>Shows no dialog: tells the application it was shown, then closed.</summary>
 	public static void ShowMoreGameDialog(string appId, string url)
 	{
 		Log("ShowMoreGameDialog", appId, url);
+		if (WJApplication.AppInstance != null)
+		{
+			WJApplication.AppInstance.OnMoreGameEvent(MoreGameEvent.Show);
+			WJApplication.AppInstance.OnMoreGameEvent(MoreGameEvent.Close);
+		}
 	}
 
 	public static void GameCenterShowLeaderBoard()
