@@ -1,5 +1,6 @@
 // The host's side of the player: starts the boot scene and turns each input command into what
-// the engine would deliver (a touch through NGUI's camera, the Escape key, clock time).
+// the engine would deliver (a touch through NGUI's camera, the Escape key, clock time, the app
+// leaving for the background, quitting).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -35,7 +36,11 @@ namespace Example
 			switch (verb)
 			{
 			case "quit":
+				EngineHost.Quit();
 				return false;
+			case "background":
+				EngineHost.Background(float.Parse(rest, CultureInfo.InvariantCulture));
+				break;
 			case "wait":
 				EngineHost.Wait(float.Parse(rest, CultureInfo.InvariantCulture));
 				break;

@@ -17,7 +17,12 @@ namespace Tests
 		public readonly string Data;
 		public List<string> Lines { get { return sLines; } }
 
-		public TestGame()
+		public TestGame() : this(Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N")))
+		{
+		}
+
+		/// <summary>A new run of the game on the data folder that an earlier run left.</summary>
+		public TestGame(string data)
 		{
 			if (!sHooked)
 			{
@@ -27,7 +32,7 @@ namespace Tests
 			sLines.Clear();
 			// A game static that a test ending mid scene change would leave set (a new run starts it false).
 			LoadingScene.IsLoading = false;
-			Data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+			Data = data;
 			Example.Host.Start(Data);
 		}
 

@@ -1,6 +1,7 @@
 // Stand-in for the company SDK's application object WJApplication (global namespace), base of the
 // project's ApplicationScene: it becomes AppInstance, survives scene loads, and calls the virtual
-// OnApplicationStart once from Start, after the boot scene has been built and woken.
+// OnApplicationStart once from Start, after the boot scene has been built and woken. The engine's
+// pause message becomes OnApplicationDidEnterBackground and OnApplicationWillEnterForeground.
 using UnityEngine;
 
 public enum MoreGameEvent { Show, Selected, Close }
@@ -36,6 +37,18 @@ public partial class WJApplication : UnityEngine.MonoBehaviour
 		{
 			mStarted = true;
 			OnApplicationStart();
+		}
+	}
+
+	void OnApplicationPause(bool paused)
+	{
+		if (paused)
+		{
+			OnApplicationDidEnterBackground();
+		}
+		else
+		{
+			OnApplicationWillEnterForeground();
 		}
 	}
 

@@ -359,6 +359,16 @@ namespace UnityEngine
 				NoReceiver(go, name);
 		}
 
+		/// <summary>An application message (OnApplicationFocus, OnApplicationPause) to the scripts of every active object.</summary>
+		internal static void SendToAll(string name, object value)
+		{
+			foreach (GameObject go in LiveObjects())
+			{
+				if (go.m_Transform.m_Parent == null)
+					Broadcast(go, name, value, true);
+			}
+		}
+
 		static bool Broadcast(GameObject go, string name, object value, bool hasArg)
 		{
 			if (go.m_Destroyed || !go.activeInHierarchy)

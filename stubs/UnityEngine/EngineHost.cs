@@ -66,6 +66,23 @@ namespace UnityEngine
 				Engine.Frame();
 		}
 
+		/// <summary>
+		/// The app leaves for the background: OnApplicationFocus(false) and OnApplicationPause(true) to
+		/// the active scripts; seconds pass on the wall clock while the game's clock stands; then it
+		/// comes back: OnApplicationFocus(true) and OnApplicationPause(false).
+		/// </summary>
+		public static void Background(float seconds)
+		{
+			Engine.SendToAll("OnApplicationFocus", false);
+			Engine.SendToAll("OnApplicationPause", true);
+			System.Threading.Thread.Sleep(System.TimeSpan.FromSeconds(seconds));
+			Engine.SendToAll("OnApplicationFocus", true);
+			Engine.SendToAll("OnApplicationPause", false);
+		}
+
+		/// <summary>The application quits: PlayerPrefs are written to their file.</summary>
+		public static void Quit() { PlayerPrefs.Save(); }
+
 		/// <summary>The key reads as up (GetKeyUp) during the next frame only.</summary>
 		public static void PressKey(KeyCode key) { Input.s_Pending.Add(key); }
 
