@@ -13,6 +13,8 @@ namespace Example
 	{
 		public const string BootScene = "Boot";
 		const int DragSteps = 10;
+		/// <summary>Pixels from the screen centre to each finger where a pinch lands.</summary>
+		const float PinchReach = 150f;
 
 		/// <summary>Registers every scene and prefab, resets the engine on dataFolder and loads the boot scene.</summary>
 		public static void Start(string dataFolder)
@@ -38,6 +40,9 @@ namespace Example
 			case "quit":
 				EngineHost.Quit();
 				return false;
+			case "pinch":
+				Pinch(float.Parse(rest, CultureInfo.InvariantCulture));
+				break;
 			case "background":
 				EngineHost.Background(float.Parse(rest, CultureInfo.InvariantCulture));
 				break;
@@ -96,6 +101,26 @@ namespace Example
 			UICamera.HostRelease();
 			EngineHost.Frame();
 			return true;
+		}
+
+		/// <summary>Two fingers land either side of the screen centre, move apart by pixels (together when negative) over 10 frames, and lift.</summary>
+		public static void Pinch(float pixels)
+		{
+			Vector2 centre = new Vector2(Screen.width * 0.5f, Screen.height * 0.5f);
+			Vector2 reach = new Vector2(PinchReach, 0f);
+			Vector2 step = new Vector2(pixels * 0.5f / DragSteps, 0f);
+			EngineHost.Touch(0, TouchPhase.Began, centre - reach);
+			EngineHost.Touch(1, TouchPhase.Began, centre + reach);
+			EngineHost.Frame();
+			for (int i = 1; i <= DragSteps; i++)
+			{
+				EngineHost.Touch(0, TouchPhase.Moved, centre - reach - step * i);
+				EngineHost.Touch(1, TouchPhase.Moved, centre + reach + step * i);
+				EngineHost.Frame();
+			}
+			EngineHost.Touch(0, TouchPhase.Ended, centre - reach - step * DragSteps);
+			EngineHost.Touch(1, TouchPhase.Ended, centre + reach + step * DragSteps);
+			EngineHost.Frame();
 		}
 
 		/// <summary>

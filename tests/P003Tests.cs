@@ -68,6 +68,8 @@ namespace Tests
 			game.Run("tap Close", "wait 1", "drag bar/Icon#4 0 -300", "wait 1");
 			Assert.Null(Slot(4).node);
 			Assert.False(NextShown());
+			game.Run("tap Next", "wait 1");
+			Assert.NotNull(GameObject.Find("bar"));
 			game.Run("tap " + Move + "4/Icon", "wait 1", "tap Next", "wait 15");
 
 			// The order is stored and played move after move; the bar and the list are gone.
@@ -89,6 +91,24 @@ namespace Tests
 			Assert.True(game.IndexOf("[log] 2 Dance1") < game.IndexOf("[log] 3 Dance3"));
 			Assert.True(File.Exists(Path.Combine(game.Data, "SavedVideo0.png")));
 			Assert.NotNull(GameObject.Find("SavePop"));
+		}
+
+		[Fact]
+		public void OneFingerOnTheStageTurnsTheCameraRoundThePrincessTwoFingersPinchItCloserAndATouchOnTheUiDoesNotMoveIt()
+		{
+			var game = ToP003();
+			game.Run("wait 4.5");
+			AnimationCamera camera = GameObject.Find("FollowCamera").GetComponent<AnimationCamera>();
+			game.Run("drag princess 160 0", "wait 3");
+			Assert.True(camera.Angle > 0f);
+			Vector3 toHer = (GameObject.Find("princess").transform.position + Vector3.up - camera.transform.position).normalized;
+			Assert.True(Vector3.Dot(camera.transform.forward, toHer) > 0.99f);
+			float angle = camera.Angle;
+			game.Run("drag " + Move + "1/Icon -100 0");
+			Assert.Equal(angle, camera.Angle);
+			float distance = camera.Distance;
+			game.Run("pinch 200");
+			Assert.True(camera.Distance < distance);
 		}
 
 		[Fact]

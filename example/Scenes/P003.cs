@@ -119,7 +119,8 @@ namespace Example
 			for (int i = 0; i < names.Length; i++)
 				waypoints.Add(Build.Obj(names[i], stage, places[i]).transform);
 
-			GameObject pivot = Build.Obj("CameraPivot", stage, new Vector3(0f, 1f, 0f));
+			// The follow camera's look point: above the princess where she waits (PrincessOrigin).
+			GameObject pivot = Build.Obj("CameraPivot", stage, new Vector3(0f, 1f, 3f));
 			Animation turns = pivot.AddComponent<Animation>();
 			P003Clip(turns, "TurnToPrince", 0.5f);
 			P003Clip(turns, "TurnToPrincess", 0.5f);
@@ -348,7 +349,6 @@ namespace Example
 			custom.animator = animator;
 			AnimationCamera ac = go.AddComponent<AnimationCamera>();
 			ac.Target = target;
-			ac.CanControl = false;
 			GameObject overlay = Build.Obj("ScreenOverlay", go);
 			overlay.AddComponent<ScreenOverlay>();
 			Animator effects = overlay.AddComponent<Animator>();

@@ -1,7 +1,7 @@
 // Stand-in for NGUI's touch input (UICamera and its touch record), UIButton, UIScrollView and
 // UIDragScrollView. The host drives one finger (touch id 0) with UICamera.HostPress/HostMove/HostRelease;
 // the messages go to the touched object like NGUI sends them: OnPress(true), OnDragStart, OnDrag(delta),
-// OnDragEnd, OnPress(false), OnClick.
+// OnDragEnd, OnPress(false), OnClick. The same finger reaches the engine's Input.touches.
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -90,8 +90,8 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 
 	/// <summary>
 	/// The finger goes down on go, at go's projected screen position (through the camera that draws
-	/// go): OnPress(true). An inactive go, or one whose colliders are all disabled, is not hit: the
-	/// touch then presses nothing.
+	/// go): OnPress(true). An inactive go, or one whose colliders are all disabled or boxes with no
+	/// width or height, is not hit: the touch then presses nothing.
 	/// </summary>
 	public static void HostPress(GameObject go)
 	{
@@ -107,6 +107,7 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 		t.touchBegan = true;
 		t.pressStarted = true;
 		t.dragStarted = false;
+		EngineHost.Touch(0, TouchPhase.Began, t.pos);
 
 		GameObject hit = CanBeHit(go) ? go : null;
 		t.current = hit;
@@ -135,6 +136,7 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 		}
 		t.pos += delta;
 		t.totalDelta += delta;
+		EngineHost.Touch(0, TouchPhase.Moved, t.pos);
 		t.touchBegan = false;
 		if (t.totalDelta.sqrMagnitude >= HostClickThreshold * HostClickThreshold)
 		{
@@ -166,6 +168,7 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 		currentTouchID = 0;
 		t.delta = Vector2.zero;
 		t.touchBegan = false;
+		EngineHost.Touch(0, TouchPhase.Ended, t.pos);
 		if (t.dragStarted && t.dragged != null)
 		{
 			Notify(t.dragged, "OnDragEnd", null);
@@ -202,7 +205,8 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 		}
 		for (int i = 0; i < colliders.Length; i++)
 		{
-			if (colliders[i] != null && colliders[i].enabled)
+			BoxCollider box = colliders[i] as BoxCollider;
+			if (colliders[i] != null && colliders[i].enabled && (box == null || box.size.x != 0f && box.size.y != 0f))
 			{
 				return true;
 			}

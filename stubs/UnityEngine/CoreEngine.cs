@@ -818,6 +818,7 @@ namespace UnityEngine
 			finally
 			{
 				Input.s_Keys.Clear();
+				Input.AgeTouches();
 				s_InFrame = false;
 			}
 		}
@@ -856,6 +857,7 @@ namespace UnityEngine
 			Time.fixedDeltaTime = 0.02f;
 			Input.s_Keys.Clear();
 			Input.s_Pending.Clear();
+			Input.s_Touches.Clear();
 			Application.targetFrameRate = -1;
 			Screen.width = 1024;
 			Screen.height = 768;

@@ -1,6 +1,6 @@
 // Stand-in for the engine's static services: Application (scene loads, paths), Resources (host
 // prefabs and blank art placeholders), PlayerPrefs (a text file), Debug (the host log), Input (keys
-// the host feeds), Time (the host's frame clock), Random (seeded, repeatable), Screen and the GUI
+// and the fingers the host feeds), Time (the host's frame clock), Random (seeded, repeatable), Screen and the GUI
 // state types (OnGUI never runs).
 using System.Collections;
 using System.Collections.Generic;
@@ -15,7 +15,7 @@ namespace UnityEngine
 
 	public enum KeyCode { Escape = 27 }
 
-	public enum TouchPhase { Began, Moved, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
 	public partial struct Touch
 	{
@@ -219,8 +219,22 @@ namespace UnityEngine
 
 		public static bool GetKeyUp(KeyCode key) { return s_Keys.Contains(key); }
 		public static Vector3 mousePosition { get { return new Vector3(0f, 0f, 0f); } set { } }
-		public static int touchCount { get { return 0; } set { } }
-		public static Touch[] touches { get { return new Touch[0]; } set { } }
+		internal static List<Touch> s_Touches = new List<Touch>();
+
+		public static int touchCount { get { return s_Touches.Count; } set { } }
+		public static Touch[] touches { get { return s_Touches.ToArray(); } set { } }
+
+		/// <summary>After a frame, a touch that began or moved rests (Stationary) and one that ended is gone.</summary>
+		internal static void AgeTouches()
+		{
+			s_Touches.RemoveAll(t => t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled);
+			for (int i = 0; i < s_Touches.Count; i++)
+			{
+				Touch t = s_Touches[i];
+				t.phase = TouchPhase.Stationary;
+				s_Touches[i] = t;
+			}
+		}
 	}
 
 	public partial class Time

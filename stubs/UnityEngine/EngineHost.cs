@@ -86,6 +86,18 @@ namespace UnityEngine
 		/// <summary>The key reads as up (GetKeyUp) during the next frame only.</summary>
 		public static void PressKey(KeyCode key) { Input.s_Pending.Add(key); }
 
+		/// <summary>Finger n (0 or 1) for the next frame: Began, Moved (to position) or Ended, read through Input.touches.</summary>
+		public static void Touch(int finger, TouchPhase phase, Vector2 position)
+		{
+			Touch t = new Touch();
+			t.phase = phase;
+			t.position = position;
+			if (finger < Input.s_Touches.Count)
+				Input.s_Touches[finger] = t;
+			else
+				Input.s_Touches.Add(t);
+		}
+
 		/// <summary>Every live scene object (active or not, not assets, not destroyed), in creation order.</summary>
 		public static IEnumerable<GameObject> SceneObjects { get { return Engine.LiveObjects(); } }
 
