@@ -71,7 +71,7 @@ namespace Tests
 		public void DraggingAnEyelineBrushAcrossTheEyesPaintsThemAndBakesThePaint()
 		{
 			var game = ToP001();
-			game.Run("tap Eyeline", "wait 1", "drag " + EyelineBrush + " -350 0");
+			game.Run("tap Eyeline", "wait 3", "drag " + EyelineBrush + " -350 0");
 
 			Assert.True(GameObject.Find("Art/Camera").GetComponent<Animation>().IsPlaying("aniEyesPos"));
 			var elements = (Dictionary<Role.E_DressUpType, List<MakeUpElement>>)typeof(Role)
@@ -90,12 +90,17 @@ namespace Tests
 		{
 			var game = ToP001();
 			game.Run("tap Eyeline", "wait 0.4");
-			Assert.NotNull(GameObject.Find("EyelinePage"));
+			Transform page = GameObject.Find("EyelinePage").transform;
 			Assert.Null(GameObject.Find("BrowPage"));
 			Assert.True(GameObject.Find("Tips").GetComponent<Renderer>().materials[1].color.a > 0.5f);
 
+			// Opened for the first time, the page scrolls in from the list's end to its start.
+			Assert.True(page.localPosition.y > 0f);
+			game.Run("wait 2.6");
+			Assert.Equal(0f, page.localPosition.y, 1);
+
 			// Zoomed in on the eyes by a brush, the camera goes back when the tab changes.
-			game.Run("wait 1", "drag " + EyelineBrush + " -350 0", "wait 1", "tap Blusher");
+			game.Run("drag " + EyelineBrush + " -350 0", "wait 1", "tap Blusher");
 			AnimationState zoom = GameObject.Find("Art/Camera").GetComponent<Animation>()["aniEyesPos"];
 			Assert.True(zoom.enabled);
 			Assert.Equal(-1f, zoom.speed);
@@ -135,7 +140,7 @@ namespace Tests
 		public void NextWritesTheMakeupPicturesAndGoesToP002()
 		{
 			var game = ToP001();
-			game.Run("tap Eyeline", "wait 1", "drag " + EyelineBrush + " -350 0", "wait 0.5", "tap NextSceneBtn");
+			game.Run("tap Eyeline", "wait 3", "drag " + EyelineBrush + " -350 0", "wait 0.5", "tap NextSceneBtn");
 			foreach (string element in new string[] { "eyeline_R", "eyeline_L" })
 			{
 				Texture2D saved = new Texture2D(2, 2);

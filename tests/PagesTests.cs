@@ -96,7 +96,12 @@ namespace Tests
 			Assert.Null(GameObject.Find("Store/content/MakeUp/Price"));
 			Assert.NotNull(GameObject.Find("Store/content/Dance/Price"));
 			game.Run("tap Close", "wait 1", "tap 1001_Root", "wait 7");
-			Assert.NotEqual(ScrollItem.State.Locked, Example.Host.Find("BrowPage/ScrollItem#3").GetComponent<ScrollItem>().CurState);
+			Assert.Equal(ScrollItem.State.New, Example.Host.Find("BrowPage/ScrollItem#3").GetComponent<ScrollItem>().CurState);
+
+			// The page opens scrolled to its first New item: Brow_03 comes to where Brow_01 stands.
+			game.Run("wait 2");
+			Transform page = GameObject.Find("BrowPage").transform;
+			Assert.Equal(page.GetChild(0).localPosition.y, page.localPosition.y + page.GetChild(2).localPosition.y, 1);
 		}
 
 		[Fact]

@@ -469,6 +469,30 @@ public partial class UIScrollView : UnityEngine.MonoBehaviour
 	public UIScrollView.Movement movement = UIScrollView.Movement.Horizontal;
 
 	bool mPressed;
+	Vector3 mRest;
+
+	void Awake()
+	{
+		mRest = transform.localPosition;
+	}
+
+	/// <summary>
+	/// Host hook (not NGUI API): the view's local position once scrolled so that the point at pos of
+	/// its items (0 the first, 1 past the last, evenly spaced) stands where the first item stands unscrolled.
+	/// </summary>
+	public Vector3 ScrolledTo(float pos)
+	{
+		int n = transform.childCount;
+		if (n < 2 || transform.parent == null)
+		{
+			return mRest;
+		}
+		Vector3 first = transform.GetChild(0).localPosition;
+		Vector3 length = (transform.GetChild(n - 1).localPosition - first) * n / (n - 1);
+		Vector3 shift = transform.parent.InverseTransformPoint(transform.TransformPoint(first + length * pos))
+			- transform.parent.InverseTransformPoint(transform.TransformPoint(first));
+		return mRest - Restrict(shift);
+	}
 
 	/// <summary>The finger goes down on (true) or leaves (false) the view; false also cancels a drag in progress.</summary>
 	public void Press(bool pressed)

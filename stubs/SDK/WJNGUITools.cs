@@ -1,6 +1,5 @@
 // Stand-in for the company SDK's NGUI helpers WJNGUITools (global namespace): the active UI root,
-// a timed fade-out of a widget tree, and the scroll-view nudges (which only keep state in NGUI's
-// stand-in, so they do nothing here).
+// a timed fade-out of a widget tree, and the scroll-view moves on the engine clock.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -31,14 +30,65 @@ public static partial class WJNGUITools
 		fade.Begin(duration, deactivateAtEnd, includeSelf);
 	}
 
-	/// <summary>The auto-scroll animation is drawing only: nothing to keep.</summary>
-	public static void ScrollViewAutoScroll(UIScrollView scrollView, float a, float b)
+	/// <summary>Shows the whole list: the view starts at the list's end and scrolls to pos over duration seconds.</summary>
+	public static void ScrollViewAutoScroll(UIScrollView scrollView, float duration, float pos)
 	{
+		if (scrollView != null)
+		{
+			scrollView.transform.localPosition = scrollView.ScrolledTo(1f);
+			MoveScrollView(scrollView, pos, duration);
+		}
 	}
 
-	/// <summary>Scroll positions are not modelled by the NGUI stand-in: nothing to keep.</summary>
+	/// <summary>
+	/// Scrolls the view over duration seconds until the point at pos of its list (0 the first item,
+	/// 1 past the last) stands where the first item stands unscrolled.
+	/// </summary>
 	public static void MoveScrollView(UIScrollView scrollView, float pos, float duration)
 	{
+		if (scrollView == null)
+		{
+			return;
+		}
+		WJScrollMove move = scrollView.GetComponent<WJScrollMove>();
+		if (move == null)
+		{
+			move = scrollView.gameObject.AddComponent<WJScrollMove>();
+		}
+		move.Begin(scrollView.ScrolledTo(pos), duration);
+	}
+}
+
+/// <summary>Stand-in helper (not SDK API): runs one MoveScrollView on the engine clock.</summary>
+internal sealed class WJScrollMove : MonoBehaviour
+{
+	Vector3 mFrom;
+	Vector3 mTo;
+	float mDuration;
+	float mElapsed;
+
+	public void Begin(Vector3 to, float duration)
+	{
+		mFrom = transform.localPosition;
+		mTo = to;
+		mDuration = duration;
+		mElapsed = 0f;
+		enabled = true;
+		if (duration <= 0f)
+		{
+			Update();
+		}
+	}
+
+	void Update()
+	{
+		mElapsed += mDuration > 0f ? Time.deltaTime : 1f;
+		float k = mDuration > 0f ? Mathf.Clamp01(mElapsed / mDuration) : 1f;
+		transform.localPosition = Vector3.Lerp(mFrom, mTo, k);
+		if (k >= 1f)
+		{
+			enabled = false;
+		}
 	}
 }
 
