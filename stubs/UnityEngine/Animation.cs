@@ -210,7 +210,7 @@ namespace UnityEngine
 		public void SetInteger(string name, int value) { m_Ints[name] = value; }
 		public void SetFloat(string name, float value) { m_Floats[name] = value; }
 
-		/// <summary>The state's definition; an unknown name becomes a state of length 1 on the layer asked (layer 0 when -1).</summary>
+		/// <summary>The state's definition; for an unknown name the engine's warning, and null.</summary>
 		StateDef Resolve(string stateName, ref int layer)
 		{
 			StateDef def = FindDef(stateName, layer);
@@ -224,11 +224,8 @@ namespace UnityEngine
 			}
 			if (def == null)
 			{
-				def = new StateDef();
-				def.name = stateName;
-				def.hash = StringToHash(stateName);
-				def.layer = layer >= 0 ? layer : 0;
-				m_States.Add(def);
+				Debug.LogWarning("Animator.GotoState: State could not be found: " + stateName + " (" + name + ")");
+				return null;
 			}
 			layer = def.layer;
 			return def;
@@ -243,7 +240,7 @@ namespace UnityEngine
 		public void Play(string stateName, int layer, float normalizedTime)
 		{
 			StateDef def = Resolve(stateName, ref layer);
-			Layer l = GetLayer(layer);
+			Layer l = def != null ? GetLayer(layer) : null;
 			if (l == null)
 			{
 				return;
@@ -269,7 +266,7 @@ namespace UnityEngine
 		{
 			int resolved = layer;
 			StateDef def = Resolve(stateName, ref resolved);
-			Layer l = GetLayer(resolved);
+			Layer l = def != null ? GetLayer(resolved) : null;
 			if (l == null)
 			{
 				return;
@@ -454,8 +451,8 @@ namespace UnityEngine
 	/// <summary>
 	/// Legacy animation: clips by name. Play/CrossFade switch at once (other clips stop); Stop
 	/// rewinds. A clip that does not loop stops and rewinds at its end (ClampForever holds there).
-	/// Playing a name that was never added adds a state of length 1 for it (the indexer still gives
-	/// null for unknown names). Plays `clip` when it starts if playAutomatically.
+	/// Playing a name that was never added logs the engine's warning and plays nothing. Plays `clip`
+	/// when it starts if playAutomatically.
 	/// </summary>
 	public partial class Animation : UnityEngine.Behaviour, IEnumerable
 	{
@@ -575,13 +572,12 @@ namespace UnityEngine
 			s.wrapMode = m_WrapMode;
 		}
 
-		AnimationState FindOrAdd(string name)
+		AnimationState FindOrWarn(string animation)
 		{
-			AnimationState s = Find(name);
-			if (s == null && name != null)
+			AnimationState s = Find(animation);
+			if (s == null)
 			{
-				AddClip(null, name);
-				s = Find(name);
+				Debug.LogWarning("The animation state " + animation + " could not be played because it couldn't be found! (" + name + ")");
 			}
 			return s;
 		}
@@ -598,7 +594,7 @@ namespace UnityEngine
 		/// <summary>Plays the state, stopping the others; a state already playing goes on from where it is.</summary>
 		public bool Play(string animation)
 		{
-			AnimationState s = FindOrAdd(animation);
+			AnimationState s = FindOrWarn(animation);
 			if (s == null)
 			{
 				return false;
@@ -624,7 +620,7 @@ namespace UnityEngine
 		/// <summary>Switches at once, keeping the state's time.</summary>
 		public void CrossFade(string animation, float fadeLength)
 		{
-			AnimationState s = FindOrAdd(animation);
+			AnimationState s = FindOrWarn(animation);
 			if (s == null)
 			{
 				return;
