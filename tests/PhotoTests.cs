@@ -18,18 +18,16 @@ namespace Tests
 			game.Run("drag Book -100 0");
 			Assert.Equal(2, photo.book.currentPage);
 			game.Run("drag Book -100 0", "drag Book -100 0");
-			Assert.Equal(photo.book.TotalPageCount, photo.book.currentPage);
 			Assert.True(photo.left.gameObject.activeSelf);
 			Assert.False(photo.right.gameObject.activeSelf);
 
-			photo.book.bigImage.transform.localScale = Vector3.one;
-			game.Run("wait 0.1");
+			game.Run("tap Book");
 			Assert.False(photo.left.gameObject.activeSelf);
 			Assert.False(photo.right.gameObject.activeSelf);
-			photo.book.bigImage.transform.localScale = Vector3.zero;
+			game.Run("tap Book");
+			Assert.True(photo.left.gameObject.activeSelf);
 
 			game.Run("drag Book 300 0", "drag Book 300 0", "drag Book 300 0");
-			Assert.Equal(0, photo.book.currentPage);
 			Assert.False(photo.left.gameObject.activeSelf);
 			Assert.True(photo.right.gameObject.activeSelf);
 

@@ -3,7 +3,8 @@
 // (0, 2, 4, ...), from 0 to TotalPageCount (host-settable). A drag across it turns one spread (2
 // pages): leftward forward, rightward back. The drag arrives as NGUI's messages OnPress(true),
 // OnDragStart, OnDrag(delta), OnDragEnd. bigImage is the enlarged-photo object, closed while its
-// scale is zero (a closed one is made under the book when the host gives none).
+// scale is zero (a closed one is made under the book when the host gives none): a tap on the book
+// (NGUI's OnClick, a touch with no page-turning drag) opens it at scale one, the next tap closes it.
 using UnityEngine;
 
 public partial class Book : UnityEngine.MonoBehaviour
@@ -82,6 +83,12 @@ public partial class Book : UnityEngine.MonoBehaviour
 	void OnDrag(Vector2 delta)
 	{
 		mDragX += delta.x;
+	}
+
+	void OnClick()
+	{
+		bool open = bigImage.transform.localScale != Vector3.zero;
+		bigImage.transform.localScale = open ? Vector3.zero : Vector3.one;
 	}
 
 	void OnDragEnd()
