@@ -99,8 +99,8 @@ namespace UnityEngine
 			Engine.Attach(this, m_Transform);
 		}
 
-		public Transform transform { get { return m_Transform; } set { } }
-		public GameObject gameObject { get { return this; } set { } }
+		public Transform transform { get { return m_Transform; } }
+		public GameObject gameObject { get { return this; } }
 		public int layer { get; set; }
 		public string tag { get { return m_Tag; } set { m_Tag = value; } }
 		public bool activeSelf { get { return m_ActiveSelf; } set { SetActive(value); } }
@@ -115,11 +115,10 @@ namespace UnityEngine
 				}
 				return true;
 			}
-			set { }
 		}
-		public Animation animation { get { return GetComponent<Animation>(); } set { } }
-		public Renderer renderer { get { return GetComponent<Renderer>(); } set { } }
-		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } set { } }
+		public Animation animation { get { return GetComponent<Animation>(); } }
+		public Renderer renderer { get { return GetComponent<Renderer>(); } }
+		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
 
 		public void SetActive(bool value)
 		{
@@ -189,22 +188,8 @@ namespace UnityEngine
 				CollectInChildren(child.m_GameObject, includeInactive, list);
 		}
 
-		public void SendMessage(string methodName) { Engine.SendMessage(this, methodName, null, false, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string methodName, object value) { Engine.SendMessage(this, methodName, value, true, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { Engine.SendMessage(this, methodName, value, true, options); }
 		public void SendMessage(string methodName, SendMessageOptions options) { Engine.SendMessage(this, methodName, null, false, options); }
-		public void BroadcastMessage(string methodName) { Engine.BroadcastMessage(this, methodName, null, false, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object parameter) { Engine.BroadcastMessage(this, methodName, parameter, true, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { Engine.BroadcastMessage(this, methodName, parameter, true, options); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { Engine.BroadcastMessage(this, methodName, null, false, options); }
-		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
-		{
-			bool any = false;
-			for (Transform t = m_Transform; (object)t != null; t = t.m_Parent)
-				any |= Engine.Deliver(t.m_GameObject, methodName, value, true);
-			if (!any && options == SendMessageOptions.RequireReceiver)
-				Engine.NoReceiver(this, methodName);
-		}
 	}
 
 	public partial class Component : UnityEngine.Object
@@ -229,13 +214,13 @@ namespace UnityEngine
 					m_Name = value;
 			}
 		}
-		public GameObject gameObject { get { return m_GameObject; } set { } }
-		public Transform transform { get { return (object)m_GameObject != null ? m_GameObject.m_Transform : null; } set { } }
-		public Animation animation { get { return GetComponent<Animation>(); } set { } }
-		public Renderer renderer { get { return GetComponent<Renderer>(); } set { } }
-		public Collider collider { get { return GetComponent<Collider>(); } set { } }
-		public Camera camera { get { return GetComponent<Camera>(); } set { } }
-		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } set { } }
+		public GameObject gameObject { get { return m_GameObject; } }
+		public Transform transform { get { return (object)m_GameObject != null ? m_GameObject.m_Transform : null; } }
+		public Animation animation { get { return GetComponent<Animation>(); } }
+		public Renderer renderer { get { return GetComponent<Renderer>(); } }
+		public Collider collider { get { return GetComponent<Collider>(); } }
+		public Camera camera { get { return GetComponent<Camera>(); } }
+		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
 		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
@@ -265,20 +250,13 @@ namespace UnityEngine
 	{
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
-		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-		public bool IsInvoking() { return Engine.IsInvoking(this, null); }
 		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
-		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
+		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine(string methodName) { return Engine.StartCoroutine(this, methodName, null, false); }
-		public Coroutine StartCoroutine(string methodName, object value) { return Engine.StartCoroutine(this, methodName, value, true); }
-		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName, null, null); }
-		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, null, routine, null); }
-		public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, null, null, routine); }
-		public void StopAllCoroutines() { Engine.StopCoroutines(this, null, null, null); }
 	}
 
-	public partial class Transform : UnityEngine.Component, IEnumerable
+	public partial class Transform : UnityEngine.Component
 	{
 		internal Transform m_Parent;
 		internal List<Transform> m_Children = new List<Transform>();
@@ -310,9 +288,8 @@ namespace UnityEngine
 				Matrix4x4 local = Matrix4x4.TRS(m_LocalPosition, m_LocalRotation, m_LocalScale);
 				return (object)m_Parent == null ? local : m_Parent.localToWorldMatrix * local;
 			}
-			set { }
 		}
-		public Matrix4x4 worldToLocalMatrix { get { return localToWorldMatrix.inverse; } set { } }
+		public Matrix4x4 worldToLocalMatrix { get { return localToWorldMatrix.inverse; } }
 
 		public Transform parent { get { return m_Parent; } set { SetParent(value, true); } }
 		public Transform root
@@ -325,18 +302,8 @@ namespace UnityEngine
 				return t;
 			}
 		}
-		public int childCount { get { return m_Children.Count; } set { } }
+		public int childCount { get { return m_Children.Count; } }
 		public Transform GetChild(int index) { return m_Children[index]; }
-		public IEnumerator GetEnumerator() { return new List<Transform>(m_Children).GetEnumerator(); }
-		public int GetSiblingIndex() { return (object)m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this); }
-		public void SetSiblingIndex(int index)
-		{
-			if ((object)m_Parent == null)
-				return;
-			List<Transform> list = m_Parent.m_Children;
-			list.Remove(this);
-			list.Insert(System.Math.Max(0, System.Math.Min(index, list.Count)), this);
-		}
 		public bool IsChildOf(Transform parent)
 		{
 			for (Transform t = this; (object)t != null; t = t.m_Parent)
@@ -465,7 +432,6 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour m_Owner;
 		internal IEnumerator m_Routine;
-		internal string m_Method;
 		internal bool m_Done;
 		internal int m_LastFrame;
 		internal double m_ResumeAt;

@@ -276,7 +276,7 @@ namespace UnityEngine
 			{
 				object r = CallMethod(c, m, null);
 				if (r is IEnumerator && c is MonoBehaviour && name == "Start")
-					StartCoroutine((MonoBehaviour)c, (IEnumerator)r, name);
+					StartCoroutine((MonoBehaviour)c, (IEnumerator)r);
 			}
 		}
 
@@ -346,15 +346,6 @@ namespace UnityEngine
 			if (Object.IsNull(go))
 				return;
 			bool any = go.activeInHierarchy && Deliver(go, name, value, hasArg);
-			if (!any && options == SendMessageOptions.RequireReceiver)
-				NoReceiver(go, name);
-		}
-
-		internal static void BroadcastMessage(GameObject go, string name, object value, bool hasArg, SendMessageOptions options)
-		{
-			if (Object.IsNull(go))
-				return;
-			bool any = Broadcast(go, name, value, hasArg);
 			if (!any && options == SendMessageOptions.RequireReceiver)
 				NoReceiver(go, name);
 		}
@@ -441,7 +432,7 @@ namespace UnityEngine
 
 		// ---- coroutines ----
 
-		internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine, string method)
+		internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
 		{
 			if (Object.IsNull(mb) || routine == null)
 				return null;
@@ -453,7 +444,6 @@ namespace UnityEngine
 			Coroutine co = new Coroutine();
 			co.m_Owner = mb;
 			co.m_Routine = routine;
-			co.m_Method = method;
 			s_Coroutines.Add(co);
 			Step(co);
 			return co;
@@ -472,18 +462,7 @@ namespace UnityEngine
 				Debug.LogError("Coroutine '" + name + "' couldn't be started!");
 				return null;
 			}
-			return StartCoroutine(mb, (IEnumerator)CallMethod(mb, m, args), name);
-		}
-
-		internal static void StopCoroutines(MonoBehaviour mb, string name, IEnumerator routine, Coroutine which)
-		{
-			foreach (Coroutine co in s_Coroutines)
-			{
-				if ((object)co.m_Owner != (object)mb)
-					continue;
-				if ((name == null && routine == null && which == null) || (name != null && co.m_Method == name) || (routine != null && co.m_Routine == routine) || (which != null && co == which))
-					co.m_Done = true;
-			}
+			return StartCoroutine(mb, (IEnumerator)CallMethod(mb, m, args));
 		}
 
 		static void Step(Coroutine co)
@@ -518,7 +497,7 @@ namespace UnityEngine
 			else if (y is AsyncOperation || y is Coroutine)
 				co.m_Wait = y;
 			else if (y is IEnumerator)
-				co.m_Wait = StartCoroutine(co.m_Owner, (IEnumerator)y, null);
+				co.m_Wait = StartCoroutine(co.m_Owner, (IEnumerator)y);
 		}
 
 		static void RunCoroutines()
