@@ -538,7 +538,6 @@ namespace UnityEngine
 				}
 				return false;
 			}
-			set { }
 		}
 
 		AnimationState Find(string name)
@@ -558,7 +557,6 @@ namespace UnityEngine
 		public AnimationState this[string name]
 		{
 			get { return Find(name); }
-			set { }
 		}
 
 		public void AddClip(AnimationClip clip, string newName)

@@ -35,9 +35,9 @@ namespace UnityEngine
 			Engine.RequestLoad(levelName, false, op);
 			return op;
 		}
-		public static bool isPlaying { get { return true; } set { } }
+		public static bool isPlaying { get { return true; } }
 		public static string persistentDataPath { get; set; }
-		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } set { } }
+		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
 		public static int targetFrameRate { get; set; }
 	}
 
@@ -218,11 +218,11 @@ namespace UnityEngine
 		internal static HashSet<KeyCode> s_Keys = new HashSet<KeyCode>();
 
 		public static bool GetKeyUp(KeyCode key) { return s_Keys.Contains(key); }
-		public static Vector3 mousePosition { get { return new Vector3(0f, 0f, 0f); } set { } }
+		public static Vector3 mousePosition { get { return new Vector3(0f, 0f, 0f); } }
 		internal static List<Touch> s_Touches = new List<Touch>();
 
-		public static int touchCount { get { return s_Touches.Count; } set { } }
-		public static Touch[] touches { get { return s_Touches.ToArray(); } set { } }
+		public static int touchCount { get { return s_Touches.Count; } }
+		public static Touch[] touches { get { return s_Touches.ToArray(); } }
 
 		/// <summary>After a frame, a touch that began or moved rests (Stationary) and one that ended is gone.</summary>
 		internal static void AgeTouches()
@@ -239,10 +239,10 @@ namespace UnityEngine
 
 	public partial class Time
 	{
-		public static float deltaTime { get { return Engine.s_DeltaTime; } set { } }
+		public static float deltaTime { get { return Engine.s_DeltaTime; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
-		public static float fixedTime { get { return (float)Engine.s_Time; } set { } }
-		public static float realtimeSinceStartup { get { return (float)Engine.s_RealTime; } set { } }
+		public static float fixedTime { get { return (float)Engine.s_Time; } }
+		public static float realtimeSinceStartup { get { return (float)Engine.s_RealTime; } }
 		public static float timeScale { get; set; } = 1f;
 	}
 

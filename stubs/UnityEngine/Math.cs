@@ -93,10 +93,10 @@ namespace UnityEngine
 			this.y = y;
 		}
 
-		public static Vector2 zero { get { return new Vector2(0f, 0f); } set { } }
-		public static Vector2 one { get { return new Vector2(1f, 1f); } set { } }
+		public static Vector2 zero { get { return new Vector2(0f, 0f); } }
+		public static Vector2 one { get { return new Vector2(1f, 1f); } }
 
-		public float magnitude { get { return Mathf.Sqrt(x * x + y * y); } set { } }
+		public float magnitude { get { return Mathf.Sqrt(x * x + y * y); } }
 		public float sqrMagnitude { get { return x * x + y * y; } }
 
 		public void Normalize()
@@ -184,20 +184,19 @@ namespace UnityEngine
 			}
 		}
 
-		public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } set { } }
-		public static Vector3 one { get { return new Vector3(1f, 1f, 1f); } set { } }
-		public static Vector3 up { get { return new Vector3(0f, 1f, 0f); } set { } }
-		public static Vector3 down { get { return new Vector3(0f, -1f, 0f); } set { } }
-		public static Vector3 forward { get { return new Vector3(0f, 0f, 1f); } set { } }
-		public static Vector3 right { get { return new Vector3(1f, 0f, 0f); } set { } }
+		public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
+		public static Vector3 one { get { return new Vector3(1f, 1f, 1f); } }
+		public static Vector3 up { get { return new Vector3(0f, 1f, 0f); } }
+		public static Vector3 down { get { return new Vector3(0f, -1f, 0f); } }
+		public static Vector3 forward { get { return new Vector3(0f, 0f, 1f); } }
+		public static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
 
-		public float magnitude { get { return Mathf.Sqrt(x * x + y * y + z * z); } set { } }
+		public float magnitude { get { return Mathf.Sqrt(x * x + y * y + z * z); } }
 		public float sqrMagnitude { get { return x * x + y * y + z * z; } }
 
 		public Vector3 normalized
 		{
 			get { return Normalize(this); }
-			set { }
 		}
 
 		public static Vector3 Normalize(Vector3 value)
@@ -271,8 +270,8 @@ namespace UnityEngine
 			this.w = w;
 		}
 
-		public static Vector4 zero { get { return new Vector4(0f, 0f, 0f, 0f); } set { } }
-		public static Vector4 one { get { return new Vector4(1f, 1f, 1f, 1f); } set { } }
+		public static Vector4 zero { get { return new Vector4(0f, 0f, 0f, 0f); } }
+		public static Vector4 one { get { return new Vector4(1f, 1f, 1f, 1f); } }
 
 		public static Vector4 Lerp(Vector4 a, Vector4 b, float t)
 		{
@@ -313,7 +312,7 @@ namespace UnityEngine
 			this.w = w;
 		}
 
-		public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } set { } }
+		public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
 
 		/// <summary>Degrees, each in 0..360; the rotation is Z, then X, then Y (about the fixed axes).</summary>
 		public Vector3 eulerAngles
@@ -768,10 +767,10 @@ namespace UnityEngine
 			this.a = a;
 		}
 
-		public static Color white { get { return new Color(1f, 1f, 1f, 1f); } set { } }
-		public static Color red { get { return new Color(1f, 0f, 0f, 1f); } set { } }
-		public static Color blue { get { return new Color(0f, 0f, 1f, 1f); } set { } }
-		public static Color yellow { get { return new Color(1f, 0.92156863f, 0.015686275f, 1f); } set { } }
+		public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
+		public static Color red { get { return new Color(1f, 0f, 0f, 1f); } }
+		public static Color blue { get { return new Color(0f, 0f, 1f, 1f); } }
+		public static Color yellow { get { return new Color(1f, 0.92156863f, 0.015686275f, 1f); } }
 		public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
 
 		public static Color Lerp(Color a, Color b, float t)

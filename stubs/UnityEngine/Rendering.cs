@@ -49,7 +49,6 @@ namespace UnityEngine
 				}
 				return first;
 			}
-			set { }
 		}
 
 		/// <summary>Enabled cameras on active objects.</summary>
@@ -80,8 +79,8 @@ namespace UnityEngine
 		int FullWidth { get { return !Object.IsNull(m_TargetTexture) ? m_TargetTexture.width : (Screen.width > 0 ? Screen.width : 1024); } }
 		int FullHeight { get { return !Object.IsNull(m_TargetTexture) ? m_TargetTexture.height : (Screen.height > 0 ? Screen.height : 768); } }
 
-		public int pixelWidth { get { return System.Math.Max(1, (int)(FullWidth * m_Rect.width)); } set { } }
-		public int pixelHeight { get { return System.Math.Max(1, (int)(FullHeight * m_Rect.height)); } set { } }
+		public int pixelWidth { get { return System.Math.Max(1, (int)(FullWidth * m_Rect.width)); } }
+		public int pixelHeight { get { return System.Math.Max(1, (int)(FullHeight * m_Rect.height)); } }
 
 		Vector3 CamPosition { get { return transform.position; } }
 		Quaternion CamRotation { get { return transform.rotation; } }

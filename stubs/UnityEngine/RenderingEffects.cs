@@ -32,9 +32,9 @@ namespace UnityEngine
 		public float startLifetime { get { return m_StartLifetime; } set { m_StartLifetime = value; } }
 		public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
 
-		public bool isPlaying { get { return m_Playing && !m_Paused; } set { } }
+		public bool isPlaying { get { return m_Playing && !m_Paused; } }
 		public bool isPaused { get { return m_Paused; } }
-		public bool isStopped { get { return !m_Playing && !m_Paused; } set { } }
+		public bool isStopped { get { return !m_Playing && !m_Paused; } }
 
 		ParticleSystem[] Family(bool withChildren)
 		{
