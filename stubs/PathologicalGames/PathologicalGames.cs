@@ -72,7 +72,7 @@ namespace PathologicalGames
 	/// when they wake, even before the game first touches PoolManager, so every SpawnPoolsDict is a
 	/// view of one shared registry.
 	/// </summary>
-	public partial class SpawnPoolsDict : IDictionary<string, SpawnPool>
+	public partial class SpawnPoolsDict
 	{
 		static Dictionary<string, SpawnPool> sPools = new Dictionary<string, SpawnPool>();
 
@@ -111,23 +111,6 @@ namespace PathologicalGames
 				}
 				return pool;
 			}
-			set { sPools[key] = value; }
 		}
-
-		public ICollection<string> Keys { get { return sPools.Keys; } }
-		public ICollection<SpawnPool> Values { get { return sPools.Values; } }
-		public int Count { get { return sPools.Count; } }
-		public bool IsReadOnly { get { return false; } }
-		public void Add(string key, SpawnPool value) { sPools.Add(key, value); }
-		public bool ContainsKey(string key) { return sPools.ContainsKey(key); }
-		public bool Remove(string key) { return sPools.Remove(key); }
-		public bool TryGetValue(string key, out SpawnPool value) { return sPools.TryGetValue(key, out value); }
-		public void Add(KeyValuePair<string, SpawnPool> item) { sPools.Add(item.Key, item.Value); }
-		public void Clear() { sPools.Clear(); }
-		public bool Contains(KeyValuePair<string, SpawnPool> item) { return ((ICollection<KeyValuePair<string, SpawnPool>>)sPools).Contains(item); }
-		public void CopyTo(KeyValuePair<string, SpawnPool>[] array, int arrayIndex) { ((ICollection<KeyValuePair<string, SpawnPool>>)sPools).CopyTo(array, arrayIndex); }
-		public bool Remove(KeyValuePair<string, SpawnPool> item) { return ((ICollection<KeyValuePair<string, SpawnPool>>)sPools).Remove(item); }
-		public IEnumerator<KeyValuePair<string, SpawnPool>> GetEnumerator() { return sPools.GetEnumerator(); }
-		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return sPools.GetEnumerator(); }
 	}
 }
