@@ -1,6 +1,4 @@
-// Scene-building helpers for the host: objects, components and their inspector fields.
-using System;
-using System.Reflection;
+// Scene-building helpers for the host: new objects, placed under a parent.
 using UnityEngine;
 
 namespace Example
@@ -29,27 +27,6 @@ namespace Example
 			GameObject go = Obj(name, parent);
 			go.transform.localPosition = localPosition;
 			return go;
-		}
-
-		/// <summary>Sets an inspector field (public or serialized private, also of a base class).</summary>
-		public static void Set(object target, string field, object value)
-		{
-			for (Type t = target.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo f = t.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (f != null)
-				{
-					f.SetValue(target, value);
-					return;
-				}
-				PropertyInfo p = t.GetProperty(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (p != null && p.CanWrite)
-				{
-					p.SetValue(target, value);
-					return;
-				}
-			}
-			throw new ArgumentException(target.GetType().Name + " has no field " + field);
 		}
 	}
 }

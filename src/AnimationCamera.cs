@@ -72,7 +72,7 @@ public class AnimationCamera : AutoFollowingCamera
 		DoAnimation(name, null, true);
 	}
 
-	new protected void Update()
+	protected new void Update()
 	{
 		base.Update();
 
