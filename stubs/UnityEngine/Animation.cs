@@ -535,7 +535,6 @@ namespace UnityEngine
 				}
 				return false;
 			}
-			set { }
 		}
 
 		AnimationState Find(string name)
@@ -555,7 +554,6 @@ namespace UnityEngine
 		public AnimationState this[string name]
 		{
 			get { return Find(name); }
-			set { }
 		}
 
 		public void AddClip(AnimationClip clip, string newName)
