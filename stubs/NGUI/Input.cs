@@ -31,29 +31,20 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 	public static float HostClickThreshold = 10f;
 
 	static Dictionary<int, MouseOrTouch> sTouches = new Dictionary<int, MouseOrTouch>();
-	static Camera sMainCamera;
 	static bool sMovedTooFar;
 
 	public bool allowMultiTouch = true;
 
 	/// <summary>
-	/// The camera of the first enabled UICamera (highest camera depth; among equals one under a UIRoot),
-	/// unless set explicitly; null when there is none.
+	/// The camera of the first enabled UICamera (highest camera depth; among equals one under a UIRoot);
+	/// null when there is none.
 	/// </summary>
 	public static Camera mainCamera
 	{
 		get
 		{
-			if (sMainCamera != null)
-			{
-				return sMainCamera;
-			}
 			UICamera uc = FindEventCamera(null);
 			return uc != null ? uc.GetComponent<Camera>() : null;
-		}
-		set
-		{
-			sMainCamera = value;
 		}
 	}
 

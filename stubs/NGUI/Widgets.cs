@@ -7,25 +7,15 @@ using UnityEngine;
 
 public abstract partial class UIRect : UnityEngine.MonoBehaviour
 {
-	UIRect mParent;
-
 	public abstract float alpha { get; set; }
 
-	/// <summary>The nearest UIRect on an ancestor (unless one was set explicitly).</summary>
+	/// <summary>The nearest UIRect on an ancestor.</summary>
 	public UIRect parent
 	{
 		get
 		{
-			if (mParent != null)
-			{
-				return mParent;
-			}
 			Transform p = transform.parent;
 			return p != null ? NGUITools.FindInParents<UIRect>(p) : null;
-		}
-		set
-		{
-			mParent = value;
 		}
 	}
 }
@@ -66,27 +56,11 @@ public partial class UIWidget : UIRect
 	public int width
 	{
 		get { return mWidth; }
-		set
-		{
-			if (mWidth != value)
-			{
-				mWidth = value;
-				ResizeColliderIfAuto();
-			}
-		}
 	}
 
 	public int height
 	{
 		get { return mHeight; }
-		set
-		{
-			if (mHeight != value)
-			{
-				mHeight = value;
-				ResizeColliderIfAuto();
-			}
-		}
 	}
 
 	/// <summary>The point of the rectangle that sits on the transform's position.</summary>
@@ -292,20 +266,14 @@ public partial class UIPanel : UIRect
 
 public partial class UIRoot : UnityEngine.MonoBehaviour
 {
-	float mPixelSizeAdjustment = -1f;
-
 	/// <summary>
 	/// Root units per screen pixel. Measured through the camera that draws the root (one root unit
-	/// projected to the screen) unless set explicitly; 1 when it cannot be measured.
+	/// projected to the screen); 1 when it cannot be measured.
 	/// </summary>
 	public float pixelSizeAdjustment
 	{
 		get
 		{
-			if (mPixelSizeAdjustment > 0f)
-			{
-				return mPixelSizeAdjustment;
-			}
 			Camera cam = UICamera.FindCameraFor(gameObject);
 			if (cam == null)
 			{
@@ -321,10 +289,6 @@ public partial class UIRoot : UnityEngine.MonoBehaviour
 				return 1f;
 			}
 			return 1f / d;
-		}
-		set
-		{
-			mPixelSizeAdjustment = value;
 		}
 	}
 }

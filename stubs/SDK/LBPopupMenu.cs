@@ -38,7 +38,6 @@ public partial class LBPopupMenu : UnityEngine.MonoBehaviour
 			}
 			return sCurrent;
 		}
-		set { sCurrent = value; }
 	}
 
 	void Awake()

@@ -21,7 +21,6 @@ public partial class LBSnapshot : UnityEngine.MonoBehaviour
 			}
 			return sCurrent;
 		}
-		set { sCurrent = value; }
 	}
 
 	/// <summary>Whether the snapshot content is on screen.</summary>

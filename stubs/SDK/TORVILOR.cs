@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace TORVILOR
 {
-	/// <summary>Gives one shared TAsset, created on first use (the host may set another; EngineHost.Reset drops it).</summary>
+	/// <summary>Gives one shared TAsset, created on first use (EngineHost.Reset drops it).</summary>
 	public partial class IScriptableObjectReader<TReader, TAsset>
 	{
 		static TAsset sAsset;
@@ -31,11 +31,6 @@ namespace TORVILOR
 					sAsset = System.Activator.CreateInstance<TAsset>();
 				}
 				return sAsset;
-			}
-			set
-			{
-				sCreated = true;
-				sAsset = value;
 			}
 		}
 	}

@@ -22,7 +22,6 @@ public partial class WJApplication : UnityEngine.MonoBehaviour
 			}
 			return sInstance;
 		}
-		set { sInstance = value; }
 	}
 
 	protected void Awake()
