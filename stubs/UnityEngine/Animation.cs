@@ -24,9 +24,9 @@ namespace UnityEngine
 		}
 
 		/// <summary>Animator.StringToHash of the state's name (0 for a layer with no state).</summary>
-		public int nameHash { get { return m_Hash; } set { m_Hash = value; } }
+		public int nameHash { get { return m_Hash; } }
 		/// <summary>Time in the state / its length: the integer part counts the loops done (it keeps growing past 1 for a state that does not loop).</summary>
-		public float normalizedTime { get { return m_NormalizedTime; } set { m_NormalizedTime = value; } }
+		public float normalizedTime { get { return m_NormalizedTime; } }
 	}
 
 	/// <summary>
@@ -64,7 +64,6 @@ namespace UnityEngine
 		}
 
 		List<StateDef> m_States = new List<StateDef>();
-		int m_MinLayers = 1;
 		float m_Speed = 1f;
 		Dictionary<string, float> m_Floats = new Dictionary<string, float>();
 		Dictionary<string, int> m_Ints = new Dictionary<string, int>();
@@ -141,12 +140,12 @@ namespace UnityEngine
 			return null;
 		}
 
-		/// <summary>The layer count: one more than the highest layer given a state (at least 1). The host may raise it by setting it.</summary>
+		/// <summary>The layer count: one more than the highest layer given a state (at least 1).</summary>
 		public int layerCount
 		{
 			get
 			{
-				int n = m_MinLayers;
+				int n = 1;
 				for (int i = 0; i < m_States.Count; i++)
 				{
 					if (m_States[i].layer + 1 > n)
@@ -156,7 +155,6 @@ namespace UnityEngine
 				}
 				return n;
 			}
-			set { m_MinLayers = System.Math.Max(1, value); }
 		}
 
 		List<Layer> Layers
@@ -370,10 +368,8 @@ namespace UnityEngine
 		}
 
 		float m_Length = 1f;
-		WrapMode m_WrapMode = WrapMode.Default;
 
 		public float length { get { return m_Length; } set { m_Length = value; } }
-		public WrapMode wrapMode { get { return m_WrapMode; } set { m_WrapMode = value; } }
 
 		/// <summary>Sends owner's object each event whose time, in any cycle of a looping state (else the first), falls in [from, to); stops once owner is destroyed.</summary>
 		internal static void SendEvents(Component owner, List<EventDef> events, float length, bool loop, float from, float to)
@@ -438,10 +434,6 @@ namespace UnityEngine
 				if (wrapMode != WrapMode.Default)
 				{
 					return wrapMode;
-				}
-				if (!Object.IsNull(m_Clip) && m_Clip.wrapMode != WrapMode.Default)
-				{
-					return m_Clip.wrapMode;
 				}
 				return !Object.IsNull(m_Owner) ? m_Owner.wrapMode : WrapMode.Default;
 			}

@@ -278,7 +278,7 @@ namespace UnityEngine
 
 	public partial class GUISkin : UnityEngine.ScriptableObject
 	{
-		public GUIStyle button { get; set; } = new GUIStyle();
+		public GUIStyle button { get; } = new GUIStyle();
 	}
 
 	public partial class GUIStyle

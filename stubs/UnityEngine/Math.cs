@@ -318,7 +318,6 @@ namespace UnityEngine
 		public Vector3 eulerAngles
 		{
 			get { return ToEuler(this); }
-			set { this = Euler(value); }
 		}
 
 		public Quaternion normalized
@@ -817,10 +816,10 @@ namespace UnityEngine
 			this.height = height;
 		}
 
-		public float xMin { get { return x; } set { float oldMax = xMax; x = value; width = oldMax - x; } }
-		public float yMin { get { return y; } set { float oldMax = yMax; y = value; height = oldMax - y; } }
-		public float xMax { get { return x + width; } set { width = value - x; } }
-		public float yMax { get { return y + height; } set { height = value - y; } }
+		public float xMin { get { return x; } }
+		public float yMin { get { return y; } }
+		public float xMax { get { return x + width; } }
+		public float yMax { get { return y + height; } }
 
 		public static bool operator ==(Rect a, Rect b) { return a.x == b.x && a.y == b.y && a.width == b.width && a.height == b.height; }
 		public static bool operator !=(Rect a, Rect b) { return !(a == b); }
@@ -844,11 +843,11 @@ namespace UnityEngine
 			m_Extents = size * 0.5f;
 		}
 
-		public Vector3 center { get { return m_Center; } set { m_Center = value; } }
-		public Vector3 extents { get { return m_Extents; } set { m_Extents = value; } }
-		public Vector3 size { get { return m_Extents * 2f; } set { m_Extents = value * 0.5f; } }
-		public Vector3 min { get { return m_Center - m_Extents; } set { SetMinMax(value, max); } }
-		public Vector3 max { get { return m_Center + m_Extents; } set { SetMinMax(min, value); } }
+		public Vector3 center { get { return m_Center; } }
+		public Vector3 extents { get { return m_Extents; } }
+		public Vector3 size { get { return m_Extents * 2f; } }
+		public Vector3 min { get { return m_Center - m_Extents; } }
+		public Vector3 max { get { return m_Center + m_Extents; } }
 
 		public void SetMinMax(Vector3 min, Vector3 max)
 		{
@@ -951,8 +950,8 @@ namespace UnityEngine
 			m_Direction = direction.normalized;
 		}
 
-		public Vector3 origin { get { return m_Origin; } set { m_Origin = value; } }
-		public Vector3 direction { get { return m_Direction; } set { m_Direction = value.normalized; } }
+		public Vector3 origin { get { return m_Origin; } }
+		public Vector3 direction { get { return m_Direction; } }
 
 		public Vector3 GetPoint(float distance)
 		{
@@ -968,7 +967,6 @@ namespace UnityEngine
 	public partial struct RaycastHit
 	{
 		Collider m_Collider;
-		Transform m_Transform;
 		Vector3 m_Point;
 		Vector3 m_Normal;
 		float m_Distance;
@@ -980,13 +978,8 @@ namespace UnityEngine
 		{
 			get
 			{
-				if ((object)m_Transform != null)
-				{
-					return m_Transform;
-				}
 				return (object)m_Collider != null ? m_Collider.transform : null;
 			}
-			set { m_Transform = value; }
 		}
 
 		public Vector3 point { get { return m_Point; } set { m_Point = value; } }
@@ -1015,7 +1008,7 @@ namespace UnityEngine
 			return names;
 		}
 
-		public int value { get { return m_Mask; } set { m_Mask = value; } }
+		public int value { get { return m_Mask; } }
 
 		public static implicit operator LayerMask(int intVal)
 		{

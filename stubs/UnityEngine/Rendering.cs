@@ -19,7 +19,6 @@ namespace UnityEngine
 		float m_OrthographicSize = 5f;
 		float m_Near = 0.3f;
 		float m_Far = 1000f;
-		float m_Depth;
 		int m_CullingMask = -1;
 		RenderTexture m_TargetTexture;
 		Rect m_Rect = new Rect(0f, 0f, 1f, 1f);
@@ -73,7 +72,7 @@ namespace UnityEngine
 		public float orthographicSize { get { return m_OrthographicSize; } set { m_OrthographicSize = value; } }
 		public float nearClipPlane { get { return m_Near; } set { m_Near = value; } }
 		public float farClipPlane { get { return m_Far; } set { m_Far = value; } }
-		public float depth { get { return m_Depth; } set { m_Depth = value; } }
+		public float depth { get { return 0f; } }
 		public int cullingMask { get { return m_CullingMask; } set { m_CullingMask = value; } }
 
 		int FullWidth { get { return !Object.IsNull(m_TargetTexture) ? m_TargetTexture.width : (Screen.width > 0 ? Screen.width : 1024); } }
@@ -273,7 +272,6 @@ namespace UnityEngine
 		public Material material
 		{
 			get { return Shared.Length > 0 ? Instanced(0) : null; }
-			set { sharedMaterial = value; }
 		}
 
 		/// <summary>This renderer's own copies of all its materials, made on first use.</summary>
@@ -317,7 +315,7 @@ namespace UnityEngine
 
 	public partial class SkinnedMeshRenderer : UnityEngine.Renderer
 	{
-		public Mesh sharedMesh { get; set; }
+		public Mesh sharedMesh { get; }
 
 		internal override Bounds LocalBounds
 		{
@@ -371,7 +369,7 @@ namespace UnityEngine
 			m_RenderQueue = source.m_RenderQueue;
 		}
 
-		public Shader shader { get { return m_Shader; } set { m_Shader = value; } }
+		public Shader shader { get { return m_Shader; } }
 
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
@@ -578,8 +576,6 @@ namespace UnityEngine
 
 	public partial class MeshFilter : UnityEngine.Component
 	{
-		Mesh m_Mesh;
-
-		public Mesh sharedMesh { get { return m_Mesh; } set { m_Mesh = value; } }
+		public Mesh sharedMesh { get { return null; } }
 	}
 }

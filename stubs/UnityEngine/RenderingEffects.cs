@@ -16,7 +16,6 @@ namespace UnityEngine
 		bool m_Paused;
 		float m_Time;
 		float m_EmissionRate = 10f;
-		bool m_EnableEmission = true;
 		Color m_StartColor = Color.white;
 		bool m_Loop = true;
 		float m_Duration = 5f;
@@ -25,7 +24,7 @@ namespace UnityEngine
 		bool m_PlayOnAwake = true;
 
 		public float emissionRate { get { return m_EmissionRate; } set { m_EmissionRate = value; } }
-		public bool enableEmission { get { return m_EnableEmission; } set { m_EnableEmission = value; } }
+		public bool enableEmission { get { return true; } }
 		public Color startColor { get { return m_StartColor; } set { m_StartColor = value; } }
 		public bool loop { get { return m_Loop; } set { m_Loop = value; } }
 		public float duration { get { return m_Duration; } set { m_Duration = value; } }
@@ -141,12 +140,10 @@ namespace UnityEngine
 		internal override bool EnabledSelf { get { return m_Enabled; } }
 	}
 
-	/// <summary>A named sound with a length in seconds (1 unless the host sets it).</summary>
+	/// <summary>A named sound with a length in seconds (always 1).</summary>
 	public partial class AudioClip : UnityEngine.Object
 	{
-		float m_Length = 1f;
-
-		public float length { get { return m_Length; } set { m_Length = value; } }
+		public float length { get { return 1f; } }
 	}
 
 	public enum AudioRolloffMode { Logarithmic = 0, Linear = 1 }
@@ -307,6 +304,6 @@ namespace UnityEngine
 
 	public partial class Projector : UnityEngine.Behaviour
 	{
-		public Material material { get; set; }
+		public Material material { get; }
 	}
 }

@@ -18,8 +18,8 @@ namespace UnityEngine
 
 		internal virtual Color InitialColor { get { return Color.white; } }
 
-		public virtual int width { get { return m_Width; } set { Reshape(value, m_Height); } }
-		public virtual int height { get { return m_Height; } set { Reshape(m_Width, value); } }
+		public virtual int width { get { return m_Width; } }
+		public virtual int height { get { return m_Height; } }
 
 		internal Color[] Pixels
 		{

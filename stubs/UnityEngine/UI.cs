@@ -52,17 +52,11 @@ namespace UnityEngine.EventSystems
 
 	public partial class EventSystem : UnityEngine.EventSystems.UIBehaviour
 	{
-		static EventSystem sCurrent;
-
-		/// <summary>The event system set, else the first enabled one in the scene (null when none).</summary>
+		/// <summary>The first enabled event system in the scene (null when none).</summary>
 		public static UnityEngine.EventSystems.EventSystem current
 		{
 			get
 			{
-				if (sCurrent != null)
-				{
-					return sCurrent;
-				}
 				EventSystem[] all = Object.FindObjectsOfType<EventSystem>();
 				if (all != null)
 				{
@@ -75,10 +69,6 @@ namespace UnityEngine.EventSystems
 					}
 				}
 				return null;
-			}
-			set
-			{
-				sCurrent = value;
 			}
 		}
 
@@ -100,7 +90,7 @@ namespace UnityEngine.EventSystems
 
 	public partial struct RaycastResult
 	{
-		public GameObject gameObject { get; set; }
+		public GameObject gameObject { get; }
 	}
 
 	public partial class UIBehaviour : UnityEngine.MonoBehaviour
