@@ -36,7 +36,7 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 	public bool allowMultiTouch = true;
 
 	/// <summary>
-	/// The camera of the first enabled UICamera (highest camera depth; among equals one under a UIRoot);
+	/// The camera of the first enabled UICamera (one under a UIRoot first);
 	/// null when there is none.
 	/// </summary>
 	public static Camera mainCamera
@@ -234,7 +234,7 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 		return new Vector2(s.x, s.y);
 	}
 
-	/// <summary>Enabled UICameras with a camera, on active objects: highest camera depth first, then those under a UIRoot.</summary>
+	/// <summary>Enabled UICameras with a camera, on active objects: those under a UIRoot first.</summary>
 	static List<UICamera> EnabledCameras()
 	{
 		List<UICamera> list = new List<UICamera>();
@@ -268,12 +268,6 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 
 	static bool Before(UICamera a, UICamera b)
 	{
-		float da = a.GetComponent<Camera>().depth;
-		float db = b.GetComponent<Camera>().depth;
-		if (da != db)
-		{
-			return da > db;
-		}
 		bool ra = NGUITools.FindInParents<UIRoot>(a.gameObject) != null;
 		bool rb = NGUITools.FindInParents<UIRoot>(b.gameObject) != null;
 		return ra && !rb;
@@ -304,7 +298,7 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 	/// <summary>
 	/// The camera that draws go: for an object under a UIRoot, the UI camera (a UICamera in that root,
 	/// else a UICamera whose culling mask has go's layer, else mainCamera); for other objects
-	/// Camera.main if it draws go's layer, else another camera that does (highest depth first), else
+	/// Camera.main if it draws go's layer, else the first other camera that does, else
 	/// Camera.main, else mainCamera.
 	/// </summary>
 	internal static Camera FindCameraFor(GameObject go)
@@ -340,9 +334,10 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 		Camera[] cams = Camera.allCameras;
 		for (int i = 0; i < cams.Length; i++)
 		{
-			if (Renders(cams[i], layer) && (best == null || cams[i].depth > best.depth))
+			if (Renders(cams[i], layer))
 			{
 				best = cams[i];
+				break;
 			}
 		}
 		if (best != null)

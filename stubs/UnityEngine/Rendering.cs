@@ -72,7 +72,6 @@ namespace UnityEngine
 		public float orthographicSize { get { return m_OrthographicSize; } set { m_OrthographicSize = value; } }
 		public float nearClipPlane { get { return m_Near; } set { m_Near = value; } }
 		public float farClipPlane { get { return m_Far; } set { m_Far = value; } }
-		public float depth { get { return 0f; } }
 		public int cullingMask { get { return m_CullingMask; } set { m_CullingMask = value; } }
 
 		int FullWidth { get { return !Object.IsNull(m_TargetTexture) ? m_TargetTexture.width : (Screen.width > 0 ? Screen.width : 1024); } }
@@ -294,18 +293,10 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Local-space bounds: the mesh's (MeshFilter, or a skinned renderer's mesh) or a unit cube.</summary>
-		internal virtual Bounds LocalBounds
+		/// <summary>Local-space bounds: a unit cube (no renderer holds a mesh in the stand-in).</summary>
+		internal Bounds LocalBounds
 		{
-			get
-			{
-				MeshFilter mf = GetComponent<MeshFilter>();
-				if (!Object.IsNull(mf) && !Object.IsNull(mf.sharedMesh) && mf.sharedMesh.HasGeometry)
-				{
-					return mf.sharedMesh.bounds;
-				}
-				return new Bounds(Vector3.zero, Vector3.one);
-			}
+			get { return new Bounds(Vector3.zero, Vector3.one); }
 		}
 	}
 
@@ -317,29 +308,12 @@ namespace UnityEngine
 	{
 		public Mesh sharedMesh { get; }
 
-		internal override Bounds LocalBounds
-		{
-			get
-			{
-				if (!Object.IsNull(sharedMesh) && sharedMesh.HasGeometry)
-				{
-					return sharedMesh.bounds;
-				}
-				return base.LocalBounds;
-			}
-		}
-
-		/// <summary>Copies the mesh as it stands (no skinning in the stand-in) into mesh.</summary>
+		/// <summary>Copies the mesh as it stands into mesh: the stand-in's renderer holds none, so mesh ends empty.</summary>
 		public void BakeMesh(Mesh mesh)
 		{
-			if (Object.IsNull(mesh))
+			if (!Object.IsNull(mesh))
 			{
-				return;
-			}
-			mesh.Clear();
-			if (!Object.IsNull(sharedMesh))
-			{
-				mesh.CopyFrom(sharedMesh);
+				mesh.Clear();
 			}
 		}
 	}
@@ -487,15 +461,6 @@ namespace UnityEngine
 			m_Triangles = new int[0];
 			m_Bounds = new Bounds(Vector3.zero, Vector3.zero);
 			m_BoundsSet = false;
-		}
-
-		internal void CopyFrom(Mesh other)
-		{
-			m_Vertices = (Vector3[])other.m_Vertices.Clone();
-			m_UV = (Vector2[])other.m_UV.Clone();
-			m_Triangles = (int[])other.m_Triangles.Clone();
-			m_Bounds = other.m_Bounds;
-			m_BoundsSet = other.m_BoundsSet;
 		}
 
 		public void CombineMeshes(CombineInstance[] combine)
