@@ -322,7 +322,6 @@ namespace UnityEngine
 	public partial class Material : UnityEngine.Object
 	{
 		Shader m_Shader;
-		int m_RenderQueue = -1;
 		Dictionary<string, float> m_Floats = new Dictionary<string, float>();
 		Dictionary<string, Color> m_Colors = new Dictionary<string, Color>();
 		Dictionary<string, Vector4> m_Vectors = new Dictionary<string, Vector4>();
@@ -340,7 +339,7 @@ namespace UnityEngine
 			name = source.name;
 			CopyPropertiesFromMaterial(source);
 			m_Shader = source.m_Shader;
-			m_RenderQueue = source.m_RenderQueue;
+			renderQueue = source.renderQueue;
 		}
 
 		public Shader shader { get { return m_Shader; } }
@@ -348,12 +347,8 @@ namespace UnityEngine
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 
-		/// <summary>2000 (geometry) unless set.</summary>
-		public int renderQueue
-		{
-			get { return m_RenderQueue >= 0 ? m_RenderQueue : (!Object.IsNull(m_Shader) ? m_Shader.renderQueue : 2000); }
-			set { m_RenderQueue = value; }
-		}
+		/// <summary>Kept as set: nothing is drawn.</summary>
+		public int renderQueue { get; set; } = 2000;
 
 		public bool HasProperty(string propertyName)
 		{
@@ -402,14 +397,10 @@ namespace UnityEngine
 	{
 		static Dictionary<string, Shader> s_Found = new Dictionary<string, Shader>();
 
-		int m_RenderQueue = 2000;
-
 		static Shader()
 		{
 			EngineHost.Resetting += () => s_Found.Clear();
 		}
-
-		public int renderQueue { get { return m_RenderQueue; } set { m_RenderQueue = value; } }
 
 		public static Shader Find(string name)
 		{
