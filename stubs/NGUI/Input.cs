@@ -463,7 +463,7 @@ public partial class UIScrollView : UnityEngine.MonoBehaviour
 	}
 
 	/// <summary>
-	/// Host hook (not NGUI API): the view's local position once scrolled so that the point at pos of
+	/// Stand-in hook (not NGUI API, used by the SDK stand-in's scroll moves): the view's local position once scrolled so that the point at pos of
 	/// its items (0 the first, 1 past the last, evenly spaced) stands where the first item stands unscrolled.
 	/// </summary>
 	public Vector3 ScrolledTo(float pos)

@@ -1,6 +1,8 @@
 // Stand-in for the company SDK's NGUI helpers WJNGUITools (global namespace): the active UI root,
-// a timed fade-out of a widget tree, and the scroll-view moves on the engine clock.
+// a timed fade-out of a widget tree, and the scroll-view moves (tweened by the DOTween stand-in on the
+// engine clock).
 using System.Collections.Generic;
+using DG.Tweening;
 using UnityEngine;
 
 public static partial class WJNGUITools
@@ -46,48 +48,11 @@ public static partial class WJNGUITools
 	/// </summary>
 	public static void MoveScrollView(UIScrollView scrollView, float pos, float duration)
 	{
-		if (scrollView == null)
+		if (scrollView != null)
 		{
-			return;
-		}
-		WJScrollMove move = scrollView.GetComponent<WJScrollMove>();
-		if (move == null)
-		{
-			move = scrollView.gameObject.AddComponent<WJScrollMove>();
-		}
-		move.Begin(scrollView.ScrolledTo(pos), duration);
-	}
-}
-
-/// <summary>Stand-in helper (not SDK API): runs one MoveScrollView on the engine clock.</summary>
-internal sealed class WJScrollMove : MonoBehaviour
-{
-	Vector3 mFrom;
-	Vector3 mTo;
-	float mDuration;
-	float mElapsed;
-
-	public void Begin(Vector3 to, float duration)
-	{
-		mFrom = transform.localPosition;
-		mTo = to;
-		mDuration = duration;
-		mElapsed = 0f;
-		enabled = true;
-		if (duration <= 0f)
-		{
-			Update();
-		}
-	}
-
-	void Update()
-	{
-		mElapsed += mDuration > 0f ? Time.deltaTime : 1f;
-		float k = mDuration > 0f ? Mathf.Clamp01(mElapsed / mDuration) : 1f;
-		transform.localPosition = Vector3.Lerp(mFrom, mTo, k);
-		if (k >= 1f)
-		{
-			enabled = false;
+			// A new move replaces the one still running on that view.
+			scrollView.transform.DOKill();
+			scrollView.transform.DOLocalMove(scrollView.ScrolledTo(pos), duration);
 		}
 	}
 }
