@@ -109,18 +109,15 @@ namespace Example
 			Vector2 centre = new Vector2(Screen.width * 0.5f, Screen.height * 0.5f);
 			Vector2 reach = new Vector2(PinchReach, 0f);
 			Vector2 step = new Vector2(pixels * 0.5f / DragSteps, 0f);
-			EngineHost.Touch(0, TouchPhase.Began, centre - reach);
-			EngineHost.Touch(1, TouchPhase.Began, centre + reach);
-			EngineHost.Frame();
-			for (int i = 1; i <= DragSteps; i++)
+			// Frame 0 the fingers land, frames 1..DragSteps they move, the frame after they lift.
+			for (int i = 0; i <= DragSteps + 1; i++)
 			{
-				EngineHost.Touch(0, TouchPhase.Moved, centre - reach - step * i);
-				EngineHost.Touch(1, TouchPhase.Moved, centre + reach + step * i);
+				TouchPhase phase = i == 0 ? TouchPhase.Began : i <= DragSteps ? TouchPhase.Moved : TouchPhase.Ended;
+				Vector2 spread = reach + step * Math.Min(i, DragSteps);
+				EngineHost.Touch(0, phase, centre - spread);
+				EngineHost.Touch(1, phase, centre + spread);
 				EngineHost.Frame();
 			}
-			EngineHost.Touch(0, TouchPhase.Ended, centre - reach - step * DragSteps);
-			EngineHost.Touch(1, TouchPhase.Ended, centre + reach + step * DragSteps);
-			EngineHost.Frame();
 		}
 
 		/// <summary>
