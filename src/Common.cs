@@ -362,9 +362,8 @@ public class Common
 			return;
 		}
 		
-		// This calls itself with the same arguments, so any key that is found recurses until the
-		// stack overflows.
-		PlaySoundEffect3D(go, soundKey, audioSourceIndex);
+		// The template's loop, volume and delay, with the engine's default 3D distances (1 to 500).
+		PlaySoundEffect3D(go, soundKey, st.IsLoop, 1f, 500f, st.Volume, st.Delay, audioSourceIndex);
 	}
 	
 	public static void StopSoundEffect3D (GameObject go, int audioSourceIndex = -1)

@@ -92,6 +92,7 @@ public class XMCanvas : MonoBehaviour
     Material mat = new Material(Shader.Find("LBShader/CoverDest"));
     mat.color = color;
     Graphics.DrawTexture(new Rect(0, 0, rtt.width, rtt.width),mNoneTexture,mat);
+    Destroy(mat);
     
     GL.PopMatrix();
     RenderTexture.active = saved;
@@ -142,9 +143,9 @@ public class XMCanvas : MonoBehaviour
         RenderToTexture(mRenderTexture, PaintBrush, new Vector2(pixelUV.x * TextureWith, (1 - pixelUV.y) * TextureHeigth), color, scale);
 
         // Tiles are counted in unflipped UV space. UV (0.45, 0.9) on a 5x5 grid gives u = 2, v =
-        // 4, tile 22.
-        int u = (int)(pixelUV.x / mTileLocationSize.x); //U 
-        int v = (int)(pixelUV.y / mTileLocationSize.y);//V
+        // 4, tile 22; a coordinate of 1.0 at the far edge counts in the last tile.
+        int u = Mathf.Min((int)(pixelUV.x / mTileLocationSize.x), mFillNumU - 1); //U 
+        int v = Mathf.Min((int)(pixelUV.y / mTileLocationSize.y), mFillNumV - 1);//V
         int sign = v * mFillNumU + u;
         // Each tile counts once, so painting over the same area does not raise progress.
         if(!mFillSign[sign])
