@@ -88,6 +88,10 @@ public class AnimatorEntity : MonoBehaviour
                 if (isNotifyCompleted)
                 {
                     mLayerStateIsInTranslated[i] = false;
+                    // The tracked name is cleared before the handlers run, so a state that stays
+                    // current completes once, and one that a handler plays is tracked anew.
+                    string completedName = mLastStateName[i];
+                    mLastStateName[i] = string.Empty;
 
                     if (OnAnimationCompleted != null)
                     {
@@ -96,10 +100,10 @@ public class AnimatorEntity : MonoBehaviour
 
                     if (OnAnimationCompletedWithName != null)
                     {
-						OnAnimationCompletedWithName(mLastStateName[i], this);
+						OnAnimationCompletedWithName(completedName, this);
                     }
 
-					OnNotifyAnimationCompleted(mLastStateName[i]);
+					OnNotifyAnimationCompleted(completedName);
                 }
             }
         }
@@ -163,14 +167,13 @@ public class AnimatorEntity : MonoBehaviour
     {
         if (mAnimator != null)
         {
-            // The overplay check always looks at layer 0, whatever layerIndex is passed.
-            if (canOverplay == false && IsPlaying(name, 0))
+            if (canOverplay == false && IsPlaying(name, layerIndex))
             {
                 return false;
             }
 
-            // Asking again for the same state restarts it from time 0 instead of crossfading into
-            // itself.
+            // Asking again for the same state before it completes restarts it from time 0 instead of
+            // crossfading into itself.
             if (mLastStateName[layerIndex] == name)
             {
                 mAnimator.Play(name, layerIndex, 0);

@@ -21,7 +21,11 @@ namespace Tests
 			Assert.True(TestGame.Plays(animator, 0, "touch"));
 			Assert.True(TestGame.Plays(animator, 2, "talk"));
 			Assert.True(game.Printed("[sound] Audio/Princess03_005"));
+			int touchEnds = 0;
+			animator.GetComponent<SelectRole>().OnAnimationCompletedWithName += (name, sender) => touchEnds += name == "touch" ? 1 : 0;
 			game.Run("wait 3.3");
+			// The 2 s touch completes once, though it stays the current state.
+			Assert.Equal(1, touchEnds);
 			Assert.Equal(loaded, EngineHost.LoadedScenes.Count);
 			game.Run("wait 2.5");
 			Assert.Contains("P001", EngineHost.LoadedScenes);

@@ -37,7 +37,9 @@ namespace Example
 				Animator animator = model.AddComponent<Animator>();
 				animator.AddState("choose", 2f, true, 0);
 				animator.AddState("touch", 2f, false, 0);
+				animator.AddState("open", 1f, true, 1);
 				animator.AddState("blink", 0.3f, false, 1);
+				animator.AddExit("blink", "open");
 				animator.AddState("none", 1f, true, 2);
 				animator.AddState("talk", 3f, false, 2);
 				Build.Obj("location_hair", model, new Vector3(0f, 1.6f, 0f));

@@ -46,6 +46,7 @@ namespace UnityEngine
 			public float length = 1f;
 			public bool loop;
 			public int layer;
+			public string exit;
 			public List<AnimationClip.EventDef> events = new List<AnimationClip.EventDef>();
 		}
 
@@ -125,6 +126,12 @@ namespace UnityEngine
 			e.function = functionName;
 			e.parameter = stringParameter;
 			def.events.Add(e);
+		}
+
+		/// <summary>Host-only (not engine API): an exit-time transition: at its end the state fades into `to` over a tenth of its length.</summary>
+		public void AddExit(string stateName, string to)
+		{
+			FindDef(stateName, -1).exit = to;
 		}
 
 		StateDef FindDef(string name, int layer)
@@ -338,6 +345,10 @@ namespace UnityEngine
 						l.next = null;
 						l.transitionLeft = 0f;
 					}
+				}
+				else if (l.current != null && l.current.def.exit != null && l.current.time >= l.current.def.length)
+				{
+					CrossFade(l.current.def.exit, 0.1f, i, float.NegativeInfinity);
 				}
 			}
 		}
