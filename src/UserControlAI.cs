@@ -16,7 +16,7 @@ public class UserControlAI : RoleChange
     public CustomAnimator characterAnimation;
     Role roleCtrl;
 
-    Vector3 targetPos = Vector3.zero;
+    Vector3 targetPos = Vector3.one * float.PositiveInfinity;
     /// <summary>
     /// A new path is only requested after the target moves more than 1 unit, so small jitters do
     /// not restart the agent.
@@ -45,12 +45,13 @@ public class UserControlAI : RoleChange
     {
         if (target != null)
         {
-            // Starts as (0,0,0), so a target within 1 unit of the origin never triggers
-            // SetDestination.
+            // targetPos starts at infinity, so the first target always triggers SetDestination.
             if ((target.position - targetPos).magnitude > targetChangeTolerance)
             {
                 targetPos = target.position;
                 agent.SetDestination(targetPos);
+                // The agent was stopped on the last arrival; a new destination sets it walking.
+                agent.Resume();
 
                 characterAnimation.animator.SetFloat("Speed", 1f);
             }

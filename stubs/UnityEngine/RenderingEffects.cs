@@ -256,16 +256,20 @@ namespace UnityEngine
 
 		public bool SetDestination(Vector3 target)
 		{
-			// A new destination sets a stopped agent walking again: the game never calls Resume.
+			// As in the engine, a stopped agent stays stopped until Resume.
 			m_Destination = target;
 			m_HasPath = true;
-			m_Stopped = false;
 			return true;
 		}
 
 		public void Stop()
 		{
 			m_Stopped = true;
+		}
+
+		public void Resume()
+		{
+			m_Stopped = false;
 		}
 
 		void Update()
