@@ -168,18 +168,20 @@ public class DisplayBar : MonoBehaviour {
 		BarItem mark = getMarkByIndex (index);
 		mark.node = node;
 		mark.type = type;
-		//为此icon增加一个删除的按钮
-		GameObject bb = NGUITools.AddChild (node, close);
-		Vector2 pos = new Vector2 (node.GetComponent<UISprite> ().width / 4, node.GetComponent<UISprite> ().height / 2);
-		bb.transform.localPosition = pos;
-		bb.GetComponent<UIButton> ().onClick.Add (new EventDelegate (delegate() {
-			stopSliderAnimation ();
-			rearrange (getMarkByNode (node).index);
-			runBack ();
-			GameObject.Destroy (node);
-			Common.PlaySoundEffect("Common:close");
-			PrefabSingleton<GameUtils>.Instance.invokEvent("showNextButton");
-		}));
+		//为此icon增加一个删除的按钮; an icon moved from another slot keeps the one it has
+		if (!node.GetComponentInChildren<UIButton> ()) {
+			GameObject bb = NGUITools.AddChild (node, close);
+			Vector2 pos = new Vector2 (node.GetComponent<UISprite> ().width / 4, node.GetComponent<UISprite> ().height / 2);
+			bb.transform.localPosition = pos;
+			bb.GetComponent<UIButton> ().onClick.Add (new EventDelegate (delegate() {
+				stopSliderAnimation ();
+				rearrange (getMarkByNode (node).index);
+				runBack ();
+				GameObject.Destroy (node);
+				Common.PlaySoundEffect("Common:close");
+				PrefabSingleton<GameUtils>.Instance.invokEvent("showNextButton");
+			}));
+		}
 		if (run) {
 			// Runs after mark.node is assigned, so runBack lays out the new icon as well.
 			runBack ();//marklist此刻，已经绑定了mark和node

@@ -70,7 +70,13 @@ namespace Tests
 			Assert.False(NextShown());
 			game.Run("tap Next", "wait 1");
 			Assert.NotNull(GameObject.Find("bar"));
-			game.Run("tap " + Move + "4/Icon", "wait 1", "tap Next", "wait 15");
+			game.Run("tap " + Move + "4/Icon", "wait 1");
+
+			// A placed move dragged to another slot and back keeps its one close button.
+			game.Run("drag bar/Icon#1 200 0", "wait 1", "drag bar/Icon#1 -200 0", "wait 1");
+			foreach (DragObject icon in GameObject.Find("bar").GetComponentsInChildren<DragObject>())
+				Assert.Single(icon.GetComponentsInChildren<UIButton>());
+			game.Run("tap Next", "wait 15");
 
 			// The order is stored and played move after move; the bar and the list are gone.
 			DirectorManual director = GameObject.Find("DirectorManual").GetComponent<DirectorManual>();
@@ -115,7 +121,19 @@ namespace Tests
 		public void SavingWritesTheDanceAndDressThenFireworksAndNextGoesToSelect()
 		{
 			var game = DanceToTheSavePop();
-			game.Run("tap Save", "wait 1");
+			// For the fireworks the princess, stopped at her dance place, walks towards the watching place.
+			Transform princess = GameObject.Find("princess").transform;
+			Vector3 watch = GameObject.Find("PrincessWatch").transform.position;
+			float start = Vector3.Distance(princess.position, watch);
+			bool partWay = false;
+			game.Run("tap Save");
+			for (int i = 0; i < 30; i++)
+			{
+				game.Run("wait 0.1");
+				float now = Vector3.Distance(princess.position, watch);
+				partWay |= now > 0.5f && now < start - 0.5f;
+			}
+			Assert.True(partWay);
 			string xml = File.ReadAllText(Path.Combine(game.Data, "SavedVideo0.xml"));
 			Assert.Contains("<order>2</order>", xml);
 			string plist = File.ReadAllText(Path.Combine(game.Data, "SavedDress0", "role.plist"));
@@ -124,7 +142,6 @@ namespace Tests
 			Assert.Equal(1, PlayerPrefs.GetInt("Data0"));
 			Assert.Equal(1, PlayerPrefs.GetInt("SavedVideo"));
 
-			game.Run("wait 2");
 			Assert.True(NextShown());
 			game.Run("tap FireWork");
 			Assert.NotNull(GameObject.Find("FireworkPool/ParamoveEntity"));
