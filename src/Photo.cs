@@ -34,7 +34,7 @@ public class Photo : PMiniGame
 
 	/// <summary>
 	/// Runs every frame: hides the left arrow on the first page and the right arrow at or past the
-	/// last page, and both while the big image is shown.
+	/// last page, shows both on the pages between, and hides both while the big image is shown.
 	/// </summary>
 	public void AutoAdjust(){
 		if(book){
@@ -44,6 +44,10 @@ public class Photo : PMiniGame
 			}
 			if(book.currentPage<=0){
 				left.gameObject.SetActive(false);
+				right.gameObject.SetActive(true);
+			}
+			if(book.currentPage>0 && book.currentPage<book.TotalPageCount){
+				left.gameObject.SetActive(true);
 				right.gameObject.SetActive(true);
 			}
 		}

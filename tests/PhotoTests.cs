@@ -17,6 +17,7 @@ namespace Tests
 
 			game.Run("drag Book -100 0");
 			Assert.Equal(2, photo.book.currentPage);
+			Assert.True(photo.left.gameObject.activeSelf && photo.right.gameObject.activeSelf);
 			game.Run("drag Book -100 0", "drag Book -100 0");
 			Assert.True(photo.left.gameObject.activeSelf);
 			Assert.False(photo.right.gameObject.activeSelf);
@@ -27,7 +28,9 @@ namespace Tests
 			game.Run("tap Book");
 			Assert.True(photo.left.gameObject.activeSelf);
 
-			game.Run("drag Book 300 0", "drag Book 300 0", "drag Book 300 0");
+			game.Run("drag Book 300 0");
+			Assert.True(photo.left.gameObject.activeSelf && photo.right.gameObject.activeSelf);
+			game.Run("drag Book 300 0", "drag Book 300 0");
 			Assert.False(photo.left.gameObject.activeSelf);
 			Assert.True(photo.right.gameObject.activeSelf);
 
