@@ -13,9 +13,8 @@ public class ActivatorSingleton<T> : MonoBehaviour where T : ActivatorSingleton<
         {
             if (sInstance == null)
             {
-                // Unity does not support creating MonoBehaviour components with Activator, so this
-                // instance is not attached to a GameObject.
-                sInstance = System.Activator.CreateInstance<T>();
+                // A MonoBehaviour lives only as a component, so the instance gets its own GameObject.
+                sInstance = new GameObject(typeof(T).Name).AddComponent<T>();
             }
 
             return sInstance;

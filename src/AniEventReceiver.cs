@@ -94,7 +94,7 @@ public class AniEventReceiver : MonoBehaviour
                     sys[i].Play(true);
                 }
 
-                if (sys == null)
+                if (sys.Length == 0)
                 {
                     Debug.LogError("粒子效果必须是一个ParticlesSystem，请找小林!");
                 }

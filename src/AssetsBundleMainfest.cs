@@ -52,6 +52,11 @@ public class AssetsBundleMainfest
     public void Serialize(string json)
     {
         ResMainfest.Clear();
+        // ToJson writes an empty manifest as an empty string, which reads back as no entries.
+        if (string.IsNullOrEmpty(json))
+        {
+            return;
+        }
         LitJson.JsonData jsData = LitJson.JsonMapper.ToObject(json);
         for (int i = 0; i < jsData.Count; i++)
         {

@@ -328,7 +328,7 @@ public class DragObject : MonoBehaviour
 			if (IsSmoothMove)
 			{
 				mRealPosition += new Vector3(delta.x, delta.y, 0);
-				HOTween.Kill(transform.localPosition);
+				HOTween.Kill(transform);
 				HOTween.To(transform, 0.15f, "localPosition", mRealPosition);
 			}
 			else
@@ -351,7 +351,7 @@ public class DragObject : MonoBehaviour
 					mRealPosition += (newTouchPointInWorld - mDrag3DObjectLastPosInWorld) * mScaleFactor;
 					mDrag3DObjectLastPosInWorld = newTouchPointInWorld;
 
-					HOTween.Kill(transform.position);
+					HOTween.Kill(transform);
 					HOTween.To(transform, 0.15f, "position", mRealPosition);
 				}
 				else

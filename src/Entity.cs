@@ -24,7 +24,7 @@ public class Entity : MonoBehaviour
 			mAnimationSpeed = value;
 			// Before any PlayAnimation mCurrentAnimationName is empty; the speed is still stored
 			// and applied by the next PlayAnimation.
-			if(animation[mCurrentAnimationName] != null)
+			if(animation != null && animation[mCurrentAnimationName] != null)
 			{
 				animation[mCurrentAnimationName].speed = mAnimationSpeed;
 			}
@@ -161,9 +161,10 @@ public class Entity : MonoBehaviour
         {
             if (mIsCompleted)
             {
-                // While completed, wait for the clip time to wrap to 0 or run past its length;
-                // then reset time and re-arm, so a looping clip fires once per loop.
-                if(ani.time == 0 || ani.time > ani.length)
+                // While completed, wait for a playing clip's time to wrap to 0 or run past its
+                // length; then reset time and re-arm, so a looping clip fires once per loop and a
+                // clip that has stopped fires no more.
+                if(animation.IsPlaying(mCurrentAnimationName) && (ani.time == 0 || ani.time > ani.length))
                 {
                     ani.time = 0;
                     mIsCompleted = false;

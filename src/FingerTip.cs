@@ -57,7 +57,7 @@ public class FingerTip : MonoBehaviour {
 				}
 			}
 			//不断增加,记录使用的时间
-			currentTime+=Time.fixedDeltaTime;
+			currentTime+=Time.deltaTime;
 		}
 	}//end update
 }//end FingerTip

@@ -456,8 +456,8 @@ public class GameUtils : PrefabSingleton<GameUtils>
 	public static bool raycastHitViewport(string hitName, out RaycastHit hit)
 	{
 		Vector3 v = UICamera.currentTouch.pos;
-		// ViewportPointToRay expects 0..1 coordinates but is given a touch position in pixels.
-		Ray ray = Camera.main.ViewportPointToRay(v);
+		// The touch position is in pixels, so the ray is cast through that screen point.
+		Ray ray = Camera.main.ScreenPointToRay(v);
 		if (Physics.Raycast(ray, out hit))
 		{
 			if (hit.collider.gameObject.name == hitName)
@@ -640,15 +640,15 @@ public class GameUtils : PrefabSingleton<GameUtils>
 	}
 
 	/// <summary>
-	/// Returns the touch, or node's screen point, with z set to 0, then into parent's local space
-	/// when given. Note that the node branch returns screen pixels, not world units.
+	/// Returns the world point of the touch, or of node's screen point, with z set to 0, then into
+	/// parent's local space when given.
 	/// </summary>
 	public static Vector3 NGUITouchToWorld(GameObject parent = null, GameObject node = null)
 	{
 		Vector3 v = Vector3.zero;
 		if (node)
 		{
-			v = NodeToScreen(node, true);
+			v = UICamera.mainCamera.ScreenToWorldPoint(NodeToScreen(node, true));
 		}
 		else
 		{
@@ -907,8 +907,10 @@ public class GameUtils : PrefabSingleton<GameUtils>
 	static int GetRandomSeed()
 	{
 		byte[] bytes = new byte[4];
-		System.Security.Cryptography.RNGCryptoServiceProvider rng = new System.Security.Cryptography.RNGCryptoServiceProvider();
-		rng.GetBytes(bytes);
+		using (System.Security.Cryptography.RNGCryptoServiceProvider rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
+		{
+			rng.GetBytes(bytes);
+		}
 		return BitConverter.ToInt32(bytes, 0);
 	}
 

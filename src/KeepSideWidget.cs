@@ -71,8 +71,7 @@ public class KeepSideWidget : MonoBehaviour {
     {
         var widget = gameObject.GetComponent<UIWidget>();
 
-        // Kills tweens targeting the widget, but DOTween.To has no target set here, so an earlier
-        // fade may not be stopped by it.
+        // Kills an earlier fade, which carries the widget as its id.
         DOTween.Kill(widget);
 
         // Tweens alpha from its current value, so a half-faded widget finishes from where it is.
@@ -83,6 +82,7 @@ public class KeepSideWidget : MonoBehaviour {
             {
                 widget.alpha = a;
             }, 1, duration)
+            .SetId(widget)
             .SetEase(ease)
             .OnComplete(() =>
             {
@@ -111,6 +111,7 @@ public class KeepSideWidget : MonoBehaviour {
             {
                 widget.alpha = a;
             }, 0, duration)
+            .SetId(widget)
             .SetEase(ease)
             .OnComplete(() =>
             {

@@ -41,7 +41,7 @@ public class LightFlash : MonoBehaviour {
 	{
 		//和时间相关
 		if (timeEffect)
-			UpdateMaterial (Mathf.PingPong (Time.fixedTime * speed, 1.0f));
+			UpdateMaterial (Mathf.PingPong (Time.time * speed, 1.0f));
 	}
 
 	void UpdateMaterial (float param)

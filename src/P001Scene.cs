@@ -449,7 +449,7 @@ public class P001Scene : PMiniGame
             mTipTweenSequence.AppendInterval(5);
             mTipTweenSequence.SetLoops(-1);
         }
-        else
+        else if (mCurMaterial != null)
         {
             mCurMaterial.DOColor(new Color(1, 1, 1, 0), 0.3f);
         }

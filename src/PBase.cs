@@ -258,8 +258,8 @@ public abstract class PBase : MonoBehaviour
         {
             // Re-layout is needed when the ad shows but the offset has not reached its full height
             // (1-unit tolerance), or when the ad is hidden and an offset remains.
-            isNeedUpdate = (absoluteAnchorDelta < (-Common.GetAdsRealSize().y + 1) && Common.IsAdsReallyVisible() ||
-                            absoluteAnchorDelta > -1 && !Common.IsAdsReallyVisible());
+            isNeedUpdate = (absoluteAnchorDelta > (-Common.GetAdsRealSize().y + 1) && Common.IsAdsReallyVisible() ||
+                            absoluteAnchorDelta < -1 && !Common.IsAdsReallyVisible());
         }
         else
         {

@@ -28,8 +28,10 @@ public class ParticleControlFade : MonoBehaviour
 
 		ParticleSystem[] pars = this.GetComponent<ParticleSystem>().gameObject.GetComponentsInChildren<ParticleSystem>();
 
-		// The array is sized only once, so a child added later would overflow it.
-		if (originRate == null)
+		// The array is sized only once, so a child added later would overflow it. The rates are
+		// saved only then, so a later fade never stores already reduced rates.
+		bool saveRates = originRate == null;
+		if (saveRates)
 		{
 			originRate = new float[pars.Length];
 		}
@@ -37,9 +39,10 @@ public class ParticleControlFade : MonoBehaviour
 		int c = 0;
 		foreach (ParticleSystem item in pars)
 		{
-			// Rates are captured again on each call, so a second fade during a fade stores already
-			// reduced rates.
-			originRate[c] = item.emissionRate;//保存原始的发射率
+			if (saveRates)
+			{
+				originRate[c] = item.emissionRate;//保存原始的发射率
+			}
 			c++;
 		}
 

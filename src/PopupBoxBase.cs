@@ -237,9 +237,11 @@ public class PopupBoxBase :MonoBehaviour
             Debug.LogError("Need ContentWidget!!!!");
         }
         DG.Tweening.DOTween.Kill(mContent.transform);
-        // Moves relatively down by 220, mirroring the show; the Show_ variant subtracts 220 again,
-        // so position stays balanced only if each show is paired with a hide.
-        mContent.transform.DOLocalMove(-Vector3.up * 220, 0.6f).SetRelative().SetEase(Ease.InOutSine);
+        // Moves relatively down by 220, mirroring the show, then puts the faded-out content back
+        // up, so the next show's drop starts from the same place.
+        mContent.transform.DOLocalMove(-Vector3.up * 220, 0.6f).SetRelative().SetEase(Ease.InOutSine).OnComplete(() => {
+            mContent.transform.localPosition += Vector3.up * 220;
+        });
         mContent.transform.DOLocalRotate(new Vector3(0, 0, -5), 0.3f).SetDelay(0.3f).SetEase(Ease.InOutSine).OnComplete(() => {
             if(callback != null){
                 callback.Invoke();

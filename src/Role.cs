@@ -105,9 +105,9 @@ public class Role : AnimatorEntity
 	{
 		base.SuperAwake();
 		
-		// RoleKey comes from the selected role in progress data. Saved dresses and default
-		// templates are looked up under it.
-		mRoleKey = Singleton<GameProgressData>.Instance.SelectRoleKey;
+		// RoleKey is the key the role was created for, which Create gives the object as its name.
+		// Saved dresses and default templates are looked up under it.
+		mRoleKey = gameObject.name;
 		NeedVoice = true;
 		mCurrentDresses = new Dictionary<E_DressUpType, string>();
 		for(int index=(int)E_DressUpType.Brow; index<(int)E_DressUpType.Count; index++)

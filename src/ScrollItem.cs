@@ -246,6 +246,9 @@ public class ScrollItem:DirtyObject
                 mCostLab.text = Template.Costed.ToString();
                 break;
         }
+        // The labels show with their boxes, in the LevelLimit and Costed states only.
+        mLevelLab.alpha = CurState == State.LevelLimit ? 1f : 0f;
+        mCostLab.alpha = CurState == State.Costed ? 1f : 0f;
     }
     protected Vector3 GetOffsetPos()
     {

@@ -67,6 +67,9 @@ public class ShaderEffect : MatirialReplaceTarget
 
                 danceState = true;
 
+                // A hide fade still running is stopped, so it cannot overwrite the show.
+                Action.stopAllAction(gameObject);
+
                 Action.runAction(gameObject, delegate(float time)
                 {
                     foreach (var item in replacementList.List)

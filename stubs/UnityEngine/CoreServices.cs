@@ -240,6 +240,7 @@ namespace UnityEngine
 	public partial class Time
 	{
 		public static float deltaTime { get { return Engine.s_DeltaTime; } }
+		public static float time { get { return (float)Engine.s_Time; } }
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float fixedTime { get { return (float)Engine.s_Time; } }
 		public static float realtimeSinceStartup { get { return (float)Engine.s_RealTime; } }

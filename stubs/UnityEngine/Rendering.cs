@@ -137,11 +137,6 @@ namespace UnityEngine
 			return cameraToWorldMatrix.MultiplyPoint3x4(ScreenToCamera(position));
 		}
 
-		public Vector3 ViewportToScreenPoint(Vector3 position)
-		{
-			return new Vector3(position.x * pixelWidth, position.y * pixelHeight, position.z);
-		}
-
 		/// <summary>Perspective: from the camera's position through the point. Orthographic: parallel to the view, from the near plane.</summary>
 		public Ray ScreenPointToRay(Vector3 position)
 		{
@@ -153,11 +148,6 @@ namespace UnityEngine
 			}
 			Vector3 through = ScreenToWorldPoint(new Vector3(position.x, position.y, 1f));
 			return new Ray(pos, through - pos);
-		}
-
-		public Ray ViewportPointToRay(Vector3 position)
-		{
-			return ScreenPointToRay(ViewportToScreenPoint(position));
 		}
 	}
 
