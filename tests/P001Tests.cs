@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>The makeup page P001 (J7-J12), played from the boot: skip the title, choose princess 1001.</summary>
+	/// <summary>The makeup page P001, played from the boot: skip the title, choose princess 1001.</summary>
 	public class P001Tests
 	{
 		const string EyelineBrush = "EyelinePage/ScrollItem#1/Icon";

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>The jobs every page offers: snapshot (J18), store (J21-J23), back key (J24), goback (J25).</summary>
+	/// <summary>The jobs every page offers: snapshot, store, back key, goback.</summary>
 	public class PagesTests
 	{
 		/// <summary>The way from the boot, page by page: the page, then what the player does to reach it.</summary>
@@ -65,7 +65,7 @@ namespace Tests
 			try
 			{
 				ScrollItem locked = Example.Host.Find("BrowPage/ScrollItem#3").GetComponent<ScrollItem>();
-				// Brow_03 could be unlocked by a reward video, but none is ever ready (J23).
+				// Brow_03 could be unlocked by a reward video, but none is ever ready.
 				Assert.True(locked.Template.CanGetFree);
 				Assert.Equal(ScrollItem.State.Locked, locked.CurState);
 				game.Run("tap BrowPage/ScrollItem#3/Icon", "wait 1");

@@ -13,14 +13,14 @@ namespace Tests
 			var game = new TestGame().ToSelect();
 			try
 			{
-				// J17: dance moves 3, 1, 2, 4 in manual mode, switch on effect 2 while it plays, save.
+				// Dance moves 3, 1, 2, 4 in manual mode, switch on effect 2 while it plays, save.
 				const string Move = "scrollLayer/ItemPage/ScrollItem#";
 				EngineHost.LoadScene("P003");
 				game.Run("wait 4.5", "tap " + Move + "3/Icon", "tap " + Move + "1/Icon", "tap " + Move + "2/Icon", "tap " + Move + "4/Icon",
 					"wait 1", "tap Next", "wait 15", "tap container/ItemPage/ScrollItem#2/Icon", "wait 15", "tap Save", "wait 1");
 				float recorded = GameObject.Find("roleXML").GetComponent<RoleXML>().savedType.typeList[0].time;
 
-				// J19: the replay setting opens the saved dance.
+				// The replay setting opens the saved dance.
 				Environment.SetEnvironmentVariable("GAME_REPLAY", "1");
 				EngineHost.LoadScene("P003");
 				EngineHost.Frame();
