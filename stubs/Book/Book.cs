@@ -7,7 +7,7 @@
 // (NGUI's OnClick, a touch with no page-turning drag) opens it at scale one, the next tap closes it.
 using UnityEngine;
 
-public partial class Book : UnityEngine.MonoBehaviour
+public class Book : MonoBehaviour
 {
 	/// <summary>Pages one turn moves by (a spread).</summary>
 	public const int PagesPerTurn = 2;

@@ -14,7 +14,7 @@ namespace DG.Tweening.Core
 }
 namespace DG.Tweening
 {
-	public static partial class DOTween
+	public static class DOTween
 	{
 		public static DG.Tweening.Tweener To(DG.Tweening.Core.DOGetter<float> getter, DG.Tweening.Core.DOSetter<float> setter, float endValue, float duration)
 		{
@@ -104,11 +104,11 @@ namespace DG.Tweening
 
 	public enum Ease { Linear, InOutSine, InBack, OutBack, InOutBack, OutQuad }
 
-	public partial class Sequence : DG.Tweening.Tween
+	public class Sequence : DG.Tweening.Tween
 	{
 	}
 
-	public static partial class ShortcutExtensions
+	public static class ShortcutExtensions
 	{
 		public static DG.Tweening.Tweener DOColor(this Material target, Color endValue, float duration)
 		{
@@ -162,7 +162,7 @@ namespace DG.Tweening
 		}
 	}
 
-	public abstract partial class Tween
+	public abstract class Tween
 	{
 		internal Motion motion;
 	}
@@ -178,7 +178,7 @@ namespace DG.Tweening
 	{
 	}
 
-	public static partial class TweenExtensions
+	public static class TweenExtensions
 	{
 		public static void Kill(this DG.Tweening.Tween t, bool complete = false)
 		{
@@ -190,7 +190,7 @@ namespace DG.Tweening
 		}
 	}
 
-	public static partial class TweenSettingsExtensions
+	public static class TweenSettingsExtensions
 	{
 		public static T SetEase<T>(this T t, DG.Tweening.Ease ease) where T : DG.Tweening.Tween
 		{

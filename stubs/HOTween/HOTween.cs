@@ -8,7 +8,7 @@ using TweenStandIn;
 
 namespace Holoville.HOTween.Core
 {
-	public static partial class TweenDelegate
+	public static class TweenDelegate
 	{
 		public delegate void TweenCallback();
 	}
@@ -18,7 +18,7 @@ namespace Holoville.HOTween
 {
 	public enum EaseType { Linear, EaseOutBack }
 
-	public partial class HOTween
+	public class HOTween
 	{
 		public static void Init(bool p_permanentInstance, bool p_renameInstanceToCountTweens, bool p_allowOverwriteManager)
 		{
@@ -103,7 +103,7 @@ namespace Holoville.HOTween
 	{
 	}
 
-	public partial class TweenParms
+	public class TweenParms
 	{
 		internal sealed class PropSpec
 		{

@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace MMT
 {
-	public partial class MobileMovieTexture : UnityEngine.MonoBehaviour
+	public class MobileMovieTexture : MonoBehaviour
 	{
 		public delegate void OnFinished(MMT.MobileMovieTexture sender);
 		public event MMT.MobileMovieTexture.OnFinished onFinished;

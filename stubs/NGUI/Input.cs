@@ -6,9 +6,9 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class UICamera : UnityEngine.MonoBehaviour
+public class UICamera : MonoBehaviour
 {
-	public partial class MouseOrTouch
+	public class MouseOrTouch
 	{
 		public Vector2 pos;
 		public Vector2 delta;
@@ -348,7 +348,7 @@ public partial class UICamera : UnityEngine.MonoBehaviour
 	}
 }
 
-public partial class UIButton : UnityEngine.MonoBehaviour
+public class UIButton : MonoBehaviour
 {
 	/// <summary>The button whose onClick is running (null otherwise).</summary>
 	public static UIButton current;
@@ -448,7 +448,7 @@ public partial class UIButton : UnityEngine.MonoBehaviour
 	}
 }
 
-public partial class UIScrollView : UnityEngine.MonoBehaviour
+public class UIScrollView : MonoBehaviour
 {
 	public enum Movement { Horizontal, Vertical }
 
@@ -529,7 +529,7 @@ public partial class UIScrollView : UnityEngine.MonoBehaviour
 	}
 }
 
-public partial class UIDragScrollView : UnityEngine.MonoBehaviour
+public class UIDragScrollView : MonoBehaviour
 {
 	/// <summary>The scroll view this object's touches drag.</summary>
 	public UIScrollView scrollView;

@@ -7,7 +7,7 @@ using System.Reflection;
 using UnityEngine;
 
 [System.Serializable]
-public partial class EventDelegate
+public class EventDelegate
 {
 	public delegate void Callback();
 
@@ -123,7 +123,7 @@ public partial class EventDelegate
 	}
 }
 
-public static partial class NGUIMath
+public static class NGUIMath
 {
 	/// <summary>
 	/// Bounds of every active, enabled widget under trans (trans included), in trans's local space,
@@ -200,7 +200,7 @@ public static partial class NGUIMath
 	}
 }
 
-public static partial class NGUITools
+public static class NGUITools
 {
 	/// <summary>A new empty object under parent, at its origin, on parent's layer.</summary>
 	public static GameObject AddChild(GameObject parent)

@@ -5,7 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-public abstract partial class UIRect : UnityEngine.MonoBehaviour
+public abstract class UIRect : MonoBehaviour
 {
 	public abstract float alpha { get; set; }
 
@@ -20,7 +20,7 @@ public abstract partial class UIRect : UnityEngine.MonoBehaviour
 	}
 }
 
-public partial class UIWidget : UIRect
+public class UIWidget : UIRect
 {
 	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
 
@@ -179,7 +179,7 @@ public partial class UIWidget : UIRect
 	}
 }
 
-public abstract partial class UIBasicSprite : UIWidget
+public abstract class UIBasicSprite : UIWidget
 {
 	public enum Type { Simple, Filled }
 	public enum FillDirection { Radial360 }
@@ -205,7 +205,7 @@ public abstract partial class UIBasicSprite : UIWidget
 	public bool invert { get; set; }
 }
 
-public partial class UISprite : UIBasicSprite
+public class UISprite : UIBasicSprite
 {
 	public UIAtlas atlas { get; set; }
 	public string spriteName { get; set; }
@@ -220,7 +220,7 @@ public partial class UISprite : UIBasicSprite
 	}
 }
 
-public partial class UILabel : UIWidget
+public class UILabel : UIWidget
 {
 	string mText = "";
 
@@ -231,7 +231,7 @@ public partial class UILabel : UIWidget
 	}
 }
 
-public partial class UIPanel : UIRect
+public class UIPanel : UIRect
 {
 	float mAlpha = 1f;
 
@@ -264,7 +264,7 @@ public partial class UIPanel : UIRect
 	}
 }
 
-public partial class UIRoot : UnityEngine.MonoBehaviour
+public class UIRoot : MonoBehaviour
 {
 	/// <summary>
 	/// Root units per screen pixel. Measured through the camera that draws the root (one root unit
@@ -293,7 +293,7 @@ public partial class UIRoot : UnityEngine.MonoBehaviour
 	}
 }
 
-public partial class UIAtlas : UnityEngine.MonoBehaviour
+public class UIAtlas : MonoBehaviour
 {
 	Dictionary<string, Vector2> mSprites = new Dictionary<string, Vector2>();
 
@@ -304,7 +304,7 @@ public partial class UIAtlas : UnityEngine.MonoBehaviour
 	}
 }
 
-public partial class UIAnchor : UnityEngine.MonoBehaviour
+public class UIAnchor : MonoBehaviour
 {
 	public enum Side { BottomLeft, Left, TopLeft, Top, TopRight, Right, BottomRight, Bottom, Center }
 

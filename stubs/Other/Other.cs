@@ -2,13 +2,13 @@
 // namespace): camera post-effects that keep their settings only; nothing is drawn.
 using UnityEngine;
 
-public partial class ScreenOverlay : UnityEngine.MonoBehaviour
+public class ScreenOverlay : MonoBehaviour
 {
 	public enum OverlayBlendMode { Multiply, Overlay }
 
 	public ScreenOverlay.OverlayBlendMode blendMode = ScreenOverlay.OverlayBlendMode.Overlay;
 }
 
-public partial class Vignetting : UnityEngine.MonoBehaviour
+public class Vignetting : MonoBehaviour
 {
 }

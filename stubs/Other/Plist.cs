@@ -10,7 +10,7 @@ using Claunia.PropertyList;
 
 namespace PlistCS
 {
-	public static partial class Plist
+	public static class Plist
 	{
 		/// <summary>The property list in that file (XML or binary) as plain objects.</summary>
 		public static object readPlist(string path)

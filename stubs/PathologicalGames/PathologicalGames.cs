@@ -8,7 +8,7 @@ using UnityEngine;
 
 namespace PathologicalGames
 {
-	public partial class SpawnPool : UnityEngine.MonoBehaviour
+	public class SpawnPool : MonoBehaviour
 	{
 		/// <summary>The prefabs this pool spawns, by name (host-set).</summary>
 		public List<Transform> prefabs = new List<Transform>();
@@ -72,7 +72,7 @@ namespace PathologicalGames
 	/// when they wake, even before the game first touches PoolManager, so every SpawnPoolsDict is a
 	/// view of one shared registry.
 	/// </summary>
-	public partial class SpawnPoolsDict
+	public class SpawnPoolsDict
 	{
 		static Dictionary<string, SpawnPool> sPools = new Dictionary<string, SpawnPool>();
 

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
-public partial class LBPopupMenu : UnityEngine.MonoBehaviour
+public class LBPopupMenu : MonoBehaviour
 {
 	public const string ToggleButtonName = "but_menu_open";
 	static readonly string[] sMenuButtonNames = new string[]

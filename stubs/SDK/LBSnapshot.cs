@@ -4,7 +4,7 @@
 // "ButtonClose" button is clicked (after the project's own handler) or Hide is called.
 using UnityEngine;
 
-public partial class LBSnapshot : UnityEngine.MonoBehaviour
+public class LBSnapshot : MonoBehaviour
 {
 	static LBSnapshot sCurrent;
 

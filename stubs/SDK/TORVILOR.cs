@@ -6,7 +6,7 @@ using UnityEngine;
 namespace TORVILOR
 {
 	/// <summary>Gives one shared TAsset, created on first use (EngineHost.Reset drops it).</summary>
-	public partial class IScriptableObjectReader<TReader, TAsset>
+	public class IScriptableObjectReader<TReader, TAsset>
 	{
 		static TAsset sAsset;
 		static bool sCreated;
@@ -37,17 +37,17 @@ namespace TORVILOR
 
 	public enum Language { English }
 
-	public partial class SettingAsset : UnityEngine.ScriptableObject
+	public class SettingAsset : ScriptableObject
 	{
 		/// <summary>The game's language; English unless the host sets it.</summary>
 		public TORVILOR.Language Language = TORVILOR.Language.English;
 	}
 
-	public partial class SettingReader
+	public class SettingReader
 	{
 	}
 
-	public partial class SpringSkeleton : UnityEngine.MonoBehaviour
+	public class SpringSkeleton : MonoBehaviour
 	{
 		/// <summary>How strongly the spring bones follow motion (0 = off).</summary>
 		public float DynamicRatio = 1f;

@@ -6,7 +6,7 @@ using UnityEngine;
 
 public enum MoreGameEvent { Show, Selected, Close }
 
-public partial class WJApplication : UnityEngine.MonoBehaviour
+public class WJApplication : MonoBehaviour
 {
 	static WJApplication sInstance;
 	bool mStarted;

@@ -2,7 +2,7 @@
 // once Delay seconds have passed; with no positive Delay, once its particle system has ended.
 using UnityEngine;
 
-public partial class WJAutoDestroy : UnityEngine.MonoBehaviour
+public class WJAutoDestroy : MonoBehaviour
 {
 	public float Delay;
 	float mElapsed;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
 
-public static partial class WJNGUITools
+public static class WJNGUITools
 {
 	/// <summary>The active UIRoot's object (or the active "UI Root" object), else null.</summary>
 	public static GameObject GetActiveUIRootGameObject()

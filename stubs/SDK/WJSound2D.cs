@@ -6,10 +6,10 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class WJSound2D : UnityEngine.MonoBehaviour
+public class WJSound2D : MonoBehaviour
 {
 	/// <summary>One effect started by PlayEffect or PlayEffectOneShot.</summary>
-	public partial class PlayingEffectInfo
+	public class PlayingEffectInfo
 	{
 		public int id;
 		public string path;

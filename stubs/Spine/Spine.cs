@@ -5,7 +5,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class SkeletonRenderer : UnityEngine.MonoBehaviour
+public class SkeletonRenderer : MonoBehaviour
 {
 	public Spine.Skeleton skeleton = new Spine.Skeleton();
 
@@ -22,7 +22,7 @@ public partial class SkeletonRenderer : UnityEngine.MonoBehaviour
 	}
 }
 
-public partial class SkeletonAnimation : SkeletonRenderer
+public class SkeletonAnimation : SkeletonRenderer
 {
 	public Spine.AnimationState state = new Spine.AnimationState();
 	/// <summary>Whether AnimationName plays looping.</summary>
@@ -136,13 +136,13 @@ namespace Spine
 		}
 	}
 
-	public partial class Skeleton
+	public class Skeleton
 	{
 		/// <summary>Alpha of the whole skeleton (internal in the real runtime).</summary>
 		public float a = 1f;
 	}
 
-	public partial class TrackEntry
+	public class TrackEntry
 	{
 		public string AnimationName;
 		public bool Loop;

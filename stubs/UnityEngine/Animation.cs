@@ -7,7 +7,7 @@ namespace UnityEngine
 {
 	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 
-	public partial struct AnimatorStateInfo
+	public struct AnimatorStateInfo
 	{
 		internal string m_Name;
 		internal int m_Hash;
@@ -36,7 +36,7 @@ namespace UnityEngine
 	/// one is "next". Time advances in Update by Time.deltaTime * speed. Events added by the host are
 	/// sent with SendMessage when the state's time passes them.
 	/// </summary>
-	public partial class Animator : UnityEngine.Behaviour
+	public class Animator : Behaviour
 	{
 		[System.Serializable]
 		internal class StateDef
@@ -368,7 +368,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>A clip: a name and a length in seconds (the host sets it; 1 by default).</summary>
-	public partial class AnimationClip : UnityEngine.Object
+	public class AnimationClip : UnityEngine.Object
 	{
 		[System.Serializable]
 		internal class EventDef
@@ -457,7 +457,7 @@ namespace UnityEngine
 	/// Playing a name that was never added logs the engine's warning and plays nothing. Plays `clip`
 	/// when it starts if playAutomatically.
 	/// </summary>
-	public partial class Animation : UnityEngine.Behaviour, IEnumerable
+	public class Animation : Behaviour, IEnumerable
 	{
 		List<AnimationState> m_States = new List<AnimationState>();
 		int m_StatesOwner;

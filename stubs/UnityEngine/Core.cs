@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
-	public partial class Object
+	public class Object
 	{
 		static int s_NextId;
 		internal int m_InstanceID;
@@ -81,7 +81,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class GameObject : UnityEngine.Object
+	public class GameObject : UnityEngine.Object
 	{
 		internal List<Component> m_Components = new List<Component>();
 		internal Transform m_Transform;
@@ -192,7 +192,7 @@ namespace UnityEngine
 		public void SendMessage(string methodName, SendMessageOptions options) { Engine.SendMessage(this, methodName, null, false, options); }
 	}
 
-	public partial class Component : UnityEngine.Object
+	public class Component : UnityEngine.Object
 	{
 		internal GameObject m_GameObject;
 		internal bool m_Awoken;
@@ -228,7 +228,7 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
 	}
 
-	public partial class Behaviour : UnityEngine.Component
+	public class Behaviour : Component
 	{
 		internal bool m_Enabled = true;
 		internal override bool EnabledSelf { get { return m_Enabled; } }
@@ -246,7 +246,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class MonoBehaviour : UnityEngine.Behaviour
+	public class MonoBehaviour : Behaviour
 	{
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
@@ -256,7 +256,7 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(string methodName) { return Engine.StartCoroutine(this, methodName, null, false); }
 	}
 
-	public partial class Transform : UnityEngine.Component
+	public class Transform : Component
 	{
 		internal Transform m_Parent;
 		internal List<Transform> m_Children = new List<Transform>();
@@ -400,11 +400,11 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class ScriptableObject : UnityEngine.Object
+	public class ScriptableObject : UnityEngine.Object
 	{
 	}
 
-	public partial class TrackedReference
+	public class TrackedReference
 	{
 		public static bool operator ==(TrackedReference x, TrackedReference y) { return ReferenceEquals(x, y); }
 		public static bool operator !=(TrackedReference x, TrackedReference y) { return !ReferenceEquals(x, y); }
@@ -413,22 +413,22 @@ namespace UnityEngine
 		public static implicit operator bool(TrackedReference exists) { return (object)exists != null; }
 	}
 
-	public partial class YieldInstruction
+	public class YieldInstruction
 	{
 	}
 
-	public partial class WaitForSeconds : UnityEngine.YieldInstruction
+	public class WaitForSeconds : UnityEngine.YieldInstruction
 	{
 		internal float m_Seconds;
 		public WaitForSeconds(float seconds) { m_Seconds = seconds; }
 	}
 
-	public partial class AsyncOperation : UnityEngine.YieldInstruction
+	public class AsyncOperation : UnityEngine.YieldInstruction
 	{
 		internal bool m_Done;
 	}
 
-	public partial class Coroutine : UnityEngine.YieldInstruction
+	public class Coroutine : UnityEngine.YieldInstruction
 	{
 		internal MonoBehaviour m_Owner;
 		internal IEnumerator m_Routine;
@@ -439,44 +439,44 @@ namespace UnityEngine
 	}
 
 	[System.AttributeUsage(System.AttributeTargets.Class, AllowMultiple = true, Inherited = true)]
-	public partial class RequireComponent : System.Attribute
+	public class RequireComponent : System.Attribute
 	{
 		internal System.Type[] m_Types;
 		public RequireComponent(System.Type requiredComponent) { m_Types = new System.Type[] { requiredComponent }; }
 	}
 
-	public partial class ExecuteInEditMode : System.Attribute
+	public class ExecuteInEditMode : System.Attribute
 	{
 	}
 
-	public partial class SerializeField : System.Attribute
+	public class SerializeField : System.Attribute
 	{
 	}
 
-	public partial class HideInInspector : System.Attribute
+	public class HideInInspector : System.Attribute
 	{
 	}
 
-	public partial class PropertyAttribute : System.Attribute
+	public class PropertyAttribute : System.Attribute
 	{
 	}
 
-	public partial class HeaderAttribute : UnityEngine.PropertyAttribute
+	public class HeaderAttribute : UnityEngine.PropertyAttribute
 	{
 		public HeaderAttribute(string header) { }
 	}
 
-	public partial class RangeAttribute : UnityEngine.PropertyAttribute
+	public class RangeAttribute : UnityEngine.PropertyAttribute
 	{
 		public RangeAttribute(float min, float max) { }
 	}
 
-	public partial class SpaceAttribute : UnityEngine.PropertyAttribute
+	public class SpaceAttribute : UnityEngine.PropertyAttribute
 	{
 		public SpaceAttribute(float height) { }
 	}
 
-	public partial class TooltipAttribute : UnityEngine.PropertyAttribute
+	public class TooltipAttribute : UnityEngine.PropertyAttribute
 	{
 		public TooltipAttribute(string tooltip) { }
 	}

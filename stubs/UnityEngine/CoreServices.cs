@@ -17,7 +17,7 @@ namespace UnityEngine
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
-	public partial struct Touch
+	public struct Touch
 	{
 		Vector2 m_Position;
 		TouchPhase m_Phase;
@@ -25,7 +25,7 @@ namespace UnityEngine
 		public TouchPhase phase { get { return m_Phase; } set { m_Phase = value; } }
 	}
 
-	public partial class Application
+	public class Application
 	{
 		public static void LoadLevel(string name) { Engine.RequestLoad(name, false, null); }
 		public static void LoadLevelAdditive(string name) { Engine.RequestLoad(name, true, null); }
@@ -41,7 +41,7 @@ namespace UnityEngine
 		public static int targetFrameRate { get; set; }
 	}
 
-	public partial class Resources
+	public class Resources
 	{
 		internal static Dictionary<string, UnityEngine.Object> s_Assets = new Dictionary<string, UnityEngine.Object>();
 		internal static Dictionary<string, UnityEngine.Object> s_Art = new Dictionary<string, UnityEngine.Object>();
@@ -121,7 +121,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class PlayerPrefs
+	public class PlayerPrefs
 	{
 		// key -> int, float or string
 		static Dictionary<string, object> s_Values = new Dictionary<string, object>();
@@ -202,7 +202,7 @@ namespace UnityEngine
 		public static void SetString(string key, string value) { s_Values[key] = value ?? ""; }
 	}
 
-	public partial class Debug
+	public class Debug
 	{
 		static string Text(object message) { return message == null ? "Null" : message.ToString(); }
 		public static void Log(object message) { EngineHost.Print("[log] " + Text(message)); }
@@ -212,7 +212,7 @@ namespace UnityEngine
 		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
 	}
 
-	public partial class Input
+	public class Input
 	{
 		internal static HashSet<KeyCode> s_Pending = new HashSet<KeyCode>();
 		internal static HashSet<KeyCode> s_Keys = new HashSet<KeyCode>();
@@ -237,7 +237,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class Time
+	public class Time
 	{
 		public static float deltaTime { get { return Engine.s_DeltaTime; } }
 		public static float time { get { return (float)Engine.s_Time; } }
@@ -247,7 +247,7 @@ namespace UnityEngine
 		public static float timeScale { get; set; } = 1f;
 	}
 
-	public partial class Random
+	public class Random
 	{
 		internal static System.Random s_Random = new System.Random(Engine.RandomSeed);
 
@@ -255,34 +255,34 @@ namespace UnityEngine
 		public static int Range(int min, int max) { return max <= min ? min : s_Random.Next(min, max); }
 	}
 
-	public partial class Screen
+	public class Screen
 	{
 		public static int width { get; set; } = 1024;
 		public static int height { get; set; } = 768;
 	}
 
-	public partial class GUI
+	public class GUI
 	{
 		public static GUISkin skin { get; set; }
 	}
 
-	public partial class GUILayout
+	public class GUILayout
 	{
 		public static void BeginArea(Rect screenRect) { }
 		public static void EndArea() { }
 		public static bool Button(string text, GUIStyle style, params GUILayoutOption[] options) { return false; }
 	}
 
-	public partial class GUILayoutOption
+	public class GUILayoutOption
 	{
 	}
 
-	public partial class GUISkin : UnityEngine.ScriptableObject
+	public class GUISkin : ScriptableObject
 	{
 		public GUIStyle button { get; } = new GUIStyle();
 	}
 
-	public partial class GUIStyle
+	public class GUIStyle
 	{
 		public GUIStyle() { }
 		public GUIStyle(GUIStyle other)
@@ -298,7 +298,7 @@ namespace UnityEngine
 		public GUIStyleState normal { get; set; } = new GUIStyleState();
 	}
 
-	public partial class GUIStyleState
+	public class GUIStyleState
 	{
 		public Color textColor { get; set; }
 	}

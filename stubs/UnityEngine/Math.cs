@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace UnityEngine
 {
-	public partial struct Mathf
+	public struct Mathf
 	{
 		public const float PI = 3.1415927f;
 		public const float Infinity = float.PositiveInfinity;
@@ -82,7 +82,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial struct Vector2
+	public struct Vector2
 	{
 		public float x;
 		public float y;
@@ -144,7 +144,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial struct Vector3
+	public struct Vector3
 	{
 		public float x;
 		public float y;
@@ -255,7 +255,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial struct Vector4
+	public struct Vector4
 	{
 		public float x;
 		public float y;
@@ -297,7 +297,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial struct Quaternion
+	public struct Quaternion
 	{
 		public float x;
 		public float y;
@@ -505,7 +505,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Row-major fields mRC (row R, column C); points are columns: p' = M * p.</summary>
-	public partial struct Matrix4x4
+	public struct Matrix4x4
 	{
 		public float m00, m01, m02, m03;
 		public float m10, m11, m12, m13;
@@ -751,7 +751,7 @@ namespace UnityEngine
 		public override int GetHashCode() { return GetColumn(0).GetHashCode() ^ (GetColumn(1).GetHashCode() << 2) ^ (GetColumn(2).GetHashCode() >> 2) ^ (GetColumn(3).GetHashCode() >> 1); }
 	}
 
-	public partial struct Color
+	public struct Color
 	{
 		public float r;
 		public float g;
@@ -801,7 +801,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial struct Rect
+	public struct Rect
 	{
 		public float x;
 		public float y;
@@ -832,7 +832,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial struct Bounds
+	public struct Bounds
 	{
 		Vector3 m_Center;
 		Vector3 m_Extents;
@@ -939,7 +939,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial struct Ray
+	public struct Ray
 	{
 		Vector3 m_Origin;
 		Vector3 m_Direction;
@@ -964,7 +964,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial struct RaycastHit
+	public struct RaycastHit
 	{
 		Collider m_Collider;
 		Vector3 m_Point;
@@ -988,7 +988,7 @@ namespace UnityEngine
 		public Vector2 textureCoord { get { return m_TextureCoord; } set { m_TextureCoord = value; } }
 	}
 
-	public partial struct LayerMask
+	public struct LayerMask
 	{
 		int m_Mask;
 
@@ -1048,7 +1048,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial struct Keyframe
+	public struct Keyframe
 	{
 		public float time;
 		public float value;
@@ -1073,7 +1073,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Keys sorted by time; Evaluate interpolates linearly between keys and holds the end values outside.</summary>
-	public partial class AnimationCurve
+	public class AnimationCurve
 	{
 		Keyframe[] m_Keys = new Keyframe[0];
 
@@ -1150,7 +1150,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial struct GradientColorKey
+	public struct GradientColorKey
 	{
 		public Color color;
 		public float time;
@@ -1162,7 +1162,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial struct GradientAlphaKey
+	public struct GradientAlphaKey
 	{
 		public float alpha;
 		public float time;
@@ -1175,7 +1175,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Colour and alpha keys, blended linearly; no keys reads as opaque white.</summary>
-	public partial class Gradient
+	public class Gradient
 	{
 		GradientColorKey[] m_ColorKeys = new GradientColorKey[] { new GradientColorKey(Color.white, 0f), new GradientColorKey(Color.white, 1f) };
 		GradientAlphaKey[] m_AlphaKeys = new GradientAlphaKey[] { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
@@ -1211,7 +1211,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial struct CombineInstance
+	public struct CombineInstance
 	{
 		Mesh m_Mesh;
 		Matrix4x4 m_Transform;

@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace UnityEngine
 {
-	public partial class Collider : UnityEngine.Component
+	public class Collider : Component
 	{
 		bool m_Enabled = true;
 		bool m_IsTrigger;
@@ -21,7 +21,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class BoxCollider : UnityEngine.Collider
+	public class BoxCollider : UnityEngine.Collider
 	{
 		Vector3 m_Center = Vector3.zero;
 		Vector3 m_Size = Vector3.one;
@@ -35,7 +35,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class MeshCollider : UnityEngine.Collider
+	public class MeshCollider : UnityEngine.Collider
 	{
 		Mesh m_Mesh;
 		bool m_Convex;
@@ -62,7 +62,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class Physics
+	public class Physics
 	{
 		public const int IgnoreRaycastLayer = 1 << 2;
 		public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;

@@ -12,7 +12,7 @@ namespace UnityEngine
 	/// Orthographic: screen.x = W/2 + x * (H/2)/orthographicSize, the same for y, screen.z = z.
 	/// Viewport = screen / (W, H). W, H = pixelWidth, pixelHeight (Screen size, or the target texture's).
 	/// </summary>
-	public partial class Camera : UnityEngine.Behaviour
+	public class Camera : Behaviour
 	{
 		float m_FieldOfView = 60f;
 		bool m_Orthographic;
@@ -152,7 +152,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Base of the renderers. A renderer always has at least one material (a blank "Default-Material" when none was given).</summary>
-	public partial class Renderer : UnityEngine.Component
+	public class Renderer : Component
 	{
 		bool m_Enabled = true;
 		Material[] m_Shared;
@@ -290,11 +290,11 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class MeshRenderer : UnityEngine.Renderer
+	public class MeshRenderer : UnityEngine.Renderer
 	{
 	}
 
-	public partial class SkinnedMeshRenderer : UnityEngine.Renderer
+	public class SkinnedMeshRenderer : UnityEngine.Renderer
 	{
 		public Mesh sharedMesh { get; }
 
@@ -309,7 +309,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Shader properties kept in dictionaries; color is "_Color", mainTexture is "_MainTex". HasProperty answers for properties that were set (the host sets the ones its shaders have).</summary>
-	public partial class Material : UnityEngine.Object
+	public class Material : UnityEngine.Object
 	{
 		Shader m_Shader;
 		Dictionary<string, float> m_Floats = new Dictionary<string, float>();
@@ -383,7 +383,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Shader.Find gives a named placeholder (the same one for the same name).</summary>
-	public partial class Shader : UnityEngine.Object
+	public class Shader : UnityEngine.Object
 	{
 		static Dictionary<string, Shader> s_Found = new Dictionary<string, Shader>();
 
@@ -410,7 +410,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Geometry kept as arrays; bounds computed from the vertices (or set directly by the host).</summary>
-	public partial class Mesh : UnityEngine.Object
+	public class Mesh : UnityEngine.Object
 	{
 		Vector3[] m_Vertices = new Vector3[0];
 		Vector2[] m_UV = new Vector2[0];
@@ -520,7 +520,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class MeshFilter : UnityEngine.Component
+	public class MeshFilter : Component
 	{
 		public Mesh sharedMesh { get { return null; } }
 	}

@@ -10,7 +10,7 @@ namespace UnityEngine
 	/// stops emitting after `duration` and is alive until duration + startLifetime. Plays on enable
 	/// when playOnAwake (the default).
 	/// </summary>
-	public partial class ParticleSystem : UnityEngine.Component
+	public class ParticleSystem : Component
 	{
 		bool m_Playing;
 		bool m_Paused;
@@ -131,7 +131,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Legacy particle component: the emit flag only.</summary>
-	public partial class ParticleEmitter : UnityEngine.Component
+	public class ParticleEmitter : Component
 	{
 		bool m_Emit = true;
 		bool m_Enabled = true;
@@ -141,7 +141,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>A named sound with a length in seconds (always 1).</summary>
-	public partial class AudioClip : UnityEngine.Object
+	public class AudioClip : UnityEngine.Object
 	{
 		public float length { get { return 1f; } }
 	}
@@ -149,7 +149,7 @@ namespace UnityEngine
 	public enum AudioRolloffMode { Logarithmic = 0, Linear = 1 }
 
 	/// <summary>Play state only: a clip plays for its length (forever when looping), after its delay. Logs "[sound] &lt;clip name&gt;" when it starts and "[sound-stop] &lt;clip name&gt;" on Stop.</summary>
-	public partial class AudioSource : UnityEngine.Behaviour
+	public class AudioSource : Behaviour
 	{
 		AudioClip m_Clip;
 		bool m_Loop;
@@ -246,7 +246,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Walks its object straight toward the destination at `speed` units per second in Update (no navigation mesh), stopping within stoppingDistance.</summary>
-	public partial class NavMeshAgent : UnityEngine.Behaviour
+	public class NavMeshAgent : Behaviour
 	{
 		Vector3 m_Destination;
 		bool m_HasPath;
@@ -292,21 +292,21 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class Canvas : UnityEngine.Behaviour
+	public class Canvas : Behaviour
 	{
 		public bool overrideSorting { get; set; }
 		public int sortingOrder { get; set; }
 	}
 
-	public partial class GUILayer : UnityEngine.Behaviour
+	public class GUILayer : Behaviour
 	{
 	}
 
-	public partial class RectTransform : UnityEngine.Transform
+	public class RectTransform : UnityEngine.Transform
 	{
 	}
 
-	public partial class Projector : UnityEngine.Behaviour
+	public class Projector : Behaviour
 	{
 		public Material material { get; }
 	}

@@ -10,7 +10,7 @@ namespace UnityEngine
 	public enum RenderTextureFormat { ARGB32 = 0 }
 
 	/// <summary>Base texture: a width x height pixel buffer, rows bottom-up (row 0 is the bottom), white unless written.</summary>
-	public partial class Texture : UnityEngine.Object
+	public class Texture : UnityEngine.Object
 	{
 		internal int m_Width = 4;
 		internal int m_Height = 4;
@@ -79,7 +79,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class Texture2D : UnityEngine.Texture
+	public class Texture2D : UnityEngine.Texture
 	{
 		public Texture2D(int width, int height)
 		{
@@ -205,7 +205,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>A pixel buffer (transparent black at first) that drawing calls write into.</summary>
-	public partial class RenderTexture : UnityEngine.Texture
+	public class RenderTexture : UnityEngine.Texture
 	{
 		static RenderTexture s_Active;
 		static Texture2D s_Screen;
@@ -262,7 +262,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Drawing copies pixels: Blit stretches the source over the destination; DrawTexture stamps the texture (tinted by the material's colour, blended by alpha) into the active render texture.</summary>
-	public partial class Graphics
+	public class Graphics
 	{
 		public static void Blit(Texture source, RenderTexture dest)
 		{
@@ -372,7 +372,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Matrix state only (kept so DrawTexture can map its rectangle).</summary>
-	public partial class GL
+	public class GL
 	{
 		internal static bool s_HasPixelMatrix;
 		internal static float s_Left, s_Right, s_Bottom, s_Top;
@@ -416,7 +416,7 @@ namespace UnityEngine
 		}
 	}
 
-	public partial class Sprite : UnityEngine.Object
+	public class Sprite : UnityEngine.Object
 	{
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
 		{

@@ -9,7 +9,7 @@ namespace UnityEngine.Events
 {
 	public delegate void UnityAction();
 
-	public partial class UnityEvent : UnityEngine.Events.UnityEventBase
+	public class UnityEvent : UnityEngine.Events.UnityEventBase
 	{
 		List<UnityAction> mListeners = new List<UnityAction>();
 
@@ -34,23 +34,23 @@ namespace UnityEngine.Events
 		}
 	}
 
-	public abstract partial class UnityEventBase
+	public abstract class UnityEventBase
 	{
 	}
 }
 
 namespace UnityEngine.EventSystems
 {
-	public abstract partial class AbstractEventData
+	public abstract class AbstractEventData
 	{
 	}
 
-	public partial class BaseEventData : UnityEngine.EventSystems.AbstractEventData
+	public class BaseEventData : UnityEngine.EventSystems.AbstractEventData
 	{
 		public BaseEventData(UnityEngine.EventSystems.EventSystem eventSystem) { }
 	}
 
-	public partial class EventSystem : UnityEngine.EventSystems.UIBehaviour
+	public class EventSystem : UnityEngine.EventSystems.UIBehaviour
 	{
 		/// <summary>The first enabled event system in the scene (null when none).</summary>
 		public static UnityEngine.EventSystems.EventSystem current
@@ -82,41 +82,41 @@ namespace UnityEngine.EventSystems
 		}
 	}
 
-	public partial class PointerEventData : UnityEngine.EventSystems.BaseEventData
+	public class PointerEventData : UnityEngine.EventSystems.BaseEventData
 	{
 		public PointerEventData(UnityEngine.EventSystems.EventSystem eventSystem) : base(eventSystem) { }
 		public Vector2 position { get; set; }
 	}
 
-	public partial struct RaycastResult
+	public struct RaycastResult
 	{
 		public GameObject gameObject { get; }
 	}
 
-	public partial class UIBehaviour : UnityEngine.MonoBehaviour
+	public class UIBehaviour : MonoBehaviour
 	{
 	}
 }
 
 namespace UnityEngine.UI
 {
-	public partial class BaseRaycaster : UnityEngine.EventSystems.UIBehaviour
+	public class BaseRaycaster : UnityEngine.EventSystems.UIBehaviour
 	{
 	}
 
-	public partial class Graphic : UnityEngine.EventSystems.UIBehaviour
+	public class Graphic : UnityEngine.EventSystems.UIBehaviour
 	{
 	}
 
-	public partial class GraphicRaycaster : UnityEngine.UI.BaseRaycaster
+	public class GraphicRaycaster : UnityEngine.UI.BaseRaycaster
 	{
 	}
 
-	public partial class Image : UnityEngine.UI.MaskableGraphic
+	public class Image : UnityEngine.UI.MaskableGraphic
 	{
 	}
 
-	public partial class MaskableGraphic : UnityEngine.UI.Graphic
+	public class MaskableGraphic : UnityEngine.UI.Graphic
 	{
 	}
 }
