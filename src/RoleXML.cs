@@ -21,32 +21,32 @@ public class RoleXML : MonoBehaviour
         string filename = Application.persistentDataPath + "/" + filePath + ".xml";
 
         XmlDocument xmlDoc = new XmlDocument();
-        XmlNode node = xmlDoc.CreateXmlDeclaration("1.0", "utf-8", string.Empty);
-        xmlDoc.AppendChild(node);
+        XmlNode declaration = xmlDoc.CreateXmlDeclaration("1.0", "utf-8", string.Empty);
+        xmlDoc.AppendChild(declaration);
 
         XmlNode root = xmlDoc.CreateElement("SavedType");
         xmlDoc.AppendChild(root);
 
-        XmlNode node1 = xmlDoc.CreateNode(XmlNodeType.Element, "typeList", null);
-        root.AppendChild(node1);
+        XmlNode typeListNode = xmlDoc.CreateNode(XmlNodeType.Element, "typeList", null);
+        root.AppendChild(typeListNode);
 
-        XmlNode node2 = xmlDoc.CreateNode(XmlNodeType.Element, "orderList", null);
-        root.AppendChild(node2);
+        XmlNode orderListNode = xmlDoc.CreateNode(XmlNodeType.Element, "orderList", null);
+        root.AppendChild(orderListNode);
 
         foreach (var item in savedType.typeList)
         {
-            XmlNode targetValue = xmlDoc.CreateNode(XmlNodeType.Element, "innerType", null);
+            XmlNode innerTypeNode = xmlDoc.CreateNode(XmlNodeType.Element, "innerType", null);
             // time is written with the current culture, and LoadType parses it with the current
             // culture too, so a file may not read back on a device that uses a different decimal
             // separator.
-            CreateNode(xmlDoc, targetValue, "time", item.time.ToString());
-            CreateNode(xmlDoc, targetValue, "location", item.location.ToString());
-            node1.AppendChild(targetValue);
+            CreateNode(xmlDoc, innerTypeNode, "time", item.time.ToString());
+            CreateNode(xmlDoc, innerTypeNode, "location", item.location.ToString());
+            typeListNode.AppendChild(innerTypeNode);
         }
 
         foreach (var item in savedType.orderList)
         {
-            CreateNode(xmlDoc, node2, "order", item.ToString());
+            CreateNode(xmlDoc, orderListNode, "order", item.ToString());
         }
 
         try
@@ -81,17 +81,17 @@ public class RoleXML : MonoBehaviour
             xmlDoc.Load(filename);
 
             // Throws if the file has no SavedType root.
-            XmlNodeList rootNode = xmlDoc.SelectSingleNode("SavedType").ChildNodes;
+            XmlNodeList listNodes = xmlDoc.SelectSingleNode("SavedType").ChildNodes;
 
-            foreach (XmlElement bulletNode in rootNode)
+            foreach (XmlElement listNode in listNodes)
             {
-                if (bulletNode.Name == "typeList")
+                if (listNode.Name == "typeList")
                 {
-                    LoadType(bulletNode);
+                    LoadType(listNode);
                 }
-                else if (bulletNode.Name == "orderList")
+                else if (listNode.Name == "orderList")
                 {
-                    LoadOrder(bulletNode);
+                    LoadOrder(listNode);
                 }
                 else
                 {
@@ -114,16 +114,16 @@ public class RoleXML : MonoBehaviour
         parentNode.AppendChild(node);
     }
 
-    public void LoadType(XmlElement node1)
+    public void LoadType(XmlElement typeListNode)
     {
-        for (int childIndex = 0; childIndex < node1.ChildNodes.Count; childIndex++)
+        for (int childIndex = 0; childIndex < typeListNode.ChildNodes.Count; childIndex++)
         {
             // This cast assumes every child of typeList is an element; a comment or text node
             // would throw here.
-            XmlElement root = ((XmlElement)node1.ChildNodes[childIndex]);
+            XmlElement innerTypeNode = ((XmlElement)typeListNode.ChildNodes[childIndex]);
             SavedType.InnerType type = new SavedType.InnerType();
 
-            foreach (XmlNode item in root.ChildNodes)
+            foreach (XmlNode item in innerTypeNode.ChildNodes)
             {
                 if (item.Name == "time")
                 {
@@ -143,10 +143,10 @@ public class RoleXML : MonoBehaviour
         }
     }
 
-    public void LoadOrder(XmlElement node1)
+    public void LoadOrder(XmlElement orderListNode)
     {
         int i = 0;
-        foreach (XmlNode item in node1.ChildNodes)
+        foreach (XmlNode item in orderListNode.ChildNodes)
         {
             // Any text that is not an integer throws FormatException and stops the load halfway.
             savedType.orderList.Add(int.Parse(item.InnerText));
