@@ -63,16 +63,16 @@ public class DressupTemplate
         // Lis would return an empty list.
         Dic();
 
-        // With no arguments, temp stays the empty string and every entry in the catalogue is
+        // With no arguments, prefix stays the empty string and every entry in the catalogue is
         // returned. An argument that is null throws NullReferenceException in the loop below
         // before anything is matched.
-        string temp = string.Empty;
+        string prefix = string.Empty;
         foreach (var v in keys)
         {
             // Each segment gets a trailing ":", so Lis("A", "B") builds "A:B:". Repeated +=
             // allocates a new string for each argument, which is cheap here because only a few
             // arguments are passed.
-            temp += v.ToString() + ":";
+            prefix += v.ToString() + ":";
         }
         List<DressupTemplate> temList = new List<DressupTemplate>();
         foreach (KeyValuePair<string, DressupTemplate> kv in msData)
@@ -81,7 +81,7 @@ public class DressupTemplate
             // colon-separated segments only. For example, Lis("A", "B") builds "A:B:", which
             // matches keys "A:B" and "A:B:C" but not "A:BC". Likewise Lis("Hair_1") builds
             // "Hair_1:", which does not match "Hair_10:".
-            if ((kv.Key.ToString() + ":").StartsWith(temp))
+            if ((kv.Key.ToString() + ":").StartsWith(prefix))
             {
                 temList.Add(kv.Value);
             }
@@ -2115,12 +2115,12 @@ public class DressupTemplate
                 builder.Append(":").Append(keys[i].ToString());
             }
         }
-        DressupTemplate deftem;
+        DressupTemplate result;
         // The lookup uses the dictionary's default string comparer, which is ordinal and
         // case-sensitive. "hair_01" does not find "Hair_01".
-        if (msData.TryGetValue(builder.ToString(), out deftem))
+        if (msData.TryGetValue(builder.ToString(), out result))
         {
-            return deftem;
+            return result;
         }
 
         // An unknown key returns null rather than throwing, so callers must check the result
