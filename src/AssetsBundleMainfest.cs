@@ -31,14 +31,14 @@ public class AssetsBundleMainfest
             LitJson.JsonData jsData = new LitJson.JsonData();            
             foreach (var itor in ResMainfest)
             {
-                LitJson.JsonData temp = new LitJson.JsonData();
-                temp["Path"] = itor.Key;
-                temp["Version"] =itor.Value.Version;
-                temp["UncompressCRC"] = itor.Value.UncompressCRC;
-                temp["CompressCRC"] = itor.Value.CompressCRC;
+                LitJson.JsonData entry = new LitJson.JsonData();
+                entry["Path"] = itor.Key;
+                entry["Version"] =itor.Value.Version;
+                entry["UncompressCRC"] = itor.Value.UncompressCRC;
+                entry["CompressCRC"] = itor.Value.CompressCRC;
                 // Each entry becomes an array element carrying its path, so order follows
                 // dictionary enumeration.
-                jsData.Add(temp);
+                jsData.Add(entry);
             }
             return jsData.ToJson();
         }
