@@ -316,17 +316,17 @@ public class GameUtils : PrefabSingleton<GameUtils>
 
 	public static Quaternion getRotation(Transform origin, Vector3 target)
 	{
-		Vector3 up = Vector3.forward;
-		Vector3 fixAsix = Vector3.up; // 这里设置为up 轴固定
+		Vector3 worldAxis = Vector3.forward;
+		Vector3 fixAxis = Vector3.up; // 这里设置为up 轴固定
 
-		return getRotation(origin, target, up, fixAsix);
+		return getRotation(origin, target, worldAxis, fixAxis);
 	}
 
 	public static Quaternion getRotation(Transform origin, Vector3 target, Vector3 worldAxis)
 	{
-		Vector3 fixAsix = Vector3.up;
+		Vector3 fixAxis = Vector3.up;
 
-		return getRotation(origin, target, worldAxis, fixAsix);
+		return getRotation(origin, target, worldAxis, fixAxis);
 	}
 
 	/// <summary>
@@ -346,9 +346,9 @@ public class GameUtils : PrefabSingleton<GameUtils>
 
 		// When up and dir are parallel the cross product is zero and gives no usable turn axis.
 		Vector3 cross = Vector3.Cross(up, dir);
-		float angel = Vector3.Angle(up, dir);
+		float angle = Vector3.Angle(up, dir);
 
-		Quaternion q = Quaternion.AngleAxis(angel, cross);
+		Quaternion q = Quaternion.AngleAxis(angle, cross);
 
 		return q * origin.rotation;
 	}
