@@ -735,12 +735,12 @@ public class GameUtils : PrefabSingleton<GameUtils>
 
 	public static void SaveToXml(string filePath, object sourceObj)
 	{
-		string filepath = Application.persistentDataPath + "/" + filePath + ".xml";
-		Debug.Log(filepath);
+		string fullPath = Application.persistentDataPath + "/" + filePath + ".xml";
+		Debug.Log(fullPath);
 		// The path always has a prefix and extension, so only a null sourceObj skips writing.
-		if (!string.IsNullOrEmpty(filepath) && sourceObj != null)
+		if (!string.IsNullOrEmpty(fullPath) && sourceObj != null)
 		{
-			using (StreamWriter streamWriter = new StreamWriter(filepath))
+			using (StreamWriter streamWriter = new StreamWriter(fullPath))
 			{
 				XmlSerializer xmlSerializer = new XmlSerializer(sourceObj.GetType());
 				xmlSerializer.Serialize(streamWriter, sourceObj);
@@ -750,13 +750,13 @@ public class GameUtils : PrefabSingleton<GameUtils>
 
 	public static object LoadFromXml(string filePath, Type type)
 	{
-		string filepath = Application.persistentDataPath + "/" + filePath + ".xml";
+		string fullPath = Application.persistentDataPath + "/" + filePath + ".xml";
 
 		object obj = null;
 
-		if (File.Exists(filepath))
+		if (File.Exists(fullPath))
 		{
-			using (StreamReader streamReader = new StreamReader(filepath))
+			using (StreamReader streamReader = new StreamReader(fullPath))
 			using (XmlReader xmlReader = XmlReader.Create(streamReader, new XmlReaderSettings { XmlResolver = null }))
 			{
 				XmlSerializer xmlSerializer = new XmlSerializer(type);
