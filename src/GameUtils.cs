@@ -711,9 +711,7 @@ public class GameUtils : PrefabSingleton<GameUtils>
 		}
 
 		// The pivot is the centre and the rect covers the whole texture.
-		Sprite sp = Sprite.Create(tpTexture, new Rect(0, 0, tpTexture.width, tpTexture.height), new Vector2(0.5f, 0.5f));
-
-		return sp;
+		return Sprite.Create(tpTexture, new Rect(0, 0, tpTexture.width, tpTexture.height), new Vector2(0.5f, 0.5f));
 	}
 
 	public static bool SaveTextureToPersistent(Texture2D texture, string name)
@@ -790,9 +788,7 @@ public class GameUtils : PrefabSingleton<GameUtils>
 		if (list.Count != 0)
 		{
 			int index = GameUtils.RandomInt(0, list.Count - 1);
-			T r = list[index];
-
-			return r;
+			return list[index];
 		}
 
 		return default(T);
@@ -804,9 +800,7 @@ public class GameUtils : PrefabSingleton<GameUtils>
 		{
 			// set records the indices already used; it is emptied once every index has been drawn.
 			int index = GameUtils.RandomIntNotRepeat(0, list.Count - 1, set);
-			T r = list[index];
-
-			return r;
+			return list[index];
 		}
 
 		return default(T);
