@@ -825,7 +825,7 @@ public class GameUtils : PrefabSingleton<GameUtils>
 	/// <summary>
 	/// Adds value when it is new. Returns true only when value was already present.
 	/// </summary>
-	static bool IsExit(HashSet<int> set, int value)
+	static bool IsExist(HashSet<int> set, int value)
 	{
 		if (!set.Contains(value))
 		{
@@ -849,7 +849,7 @@ public class GameUtils : PrefabSingleton<GameUtils>
 		int value = GameUtils.RandomInt(min, max);
 		// Draws again until an unused value appears; this terminates only because a full set is
 		// cleared above.
-		while (IsExit(set, value))
+		while (IsExist(set, value))
 		{
 			value = GameUtils.RandomInt(min, max);
 		}
