@@ -141,14 +141,14 @@ public class Role : AnimatorEntity
 	protected void InitBindLocations()
 	{
 		mBindLocations = new Dictionary<E_DressUpType, List<GameObject>>();
-		List<GameObject> tempList = new List<GameObject>();
+		List<GameObject> locations = new List<GameObject>();
 		
-		tempList.Add(WJUtils.FindGameObjectByNameInAllChildren(gameObject, "location_crown"));
-		mBindLocations.Add(E_DressUpType.Crown, tempList);
+		locations.Add(WJUtils.FindGameObjectByNameInAllChildren(gameObject, "location_crown"));
+		mBindLocations.Add(E_DressUpType.Crown, locations);
 		
-		tempList = new List<GameObject>();
-		tempList.Add(WJUtils.FindGameObjectByNameInAllChildren(gameObject, "location_hair"));
-		mBindLocations.Add(E_DressUpType.Hair, tempList);
+		locations = new List<GameObject>();
+		locations.Add(WJUtils.FindGameObjectByNameInAllChildren(gameObject, "location_hair"));
+		mBindLocations.Add(E_DressUpType.Hair, locations);
 	}
 	//********************************************
 	//更新perfab材质列表顺序时，此方法需要同步更改
@@ -176,13 +176,13 @@ public class Role : AnimatorEntity
 		Dictionary<string, DressupTemplate> dic = DressupTemplate.Dic();
 		
 		mClothes = new Dictionary<string, GameObject>();
-		string type = ConversionDressUpToString(E_DressUpType.Dress);
+		string typeDress = ConversionDressUpToString(E_DressUpType.Dress);
 		mNecklaces = new Dictionary<string, GameObject>();
 		string typeNecklace = ConversionDressUpToString(E_DressUpType.Necklace);
 
 		foreach(KeyValuePair<string, DressupTemplate> pair in dic)
 		{
-			if(pair.Value.Type == type)
+			if(pair.Value.Type == typeDress)
 			{
 				GameObject go = WJUtils.FindGameObjectByNameInAllChildren(gameObject, pair.Value.ResName);
 				mClothes.Add(pair.Key, go);
