@@ -253,7 +253,7 @@ public class Role : AnimatorEntity
 			string type = ConversionDressUpToString((E_DressUpType)index);
 			// These names must match the makeup object names in InitMakeUp, because SaveMakeUp
 			// persists each texture under its object name.
-			Singleton<GameProgressData>.Instance.ClearDress(_roleKey, type.ToString());
+			Singleton<GameProgressData>.Instance.ClearDress(_roleKey, type);
 		}
 		GameUtils.RemoveTextureToPersistent("eyeline_R");
 		GameUtils.RemoveTextureToPersistent("eyeline_L");
