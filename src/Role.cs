@@ -340,20 +340,20 @@ public class Role : AnimatorEntity
 				continue;
 			}
 			// Every key except RoleKey must be an exact enum name, or Enum.Parse throws.
-			E_DressUpType _type = ConversionDressUpToEnum(typeKey);
-			if(_type == E_DressUpType.Eyeline || _type == E_DressUpType.Eyeshadow || 
-			   _type == E_DressUpType.Blusher || _type == E_DressUpType.Lipstick || _type == E_DressUpType.Lipgloss)
+			E_DressUpType dressType = ConversionDressUpToEnum(typeKey);
+			if(dressType == E_DressUpType.Eyeline || dressType == E_DressUpType.Eyeshadow || 
+			   dressType == E_DressUpType.Blusher || dressType == E_DressUpType.Lipstick || dressType == E_DressUpType.Lipgloss)
 			{
 				// Makeup values must be lists, or objList is null and the loop throws.
 				List<object> objList = pair.Value as List<object>;
 				for(int index=0; index<objList.Count; index++)
 				{
-					string dressKey = objList[index] as string;
-					GameObject go = WJUtils.FindGameObjectByNameInAllChildren(gameObject, dressKey);
+					string objName = objList[index] as string;
+					GameObject go = WJUtils.FindGameObjectByNameInAllChildren(gameObject, objName);
 					XMCanvas canvas = go.GetComponent<XMCanvas>();
-					if(System.IO.File.Exists(destDirectory + "/" + dressKey + ".png"))
+					if(System.IO.File.Exists(destDirectory + "/" + objName + ".png"))
 					{
-						Texture2D texture = GameUtils.GetTexture(destDirectory + "/" + dressKey + ".png");
+						Texture2D texture = GameUtils.GetTexture(destDirectory + "/" + objName + ".png");
 						canvas.renderer.material.SetTexture("_MainTex", texture);
 					}
 					canvas.Clear();
@@ -363,8 +363,8 @@ public class Role : AnimatorEntity
 			{
 				// This bypasses PutonDress, so neither mCurrentDresses nor saved progress is
 				// updated by a load.
-				RemoveDress(_type);
-				LoadNewDress(_type, pair.Value.ToString());
+				RemoveDress(dressType);
+				LoadNewDress(dressType, pair.Value.ToString());
 			}
 		}
 	}
