@@ -429,10 +429,10 @@ public class Role : AnimatorEntity
 			// hair puts it back.
 			RemoveDress(E_DressUpType.Crown);
 
-			List<GameObject> locationList2 = mBindLocations[dressType];
-			for (int index=0; index<locationList2.Count; index++)
+			List<GameObject> hairLocations = mBindLocations[dressType];
+			for (int index=0; index<hairLocations.Count; index++)
 			{
-				GameObject parent = locationList2[index];
+				GameObject parent = hairLocations[index];
 				if(parent.transform.childCount > 0)
 				{
 					GameObject child = parent.transform.GetChild(0).gameObject;
@@ -572,10 +572,10 @@ public class Role : AnimatorEntity
 					// Reattaches the recorded crown under the child matching the new hair's
 					// suffix. Same '_' rule as above.
 					string location = dressKey.Substring(dressKey.LastIndexOf('_')); 
-					List<GameObject> locationList2 = mBindLocations[E_DressUpType.Crown];
-					for(int index = 0; index < locationList2.Count; index++)
+					List<GameObject> crownLocations = mBindLocations[E_DressUpType.Crown];
+					for(int index = 0; index < crownLocations.Count; index++)
 					{
-						GameObject go = locationList2[index];
+						GameObject go = crownLocations[index];
 						go = WJUtils.FindGameObjectByName(go, location);
 						DressupTemplate template = DressupTemplate.Tem(dressHatsKey.ToString());
 						go = WJUtils.InstantiatePrefab(template.ResName, go, true);
