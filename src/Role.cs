@@ -329,8 +329,7 @@ public class Role : AnimatorEntity
 	
 	public void LoadRolePList(string destDirectory)
 	{
-		Dictionary<string, object> dic = new Dictionary<string, object>();
-		dic = (Dictionary<string, object>)PlistCS.Plist.readPlist(destDirectory + "/role.plist");
+		Dictionary<string, object> dic = (Dictionary<string, object>)PlistCS.Plist.readPlist(destDirectory + "/role.plist");
 		
 		foreach(KeyValuePair<string, object> pair in dic)
 		{
