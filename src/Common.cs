@@ -181,7 +181,7 @@ public class Common
 	{
 		// Recomputes the ads mask and anchor offsets. It must be called repeatedly, since each
 		// call moves values only 40% of the way toward the target.
-		bool isAdsVisible = (bool)IsAdsReallyVisible();
+		bool isAdsVisible = IsAdsReallyVisible();
 		
 		GameObject uiroot = GameObject.Find("UI Root");
 		Transform uirootTransform = uiroot.transform;
