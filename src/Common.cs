@@ -130,8 +130,8 @@ public class Common
 
 		// -1 and -2 are positioning codes passed to WJUtils for top and bottom; the -2 before it
 		// is passed for every position.
-		int with = (adPos == Common.AdsPosition.Top ? -1 : -2);
-		WJUtils.ShowAds(GOOGLE_ADS_ID, '5', -2, with);
+		int yPos = (adPos == Common.AdsPosition.Top ? -1 : -2);
+		WJUtils.ShowAds(GOOGLE_ADS_ID, '5', -2, yPos);
 	}
 
 	public static AdsPosition GetAdsLastPos ()
