@@ -111,10 +111,10 @@ public class DisplayBar : MonoBehaviour {
 	
 	void runMove (BarItem mark, GameObject node, int index, TweenCallback func = null)
 	{
-		GameObject gg = mark == null ? node : mark.node;
-		if (gg) {
-			DOTween.Kill (gg.gameObject);
-			gg.transform.DOLocalMove (getPosByIndex (index), itemRunTime).OnComplete (func);
+		GameObject target = mark == null ? node : mark.node;
+		if (target) {
+			DOTween.Kill (target.gameObject);
+			target.transform.DOLocalMove (getPosByIndex (index), itemRunTime).OnComplete (func);
 		}
 	}
 
@@ -170,10 +170,10 @@ public class DisplayBar : MonoBehaviour {
 		mark.type = type;
 		//为此icon增加一个删除的按钮; an icon moved from another slot keeps the one it has
 		if (!node.GetComponentInChildren<UIButton> ()) {
-			GameObject bb = NGUITools.AddChild (node, close);
+			GameObject closeButton = NGUITools.AddChild (node, close);
 			Vector2 pos = new Vector2 (node.GetComponent<UISprite> ().width / 4, node.GetComponent<UISprite> ().height / 2);
-			bb.transform.localPosition = pos;
-			bb.GetComponent<UIButton> ().onClick.Add (new EventDelegate (delegate() {
+			closeButton.transform.localPosition = pos;
+			closeButton.GetComponent<UIButton> ().onClick.Add (new EventDelegate (delegate() {
 				stopSliderAnimation ();
 				rearrange (getMarkByNode (node).index);
 				runBack ();
