@@ -315,8 +315,8 @@ public class DisplayBar : MonoBehaviour {
 			markLast.type = mark.type;
 
 		}
-		BarItem markLast1 = getMarkByIndex(i - 1);
-		markLast1.node = null;
+		BarItem lastFilledMark = getMarkByIndex(i - 1);
+		lastFilledMark.node = null;
 	}
 	
 	void complete (DragObject obj, float delay = 0, bool isRemoveEf = true)
@@ -394,8 +394,8 @@ public class DisplayBar : MonoBehaviour {
 	/// </summary>
 	public bool isFull ()
 	{
-		int full = getCurrentItemNum ();
-		if (full == currentItemNum + 1) {
+		int count = getCurrentItemNum ();
+		if (count == currentItemNum + 1) {
 			PrefabSingleton<GameUtils>.Instance.invokEvent("ShowNullPop");
 			return true;
 		}
