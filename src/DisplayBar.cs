@@ -434,22 +434,22 @@ public class DisplayBar : MonoBehaviour {
 					// happens.
 					return getMarkByIndex(getNullIndex(currentItemNum));
 				}
-				BarItem Cmark = hit.collider.gameObject.GetComponent<BarItem> ();
-				if (Cmark) {
+				BarItem hitMark = hit.collider.gameObject.GetComponent<BarItem> ();
+				if (hitMark) {
 					if (state == CollitionState.NOMARK || state == CollitionState.MARKNOTSAME) {
-						runOvalCompareIndex (Cmark.index);
+						runOvalCompareIndex (hitMark.index);
 						state = CollitionState.WITHMARK;
 					}   
-					if (currentMark && currentMark != Cmark) { //不判断的话。运动就乱了。。 
+					if (currentMark && currentMark != hitMark) { //不判断的话。运动就乱了。。 
 						state = CollitionState.MARKNOTSAME; 
 						//因为最大值时，会在运动到到达值后，立刻把mark打回原位
-						if (Cmark.index > currentMark.index) {
+						if (hitMark.index > currentMark.index) {
 							runMove (currentMark, null, currentMark.index); //把以前的mark弄回去先
 						}
 					
 					}
-					currentMark = Cmark;
-					return Cmark;
+					currentMark = hitMark;
+					return hitMark;
 				}
 			}
 		}
@@ -533,11 +533,11 @@ public class DisplayBar : MonoBehaviour {
 			bool hasCollided = false;
 			foreach (BarItem mark in markList) {
 				if (GameUtils.raycastHit(mark.markName, true, out hit, "NGUI")) {
-					BarItem Cmark = hit.collider.gameObject.GetComponent<BarItem> ();
+					BarItem hitMark = hit.collider.gameObject.GetComponent<BarItem> ();
 					
-						if (Cmark) {
+						if (hitMark) {
 							hasCollided = true;
-							runBack(Cmark.index);
+							runBack(hitMark.index);
 							
 						}
 				}
