@@ -55,7 +55,7 @@ public class DisplayBar : MonoBehaviour {
 	private CollitionState state;
 	private bool enable = true;
 	private int lastItemNum = 3;
-	private int tempType = -1;
+	private int draggedType = -1;
 	
 	public bool Enabled {
 		get {
@@ -511,7 +511,7 @@ public class DisplayBar : MonoBehaviour {
 		obj.GetComponent<BoxCollider> ().enabled = false;
 		BarItem itemmark = getMarkByNode(obj.gameObject);	
 		currentSliderDuration = itemmark.value;
-		tempType = itemmark.type;
+		draggedType = itemmark.type;
 		
 		//用来作为判断collided和changmark的前提
 		//也就是说collided可以用来直接拖动所谓的空位！
@@ -557,7 +557,7 @@ public class DisplayBar : MonoBehaviour {
 	
 	bool OnTouchEnd (DragObject obj)
 	{
-		ED_Void_F time = (a) => {
+		ED_Void_F reenable = (a) => {
 			if(obj) {
 				BoxCollider box = obj.GetComponent<BoxCollider> ();
 				if (box) box.enabled = true;
@@ -567,15 +567,15 @@ public class DisplayBar : MonoBehaviour {
 
 		// The collider and scrolling come back only after itemRunTime, once the return or insert
 		// tween has had time to finish.
-		Schedule.scheduleOnce (gameObject, time, itemRunTime);
+		Schedule.scheduleOnce (gameObject, reenable, itemRunTime);
 		GameUtils.increaseZOrder (obj.gameObject, 100);	
 		setNullMark ();
 		if (obj.Tag != 100) {
 			if (collidedMark) {
-				changeItem (obj.gameObject, collidedMark, tempType);
+				changeItem (obj.gameObject, collidedMark, draggedType);
 				complete (obj, 0);
 				if (changeCallBack != null) {
-					changeCallBack (tempType, true);
+					changeCallBack (draggedType, true);
 				}
 				Common.PlaySoundEffect("Common:012");
 
