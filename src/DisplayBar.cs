@@ -346,12 +346,11 @@ public class DisplayBar : MonoBehaviour {
 				slider.doAnimation ();
 				slider.endCall += () => {
 					currentSliderDuration = 0;
-					UISprite sprit = null;
 					if (mark.node) {
 						UISprite icon = mark.node.GetComponent<UISprite> ();
-						if (sprit = icon) {
-							if (!sprit.spriteName.EndsWith("a")) {
-								sprit.spriteName += "a";
+						if (icon) {
+							if (!icon.spriteName.EndsWith("a")) {
+								icon.spriteName += "a";
 							}
 						}
 					}
@@ -363,12 +362,11 @@ public class DisplayBar : MonoBehaviour {
 		} else {
 			Action ac = Action.runAction (gameObject, null, currentSliderDuration);
 			ac.overCall += () => {
-				UISprite sprit = null;
 				if (mark.node) {
 					UISprite icon = mark.node.GetComponent<UISprite> ();
-					if (sprit = icon) {
-						if (!sprit.spriteName.EndsWith ("a")) {
-							sprit.spriteName += "a";
+					if (icon) {
+						if (!icon.spriteName.EndsWith ("a")) {
+							icon.spriteName += "a";
 						}
 					}
 				}
