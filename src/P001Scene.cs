@@ -78,10 +78,10 @@ public class P001Scene : PMiniGame
         mRole = P001Role.Replace(GameObject.Find("princess"));
         mRole.PlayAnimation("makeupIdle", 0.1f, 1, 1, true);
 
-        GameObject modelRoot = GameObject.Find("UI Root");
+        GameObject uiRoot = GameObject.Find("UI Root");
         GameObject artRoot = GameObject.Find("Art");
 
-        m_scrollContainer = WJUtils.FindGameObjectByNameInAllChildren(modelRoot, "MakeUpScrollContainer").GetComponent<ScrollContainer>();
+        m_scrollContainer = WJUtils.FindGameObjectByNameInAllChildren(uiRoot, "MakeUpScrollContainer").GetComponent<ScrollContainer>();
         m_scrollContainer.OnItemTouchBegin += OnTouchBeginItem;
         m_scrollContainer.OnItemTouchEnd += OnTouchEndItem;
         m_scrollContainer.OnItemClick += OnSelectedItem;
@@ -97,11 +97,11 @@ public class P001Scene : PMiniGame
         // saved position.
         m_scrollContainer.transform.localPosition = mScrollContainerPos + new Vector3(500, 0, 0);
 
-        mNextBtn = WJUtils.FindGameObjectByNameInAllChildren(modelRoot, "NextSceneBtn");
+        mNextBtn = WJUtils.FindGameObjectByNameInAllChildren(uiRoot, "NextSceneBtn");
         EventDelegate.Add(mNextBtn.GetComponent<UIButton>().onClick, OnClickNextBtn);
         mNextBtn.SetActive(false);
 
-        bgParticle = Common.ShowParticles("Particles/home/click", modelRoot, -1);
+        bgParticle = Common.ShowParticles("Particles/home/click", uiRoot, -1);
         // Created once and kept stopped; background touches play it and move it to the finger.
         bgParticle.Stop();
 
@@ -470,12 +470,12 @@ public class P001Scene : PMiniGame
         for (int j = 0; j < arr.Length; j++)
         {
             GameObject go = WJUtils.FindGameObjectByNameInAllChildren(target, arr[j]);
-            MeshCollider mesh = go.GetComponent<MeshCollider>();
+            MeshCollider meshCollider = go.GetComponent<MeshCollider>();
             SkinnedMeshRenderer skin = go.GetComponent<SkinnedMeshRenderer>();
-            Mesh mesh2 = new Mesh();
+            Mesh bakedMesh = new Mesh();
 
-            skin.BakeMesh(mesh2);
-            mesh.sharedMesh = mesh2;
+            skin.BakeMesh(bakedMesh);
+            meshCollider.sharedMesh = bakedMesh;
         }
     }
 
