@@ -305,9 +305,9 @@ public class P002Scene : PMiniGame {
 		// Index 0 is skipped here because it is highlighted just below. A trailing "a" on a sprite
 		// name marks the highlighted icon. Stripping it turns "icon01a" into "icon01".
 		for(int i = 1; i < scrollItems.Count; i++){
-			var tmpStr = scrollItems[i].mIcon.spriteName;
-			if(tmpStr.EndsWith("a")){
-				scrollItems[i].mIcon.spriteName = tmpStr.Substring(0, tmpStr.LastIndexOf("a"));
+			var spriteName = scrollItems[i].mIcon.spriteName;
+			if(spriteName.EndsWith("a")){
+				scrollItems[i].mIcon.spriteName = spriteName.Substring(0, spriteName.LastIndexOf("a"));
 			}
 		}
 		if(!scrollItems[0].mIcon.spriteName.EndsWith("a"))
@@ -342,9 +342,9 @@ public class P002Scene : PMiniGame {
 				}
 				var scrollItems = m_effectScrollLayer.GetScrollItems;
 				for(int i = 0; i < scrollItems.Count; i++){
-					var tmpStr = scrollItems[i].mIcon.spriteName;
-					if(scrollItems[i].key != sender.key && tmpStr.EndsWith("a")){
-						scrollItems[i].mIcon.spriteName = tmpStr.Substring(0, tmpStr.LastIndexOf("a"));
+					var spriteName = scrollItems[i].mIcon.spriteName;
+					if(scrollItems[i].key != sender.key && spriteName.EndsWith("a")){
+						scrollItems[i].mIcon.spriteName = spriteName.Substring(0, spriteName.LastIndexOf("a"));
 					}
 				}
 				break;
@@ -491,9 +491,9 @@ public class P002Scene : PMiniGame {
 		// Random idles play only from the base dress-up idle, so they never cut into an item
 		// animation.
 		if (mRole.IsPlaying ("aniDressUpIdle", 0)) {			
-			var dancename = idleAnimationArr [WJUtils.RandomInt (idleAnimationArr.Length)];
+			var aniName = idleAnimationArr [WJUtils.RandomInt (idleAnimationArr.Length)];
 
-			mRole.PlayAnimation(dancename, 0.1f, 1, 1, true, 0);
+			mRole.PlayAnimation(aniName, 0.1f, 1, 1, true, 0);
 
 			mRole.OnAnimationCompleted += GoBackNormalIdle;
 		}
