@@ -42,7 +42,7 @@ public abstract class PBase : MonoBehaviour
 
         // An "FPS Counter" object draws with legacy GUI, so the main camera needs a GUILayer only
         // when that object exists.
-        if ((UnityEngine.Object)GameObject.Find("FPS Counter") && !(UnityEngine.Object)Camera.main.gameObject.GetComponent<GUILayer>())
+        if (GameObject.Find("FPS Counter") && !Camera.main.gameObject.GetComponent<GUILayer>())
             Camera.main.gameObject.AddComponent<GUILayer>();
 
         // Proxies are added before SuperAwake so each one receives OnNotifySuperAwake in this same
