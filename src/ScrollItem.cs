@@ -466,7 +466,7 @@ public class ScrollItem:DirtyObject
             // The clone grows from zero to full size over 0.3 s and then becomes mIcon, so all
             // later events act on the clone.
             uiSprite.transform.localScale = new Vector3(0f, 0f, 1f);
-            Tween tween = uiSprite.transform.DOScale(1f, 0.3f);
+            uiSprite.transform.DOScale(1f, 0.3f);
 
             mIcon = uiSprite;
         } 
