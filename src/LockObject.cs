@@ -56,7 +56,7 @@ public class LockObject : DirtyObject
 
     void Start()
     {
-        mDragObject = gameObject.AddComponent<DragObject>() as DragObject;
+        mDragObject = gameObject.AddComponent<DragObject>();
         mDragObject.CanDragMove = false;
         mDragObject.TouchEffectPositionBy = Vector3.zero;
         mDragObject.TouchEffectRotationBy = Vector3.zero;
