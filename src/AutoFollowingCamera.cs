@@ -105,9 +105,9 @@ public class AutoFollowingCamera : MonoBehaviour
 
 		if (hits != null && hits.Length > 0)
 		{
-			int num = hits.Length;
+			int hitCount = hits.Length;
 			int n = 0;
-			for (; n < num; ++n)
+			for (; n < hitCount; ++n)
 			{
 				if (hits[n].distance < distance)
 				{
@@ -154,9 +154,9 @@ public class AutoFollowingCamera : MonoBehaviour
 
 			if (hits != null && hits.Length > 0)
 			{
-				int num = hits.Length;
+				int hitCount = hits.Length;
 				int n = 0;
-				for (; n < num; ++n)
+				for (; n < hitCount; ++n)
 				{
 					if (hits[n].distance < distance)
 					{
@@ -286,24 +286,24 @@ public class AutoFollowingCamera : MonoBehaviour
 					{
 						// Dividing by the pixel size makes the pinch distance independent of
 						// resolution: 0 to about 1.41 across the screen.
-						Vector2 horizalPos = 
+						Vector2 viewportPos = 
 							new Vector2(t.position.x/camera.pixelWidth, t.position.y/camera.pixelHeight);
 
-						Vector2 horizalPos1 = 
+						Vector2 viewportPos1 = 
 							new Vector2(t1.position.x/camera.pixelWidth, t1.position.y/camera.pixelHeight);
 
 						OnDoubleTouchBegin((t.position + t1.position)/2,
-							(horizalPos - horizalPos1).magnitude);
+							(viewportPos - viewportPos1).magnitude);
 					}
 					else if (t.phase == TouchPhase.Moved || t1.phase == TouchPhase.Moved)
 					{
-						Vector2 horizalPos = 
+						Vector2 viewportPos = 
 							new Vector2(t.position.x/camera.pixelWidth, t.position.y/camera.pixelHeight);
 
-						Vector2 horizalPos1 = 
+						Vector2 viewportPos1 = 
 							new Vector2(t1.position.x/camera.pixelWidth, t1.position.y/camera.pixelHeight);
 
-						OnDoubleMoving((horizalPos - horizalPos1).magnitude);
+						OnDoubleMoving((viewportPos - viewportPos1).magnitude);
 					}
 				}
 			}
