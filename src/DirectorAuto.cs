@@ -42,7 +42,7 @@ public class DirectorAuto : DirectorBase
 			prince.characterAnimation.PlayAnimation("Dance", index,null);
 		}
 
-		public override void startDance(List<int> temp, int video)
+		public override void startDance(List<int> orderList, int video)
 		{
 				videoIndex = video;
 				string dressName = GameProgressData.VideoName + this.videoIndex;

@@ -107,7 +107,7 @@ public class DirectorBase : MonoBehaviour {
 		}
 	}
 
-	public virtual void startDance(List<int> temp , int video){}
+	public virtual void startDance(List<int> orderList , int video){}
 
 	public virtual void dance(int index , bool reset = true){}
 
@@ -117,10 +117,10 @@ public class DirectorBase : MonoBehaviour {
 	/// </summary>
 	public virtual void playParticle(string name){
 
-		bool flag = false;
+		bool found = false;
 		foreach (ParticleSystem particle in particleList) {
 			if(particle.name == name){
-				flag = true;
+				found = true;
 				CustomMark mark = particle.GetComponent<CustomMark>();
 				if(!mark.open){
 					Debug.Log("play "+name);
@@ -134,7 +134,7 @@ public class DirectorBase : MonoBehaviour {
 			}
 		}
 
-		if (!flag) {
+		if (!found) {
 			Debug.LogError("Not Found Particle " + name);
 			return;
 		}
@@ -163,9 +163,9 @@ public class DirectorBase : MonoBehaviour {
 	/// Returns the first infoList entry with this exact name, or null with an error logged.
 	/// </summary>
 	protected Transform getTarget(string name){
-		foreach (Transform temp in infoList) {
-			if(temp.name == name){
-				return temp;
+		foreach (Transform target in infoList) {
+			if(target.name == name){
+				return target;
 			}
 		}
 		Debug.LogError ("No Target");

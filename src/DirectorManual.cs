@@ -43,9 +43,9 @@ public class DirectorManual : DirectorBase {
 	/// At 1 s the music and the DanceStart camera begin, after which the prince walks over and
 	/// TurnToPrincess takes over.
 	/// </summary>
-	public override void startDance(List<int> temp , int video){
+	public override void startDance(List<int> orderList , int video){
 
-		roleXML.savedType.orderList = temp;
+		roleXML.savedType.orderList = orderList;
 		
 		followCamera.DoAnimationTarget("TurnToPrince");
 
