@@ -45,16 +45,16 @@ public class DirectorAuto : DirectorBase
 		public override void startDance(List<int> orderList, int video)
 		{
 				videoIndex = video;
-				string dressName = GameProgressData.VideoName + this.videoIndex;
-				string dName = GameProgressData.DressName + this.videoIndex;
+				string videoName = GameProgressData.VideoName + this.videoIndex;
+				string dressName = GameProgressData.DressName + this.videoIndex;
 				//xml init
-				if(roleXML.LoadXML(dressName) == null)
+				if(roleXML.LoadXML(videoName) == null)
 				{
 						Debug.LogError("No XML files");
 				}
 				else
 				{//princess load dress
-						princess.LoadDress(dName);
+						princess.LoadDress(dressName);
 				}
 
 				WJSound2D.PlayBackgroundMusic("Audio/" + SoundTemplate.Tem("BGM:003").Name);
