@@ -51,14 +51,14 @@ public class AnimatorEntity : MonoBehaviour
             {
                 bool isNotifyCompleted = false;
 
-                AnimatorStateInfo nextState;
+                AnimatorStateInfo stateInfo;
                 if (mAnimator.IsInTransition(i))
                 {
-                    nextState = mAnimator.GetNextAnimatorStateInfo(i);
+                    stateInfo = mAnimator.GetNextAnimatorStateInfo(i);
 
                     // If the requested state is crossfading away into another state, the layer is
                     // marked so completion fires once the transition ends.
-                    if (mLayerStateIsInTranslated[i] == false && nextState.IsName(mLastStateName[i]) == false)
+                    if (mLayerStateIsInTranslated[i] == false && stateInfo.IsName(mLastStateName[i]) == false)
                     {
                         // there is an extra translation, so restore the animation
                         mLastAnimatorStateInfo[i] = mAnimator.GetCurrentAnimatorStateInfo(i);
@@ -70,7 +70,7 @@ public class AnimatorEntity : MonoBehaviour
                 }
                 else
                 {
-                    nextState = mAnimator.GetCurrentAnimatorStateInfo(i);
+                    stateInfo = mAnimator.GetCurrentAnimatorStateInfo(i);
                     
                     // A transition out of the tracked state has ended, so the tracked state counts
                     // as done.
@@ -79,7 +79,7 @@ public class AnimatorEntity : MonoBehaviour
                         mLayerStateIsInTranslated[i] = false;
                         isNotifyCompleted = true;
                     }
-                    else if (nextState.IsName(mLastStateName[i]) && nextState.normalizedTime > mAniOverProgress * mLoopCount)
+                    else if (stateInfo.IsName(mLastStateName[i]) && stateInfo.normalizedTime > mAniOverProgress * mLoopCount)
                     {
                         isNotifyCompleted = true;
                     }
