@@ -126,7 +126,7 @@ public class KeepSideWidget : MonoBehaviour {
     {
         Bounds widgetBounds = NGUIMath.CalculateRelativeWidgetBounds(gameObject.transform);
 
-        Vector2 startPos = Vector2.zero;
+        Vector2 showPos = Vector2.zero;
 
         switch (mSide)
         {
@@ -134,62 +134,62 @@ public class KeepSideWidget : MonoBehaviour {
                 {
                     // Shown position puts the widget's edge on the anchor: centred, then shifted
                     // half its height upward into view for Bottom.
-                    startPos = -widgetBounds.center + new Vector3(0, widgetBounds.extents.y, 0);
+                    showPos = -widgetBounds.center + new Vector3(0, widgetBounds.extents.y, 0);
                 }
                 break;
             case UIAnchor.Side.BottomLeft:
                 {
-                    startPos = -widgetBounds.center + new Vector3(widgetBounds.extents.x, widgetBounds.extents.y, 0);
+                    showPos = -widgetBounds.center + new Vector3(widgetBounds.extents.x, widgetBounds.extents.y, 0);
                 }
                 break;
             case UIAnchor.Side.BottomRight:
                 {
-                    startPos = -widgetBounds.center + new Vector3(-widgetBounds.extents.x, widgetBounds.extents.y, 0);
+                    showPos = -widgetBounds.center + new Vector3(-widgetBounds.extents.x, widgetBounds.extents.y, 0);
                 }
                 break;
             case UIAnchor.Side.Center:
                 {
                     // Center has the same show and hide position, so MoveIn and MoveOut do not
                     // move it; use fades instead.
-                    startPos = -widgetBounds.center;
+                    showPos = -widgetBounds.center;
                 }
                 break;
             case UIAnchor.Side.Left:
                 {
-                    startPos = -widgetBounds.center + new Vector3(widgetBounds.extents.x, 0, 0);
+                    showPos = -widgetBounds.center + new Vector3(widgetBounds.extents.x, 0, 0);
                 }
                 break;
             case UIAnchor.Side.Right:
                 {
-                    startPos = -widgetBounds.center + new Vector3(-widgetBounds.extents.x, 0, 0);
+                    showPos = -widgetBounds.center + new Vector3(-widgetBounds.extents.x, 0, 0);
                 }
                 break;
             case UIAnchor.Side.TopLeft:
                 {
-                    startPos = -widgetBounds.center + new Vector3(widgetBounds.extents.x, -widgetBounds.extents.y, 0);
+                    showPos = -widgetBounds.center + new Vector3(widgetBounds.extents.x, -widgetBounds.extents.y, 0);
                 }
                 break;
             case UIAnchor.Side.Top:
                 {
-                    startPos = -widgetBounds.center + new Vector3(0, -widgetBounds.extents.y, 0);
+                    showPos = -widgetBounds.center + new Vector3(0, -widgetBounds.extents.y, 0);
                 }
                 break;
             case UIAnchor.Side.TopRight:
                 {
-                    startPos = -widgetBounds.center + new Vector3(-widgetBounds.extents.x, -widgetBounds.extents.y, 0);
+                    showPos = -widgetBounds.center + new Vector3(-widgetBounds.extents.x, -widgetBounds.extents.y, 0);
                 }
                 break;
         }
 
         // offset is added to both positions, keeping the slide distance the same.
-        return startPos + offset;
+        return showPos + offset;
     }
 
     protected virtual Vector2 CalcHideLocalPosition()
     {
         Bounds widgetBounds = NGUIMath.CalculateRelativeWidgetBounds(gameObject.transform);
 
-        Vector2 destPos = Vector2.zero;
+        Vector2 hidePos = Vector2.zero;
 
         switch (mSide)
         {
@@ -197,51 +197,51 @@ public class KeepSideWidget : MonoBehaviour {
                 {
                     // Hidden position moves the other way by half a size, so the widget sits just
                     // beyond the screen edge.
-                    destPos = -widgetBounds.center + new Vector3(0, -widgetBounds.extents.y, 0);
+                    hidePos = -widgetBounds.center + new Vector3(0, -widgetBounds.extents.y, 0);
                 }
                 break;
             case UIAnchor.Side.BottomLeft:
                 {
-                    destPos = -widgetBounds.center + new Vector3(widgetBounds.extents.x, -widgetBounds.extents.y, 0);
+                    hidePos = -widgetBounds.center + new Vector3(widgetBounds.extents.x, -widgetBounds.extents.y, 0);
                 }
                 break;
             case UIAnchor.Side.BottomRight:
                 {
-                    destPos = -widgetBounds.center + new Vector3(-widgetBounds.extents.x, -widgetBounds.extents.y, 0);
+                    hidePos = -widgetBounds.center + new Vector3(-widgetBounds.extents.x, -widgetBounds.extents.y, 0);
                 }
                 break;
             case UIAnchor.Side.Center:
                 {
-                    destPos = -widgetBounds.center;
+                    hidePos = -widgetBounds.center;
                 }
                 break;
             case UIAnchor.Side.Left:
                 {
-                    destPos = -widgetBounds.center + new Vector3(-widgetBounds.extents.x, 0, 0);
+                    hidePos = -widgetBounds.center + new Vector3(-widgetBounds.extents.x, 0, 0);
                 }
                 break;
             case UIAnchor.Side.Right:
                 {
-                    destPos = -widgetBounds.center + new Vector3(widgetBounds.extents.x, 0, 0);
+                    hidePos = -widgetBounds.center + new Vector3(widgetBounds.extents.x, 0, 0);
                 }
                 break;
             case UIAnchor.Side.TopLeft:
                 {
-                    destPos = -widgetBounds.center + new Vector3(widgetBounds.extents.x, widgetBounds.extents.y, 0);
+                    hidePos = -widgetBounds.center + new Vector3(widgetBounds.extents.x, widgetBounds.extents.y, 0);
                 }
                 break;
             case UIAnchor.Side.Top:
                 {
-                    destPos = -widgetBounds.center + new Vector3(0, widgetBounds.extents.y, 0);
+                    hidePos = -widgetBounds.center + new Vector3(0, widgetBounds.extents.y, 0);
                 }
                 break;
             case UIAnchor.Side.TopRight:
                 {
-                    destPos = -widgetBounds.center + new Vector3(-widgetBounds.extents.x, widgetBounds.extents.y, 0);
+                    hidePos = -widgetBounds.center + new Vector3(-widgetBounds.extents.x, widgetBounds.extents.y, 0);
                 }
                 break;
         }
 
-        return destPos + offset;
+        return hidePos + offset;
     }
 }
