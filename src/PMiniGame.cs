@@ -139,8 +139,8 @@ public abstract class PMiniGame : PBase
         nextButton = GameObject.Find("Next");
         (nextButton.GetComponent<UIButton>()).onClick.Add(new EventDelegate(this, "OnClickNext"));
 
-        KeepSideWidget mKeepSideWidget = nextButton.AddComponent<KeepSideWidget>();
-        mKeepSideWidget.PlaceToSide(UIAnchor.Side.TopRight);
+        KeepSideWidget keepSideWidget = nextButton.AddComponent<KeepSideWidget>();
+        keepSideWidget.PlaceToSide(UIAnchor.Side.TopRight);
     }
 
     protected override void AutoInitSnapShot()
@@ -196,20 +196,20 @@ public abstract class PMiniGame : PBase
     /// </summary>    
     public void ShowNextButton(KeepSideWidget.EventKeepSideWidget call = null, float delay = 0)
     {
-        KeepSideWidget kKeepSideWidget = nextButton.GetComponent<KeepSideWidget>();
+        KeepSideWidget keepSideWidget = nextButton.GetComponent<KeepSideWidget>();
         NGUITools.UpdateWidgetCollider(nextButton.GetComponent<BoxCollider>(), true);
-        kKeepSideWidget.MoveIn(0.3f, Ease.InOutSine, call, delay);
+        keepSideWidget.MoveIn(0.3f, Ease.InOutSine, call, delay);
     }
     /// <summary>
     /// 隐藏下一个按钮
     /// </summary>
     public void HideNextButton(KeepSideWidget.EventKeepSideWidget call = null, float delay = 0)
     {
-        KeepSideWidget kKeepSideWidget = nextButton.GetComponent<KeepSideWidget>();
+        KeepSideWidget keepSideWidget = nextButton.GetComponent<KeepSideWidget>();
         // A zero-size collider stops taps while the button slides out; ShowNextButton restores it
         // from the widget.
         nextButton.GetComponent<BoxCollider>().size = Vector3.zero;
-        kKeepSideWidget.MoveOut(0.3f, Ease.InOutSine, call, delay);
+        keepSideWidget.MoveOut(0.3f, Ease.InOutSine, call, delay);
     }
 
     protected void RemoveTakephoto()
