@@ -146,11 +146,11 @@ public class XMCanvas : MonoBehaviour
         // 4, tile 22; a coordinate of 1.0 at the far edge counts in the last tile.
         int u = Mathf.Min((int)(pixelUV.x / mTileLocationSize.x), mFillNumU - 1); //U 
         int v = Mathf.Min((int)(pixelUV.y / mTileLocationSize.y), mFillNumV - 1);//V
-        int sign = v * mFillNumU + u;
+        int tileIndex = v * mFillNumU + u;
         // Each tile counts once, so painting over the same area does not raise progress.
-        if(!mFillSign[sign])
+        if(!mFillSign[tileIndex])
         {
-          mFillSign[sign] = true;
+          mFillSign[tileIndex] = true;
           mCurFillCount ++;
         }
       }
