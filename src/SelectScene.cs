@@ -99,13 +99,13 @@ public class SelectScene : PMiniGame
 			}
 
             // The role root must have an NGUIEventDelegate; touching it selects that role.
-            NGUIEventDelegate gbr = roleEntity.mRoleRoot.GetComponent<NGUIEventDelegate>();
-            gbr.OnTouchEnd += OnTouchRoleEnd;
+            NGUIEventDelegate roleEvents = roleEntity.mRoleRoot.GetComponent<NGUIEventDelegate>();
+            roleEvents.OnTouchEnd += OnTouchRoleEnd;
         }
 
         mPhotoAlbum = WJUtils.FindGameObjectByNameInAllChildren(art, "PhotoAlbum");
-        NGUIEventDelegate gbrr = mPhotoAlbum.GetComponent<NGUIEventDelegate>();
-        gbrr.OnTouchEnd += OnTouchAlbumEnd;
+        NGUIEventDelegate albumEvents = mPhotoAlbum.GetComponent<NGUIEventDelegate>();
+        albumEvents.OnTouchEnd += OnTouchAlbumEnd;
     }
 
     //--------------------------------------------------------------
@@ -141,8 +141,8 @@ public class SelectScene : PMiniGame
             BoxCollider coll = kv.Value.mRoleRoot.GetComponent<BoxCollider>();
             coll.enabled = false;
         }
-        BoxCollider diaryCollider = mPhotoAlbum.GetComponent<BoxCollider>();
-        diaryCollider.enabled = false;
+        BoxCollider albumCollider = mPhotoAlbum.GetComponent<BoxCollider>();
+        albumCollider.enabled = false;
 
         // Idle lines are stopped and any earlier pending scene change is dropped before a new one
         // is set for 3.5 seconds.
@@ -164,8 +164,8 @@ public class SelectScene : PMiniGame
             BoxCollider coll = kv.Value.mRoleRoot.GetComponent<BoxCollider>();
             coll.enabled = false;
         }
-        BoxCollider diaryCollider = mPhotoAlbum.GetComponent<BoxCollider>();
-        diaryCollider.enabled = false;
+        BoxCollider albumCollider = mPhotoAlbum.GetComponent<BoxCollider>();
+        albumCollider.enabled = false;
     }
     //--------------------------------------------------------------
     protected void OnVoiceFinish()
