@@ -24,10 +24,10 @@ public class ApplicationScene : WJApplication
 		// after the flag is known.
 		WJUtils.SetAdsRemoved(true);		//去广告。
 		
-		GameObject fpse = GameObject.Find("FPS Counter");
-		if (fpse)
+		GameObject fpsCounter = GameObject.Find("FPS Counter");
+		if (fpsCounter)
 		{
-		    GameObject.DestroyImmediate(fpse);
+		    GameObject.DestroyImmediate(fpsCounter);
 		}
 
 		WJSound2D.PlayEffect("Audio/titlesound", false, 1.0f, 0.0f);
