@@ -15,8 +15,8 @@ public class MakeUpElement {
 	public MakeUpElement(GameObject oj){
 		target 		= oj;
 		// Only the width and height of _MainTex are used; no pixels are copied.
-		Texture tongue = target.renderer.material.GetTexture("_MainTex");
-		saveTexture = new Texture2D(tongue.width, tongue.height);
+		Texture mainTex = target.renderer.material.GetTexture("_MainTex");
+		saveTexture = new Texture2D(mainTex.width, mainTex.height);
 		isSaved		= false;
 	}
 
