@@ -12,7 +12,7 @@ public class ParabolaMove : MonoBehaviour {
 	[Header("Particle")]
 	public List<GameObject> particleFly = new List<GameObject>();
 	public bool autoDestroy = false;
-	private List<GameObject> tempPly = new List<GameObject>();
+	private List<GameObject> trails = new List<GameObject>();
 	private Vector3 targetPosition = Vector3.zero;
 	private float distanceToTarget;
 	private bool isRunning;
@@ -95,7 +95,7 @@ public class ParabolaMove : MonoBehaviour {
 		}
 		
 		for (int i =0 ;i < particleFly.Count ; i ++){
-			tempPly.Add( NGUITools.AddChild(gameObject , particleFly[i]) as GameObject);
+			trails.Add( NGUITools.AddChild(gameObject , particleFly[i]));
 		}
 
 		if (playSound) {
@@ -120,7 +120,7 @@ public class ParabolaMove : MonoBehaviour {
 		// bye bye
 		ParticleControlFade particle = null;
 		AutoDestructParticleSystem auto = null;
-		foreach (GameObject e in tempPly) {
+		foreach (GameObject e in trails) {
 			if(e != null){
 				if( (particle = e.GetComponent<ParticleControlFade>()) != null){
 					particle.fadeoutTime = fadeTime;
@@ -131,8 +131,8 @@ public class ParabolaMove : MonoBehaviour {
 
 		// Cleanup depends on the first trail having AutoDestructParticleSystem. Without it, the
 		// rocket stays active.
-		if (tempPly.Count > 0 && tempPly[0] != null) {
-			if( (auto = tempPly[0].GetComponent<AutoDestructParticleSystem>()) != null){
+		if (trails.Count > 0 && trails[0] != null) {
+			if( (auto = trails[0].GetComponent<AutoDestructParticleSystem>()) != null){
 				auto.DestroyCall += delegate() {
 					if(autoDestroy){
 						Destroy(gameObject);
