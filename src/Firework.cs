@@ -51,19 +51,19 @@ public class Firework : MonoBehaviour {
 	private ParabolaMove CreateParaMove(bool playSound){
 		
 		// The same randomHashSet is passed on every call, so its state carries across shots.
-		GameObject boomParticle = GameUtils.RandomListNotRepeat ( this.boomParticle,randomHashSet);
+		GameObject boom = GameUtils.RandomListNotRepeat ( this.boomParticle,randomHashSet);
 		// Rockets are spawned from the FireworkPool pool. ParabolaMove later deactivates or
 		// destroys them.
-		GameObject curParticle = PathologicalGames.PoolManager.Pools ["FireworkPool"].Spawn ( "ParamoveEntity").gameObject;
+		GameObject rocket = PathologicalGames.PoolManager.Pools ["FireworkPool"].Spawn ( "ParamoveEntity").gameObject;
 
 		// init
 		
-		curParticle.transform.position = shootPosition.position;
-		curParticle.transform.rotation = shootPosition.rotation;
-		ParabolaMove move = curParticle.GetComponent<ParabolaMove> ();
+		rocket.transform.position = shootPosition.position;
+		rocket.transform.rotation = shootPosition.rotation;
+		ParabolaMove move = rocket.GetComponent<ParabolaMove> ();
 		
 		if(move){
-			move.particleBoom = boomParticle;
+			move.particleBoom = boom;
 			move.playSound = playSound;
 		}else{
 			Debug.LogWarning("Losing Parabola");	
@@ -83,9 +83,7 @@ public class Firework : MonoBehaviour {
 
 		Vector3 vec = new Vector3(x , y , z);
 
-		Vector3 targetPos = transform.TransformPoint(vec);
-
-		return targetPos;
+		return transform.TransformPoint(vec);
 	}
 
 	private bool OnTouchAreaEnd(DragObject sender){
@@ -99,8 +97,8 @@ public class Firework : MonoBehaviour {
 			ParabolaMove move = CreateParaMove(false);
 			move.Shoot(hit.point);
 			
-			GameObject clickGame = NGUITools.AddChild(gameObject , clickParticle);
-			clickGame.transform.position = hit.point;
+			GameObject clickEffect = NGUITools.AddChild(gameObject , clickParticle);
+			clickEffect.transform.position = hit.point;
 
 			GameUtils.Instance.invokEvent("StopFireTip");
 		}
