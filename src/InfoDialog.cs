@@ -5,9 +5,9 @@ public class InfoDialog : PopupBoxBase
 	public static void ShowDialog ()
 	{
 		GameObject uiroot = GameObject.Find("UI Root");
-		uiroot = NGUITools.AddChild(uiroot, Resources.Load("UI/Base/Prefabs/InfoDialog") as GameObject);
+		GameObject dialog = NGUITools.AddChild(uiroot, Resources.Load("UI/Base/Prefabs/InfoDialog") as GameObject);
 		// The prefab's root must carry InfoDialog, or GetComponent returns null here.
-		uiroot.GetComponent<InfoDialog>().Show(null);
+		dialog.GetComponent<InfoDialog>().Show(null);
 	}
 
 	protected override void SuperAwake ()
