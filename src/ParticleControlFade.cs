@@ -46,12 +46,12 @@ public class ParticleControlFade : MonoBehaviour
 			c++;
 		}
 
-		Action a = Action.runAction(this.GetComponent<ParticleSystem>().gameObject, (deltatime) =>
+		Action a = Action.runAction(this.GetComponent<ParticleSystem>().gameObject, (progress) =>
 		{
 			int count = 0;
 			foreach (ParticleSystem item in pars)
 			{
-				item.emissionRate = Mathf.Lerp(originRate[count], 0.0f, deltatime);
+				item.emissionRate = Mathf.Lerp(originRate[count], 0.0f, progress);
 				count++;
 			}
 		}, fadeoutTime);
