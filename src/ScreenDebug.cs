@@ -35,13 +35,13 @@ public class ScreenDebug : PrefabSingleton<ScreenDebug> {
     void Display() {
         for (int i = 0; i < messages.Count; i++) {
             // The style is built inside OnGUI because GUI.skin is only available during GUI calls.
-            GUIStyle _style = new GUIStyle(GUI.skin.button);
-            _style.fontSize = 20;
-            _style.normal.textColor = debugColor;
+            GUIStyle style = new GUIStyle(GUI.skin.button);
+            style.fontSize = 20;
+            style.normal.textColor = debugColor;
             // Each message sits 30 px above the previous one, starting 50 px from the bottom.
             // Message 2 is at Screen.height - 110.
             GUILayout.BeginArea(new Rect(0, Screen.height - 50 - (i * 30), Screen.width, Screen.height));
-            GUILayout.Button(messages[i], _style);
+            GUILayout.Button(messages[i], style);
             GUILayout.EndArea();
         }
     }
