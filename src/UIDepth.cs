@@ -14,10 +14,10 @@ public class UIDepth : MonoBehaviour {
         }
         // A Canvas needs overrideSorting before its own sortingOrder applies. Without a Canvas,
         // only renderers present at Start are updated.
-        Canvas _c = GetComponent<Canvas>();
-        if (_c != null) {
-            _c.overrideSorting = true;
-            _c.sortingOrder = order;
+        Canvas canvas = GetComponent<Canvas>();
+        if (canvas != null) {
+            canvas.overrideSorting = true;
+            canvas.sortingOrder = order;
         }else {
             renders = GetComponentsInChildren<Renderer>();
             foreach (var item in renders) {
