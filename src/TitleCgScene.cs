@@ -71,14 +71,14 @@ public class TitleCgScene : PBase
         mMovie = GameObject.Find("MovieTexture").GetComponent<MMT.MobileMovieTexture>();
 		mMovie.onFinished += OnMovieFinish;
 		
-		float mMovieHeihtOnUI = 0.0f;
+		float movieHeightRatio = 0.0f;
 		// Width is set to twice the screen aspect ratio and height to 0.6 of that, keeping the
 		// movie box at a fixed ratio.
-		float mCameraHeithWidthScale = (float)Screen.width / (float)Screen.height * 2;
-		mMovieHeihtOnUI = 0.6f;
+		float movieWidth = (float)Screen.width / Screen.height * 2;
+		movieHeightRatio = 0.6f;
         mTVbox = GameObject.Find("TV");
 		mTVbox.transform.localPosition = Vector3.zero;
-        mTVbox.transform.localScale = new Vector3(mCameraHeithWidthScale,mCameraHeithWidthScale* mMovieHeihtOnUI,1);
+        mTVbox.transform.localScale = new Vector3(movieWidth,movieWidth* movieHeightRatio,1);
     }
     //--------------------------------------------------------------
     protected void InitEvenCover()
