@@ -59,7 +59,7 @@ public class TitleCgScene : PBase
 		mSkip.TouchEffectRotationBy = Vector3.zero;
 		mSkip.TouchEffectPositionBy = Vector3.zero;
         mSkip.CanDragMove = false;
-		UISprite sprite = ((Component)mSkip).GetComponent<UISprite>();
+		UISprite sprite = mSkip.GetComponent<UISprite>();
 		
         // Skip starts hidden; a tap on the event cover fades it in and out.
         sprite.alpha = 0;
@@ -109,7 +109,7 @@ public class TitleCgScene : PBase
     protected void ShowSkip()
     {
         mIsShowSkip = true;
-        UISprite sprite = ((Component)mSkip).GetComponent<UISprite>();
+        UISprite sprite = mSkip.GetComponent<UISprite>();
         HOTween.Kill(sprite);
         HOTween.To(sprite, 0.15f, "alpha", 1, false, EaseType.Linear, 0.0f);
     }
@@ -117,7 +117,7 @@ public class TitleCgScene : PBase
     protected void HideSkip()
     {
         mIsShowSkip = false;
-        UISprite sprite = ((Component)mSkip).GetComponent<UISprite>();
+        UISprite sprite = mSkip.GetComponent<UISprite>();
         HOTween.Kill(sprite);
         HOTween.To(sprite, 0.15f, "alpha", 0);
     }
@@ -132,7 +132,7 @@ public class TitleCgScene : PBase
 		}
         HideSkip();
 
-		((Behaviour)mSkip).enabled = false;
+		mSkip.enabled = false;
         GotoScene(PageNumber.Select.ToString(), "LoadingScene");
 
         if (mEvenCover)
@@ -152,7 +152,7 @@ public class TitleCgScene : PBase
         // The end of the movie follows the same path as a skip.
         OnSkipClick(null);
 
-        PlayerPrefs.SetInt("CG_Showed", (int)1);
+        PlayerPrefs.SetInt("CG_Showed", 1);
         PlayerPrefs.Save();
     }
 
