@@ -75,22 +75,22 @@ public class TouchObject : Entity
         DelayPlayAnimation(delayTime, this.AnimationName, WrapMode.Once);
         Common.PlaySoundEffect(SoundID);
 
-        Entity ee = null;
-        GameObject gg = null;        
+        Entity entity = null;
+        GameObject followObject = null;        
         // FollowObjects must not be null here; null entries are skipped.
         for (int i=0; i<FollowObjects.Length; i++)
         {
-            gg = FollowObjects[i].mFollowObject;
-            if (gg == null)
+            followObject = FollowObjects[i].mFollowObject;
+            if (followObject == null)
                 continue;
 
 
-            ee = gg.GetComponent<Entity>();
-            if (ee == null)
-                ee = gg.AddComponent<Entity>();
+            entity = followObject.GetComponent<Entity>();
+            if (entity == null)
+                entity = followObject.AddComponent<Entity>();
 
-            ee.DelayPlayAnimation(delayTime, FollowObjects[i].mAnimationName, WrapMode.Once);
-            ee = null;
+            entity.DelayPlayAnimation(delayTime, FollowObjects[i].mAnimationName, WrapMode.Once);
+            entity = null;
         }
     }
 
