@@ -100,7 +100,7 @@ public class Schedule:MonoBehaviour{
         }
     }
 
-    public static void resumeAllAction(GameObject target) {
+    public static void resumeAllSchedule(GameObject target) {
         Schedule[] s = target.GetComponents<Schedule>();
         foreach (var ins in s) {
             ins.pause = false;
