@@ -29,7 +29,7 @@ public class AnimatorEntity : MonoBehaviour
     /// PlayAnimation run.
     /// </summary>
     protected string[] mLastStateName;
-    protected bool[] mLayerStateIsInTranslated;
+    protected bool[] mLayerStateIsInTransition;
     //------------------------------------------------------------------------------
     protected AnimatorStateInfo[] mLastAnimatorStateInfo;
     //------------------------------------------------------------------------------
@@ -58,13 +58,13 @@ public class AnimatorEntity : MonoBehaviour
 
                     // If the requested state is crossfading away into another state, the layer is
                     // marked so completion fires once the transition ends.
-                    if (mLayerStateIsInTranslated[i] == false && stateInfo.IsName(mLastStateName[i]) == false)
+                    if (mLayerStateIsInTransition[i] == false && stateInfo.IsName(mLastStateName[i]) == false)
                     {
                         // there is an extra translation, so restore the animation
                         mLastAnimatorStateInfo[i] = mAnimator.GetCurrentAnimatorStateInfo(i);
                         if (mLastAnimatorStateInfo[i].IsName(mLastStateName[i]))
                         {
-                            mLayerStateIsInTranslated[i] = true;
+                            mLayerStateIsInTransition[i] = true;
                         }
                     }
                 }
@@ -74,9 +74,9 @@ public class AnimatorEntity : MonoBehaviour
                     
                     // A transition out of the tracked state has ended, so the tracked state counts
                     // as done.
-                    if (mLayerStateIsInTranslated[i])
+                    if (mLayerStateIsInTransition[i])
                     {
-                        mLayerStateIsInTranslated[i] = false;
+                        mLayerStateIsInTransition[i] = false;
                         isNotifyCompleted = true;
                     }
                     else if (stateInfo.IsName(mLastStateName[i]) && stateInfo.normalizedTime > mAniOverProgress * mLoopCount)
@@ -87,7 +87,7 @@ public class AnimatorEntity : MonoBehaviour
 
                 if (isNotifyCompleted)
                 {
-                    mLayerStateIsInTranslated[i] = false;
+                    mLayerStateIsInTransition[i] = false;
                     // The tracked name is cleared before the handlers run, so a state that stays
                     // current completes once, and one that a handler plays is tracked anew.
                     string completedName = mLastStateName[i];
@@ -126,11 +126,11 @@ public class AnimatorEntity : MonoBehaviour
         // below it.
         mLastStateName = new string[mAnimator.layerCount];
         mLastAnimatorStateInfo = new AnimatorStateInfo[mAnimator.layerCount];
-        mLayerStateIsInTranslated = new bool[mAnimator.layerCount];
+        mLayerStateIsInTransition = new bool[mAnimator.layerCount];
 
         for (int i = 0; i < mAnimator.layerCount; ++i)
         {
-            mLayerStateIsInTranslated[i] = false;
+            mLayerStateIsInTransition[i] = false;
             mLastStateName[i] = string.Empty;
         }
     }
@@ -190,7 +190,7 @@ public class AnimatorEntity : MonoBehaviour
 			mAniOverProgress = aniOverProgress;
             mLoopCount = loopCount;
             mOpenStateTest = true;
-            mLayerStateIsInTranslated[layerIndex] = false;
+            mLayerStateIsInTransition[layerIndex] = false;
 
             return true;
         }

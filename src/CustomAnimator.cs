@@ -27,10 +27,10 @@ public class CustomAnimator : AnimatorEntity
 		int layerCount = (mAnimator != null) ? mAnimator.layerCount : 0;
 		mLastStateName = new string[layerCount];
 		mLastAnimatorStateInfo = new AnimatorStateInfo[layerCount];
-		mLayerStateIsInTranslated = new bool[layerCount];
+		mLayerStateIsInTransition = new bool[layerCount];
 		for (int i = 0; i < layerCount; ++i)
 		{
-			mLayerStateIsInTranslated[i] = false;
+			mLayerStateIsInTransition[i] = false;
 			mLastStateName[i] = string.Empty;
 		}
 	}
