@@ -7,20 +7,20 @@ public class TitleCgScene : PBase
     //--------------------------------------------------------------
     protected DragObject mSkip;
     //--------------------------------------------------------------
-    protected DragObject mEvenCover;
+    protected DragObject mEventCover;
     //--------------------------------------------------------------
     protected GameObject mTVbox;
     protected bool mIsShowSkip = false;
     protected override void SuperAwake()
     {
-		// The flag is saved before InitEvenCover reads it, so the tap-to-show-skip handler is
+		// The flag is saved before InitEventCover reads it, so the tap-to-show-skip handler is
 		// always added.
 		UnityEngine.PlayerPrefs.SetInt("CG_Showed",1);
 		UnityEngine.PlayerPrefs.Save();
 		AutoInitEventMask ();
         InitSkipButton();
         InitMovie();
-        InitEvenCover();
+        InitEventCover();
     
     }
 
@@ -35,7 +35,7 @@ public class TitleCgScene : PBase
 	{
 		mMovie.Play();
 		Common.PlaySoundEffect("CG:01");
-		mEvenCover.gameObject.SetActive(true);
+		mEventCover.gameObject.SetActive(true);
 		
 		
 	}
@@ -81,12 +81,12 @@ public class TitleCgScene : PBase
         mTVbox.transform.localScale = new Vector3(movieWidth,movieWidth* movieHeightRatio,1);
     }
     //--------------------------------------------------------------
-    protected void InitEvenCover()
+    protected void InitEventCover()
     {
-        mEvenCover = GameObject.Find("EventCover").GetComponent<DragObject>();
+        mEventCover = GameObject.Find("EventCover").GetComponent<DragObject>();
 		if(UnityEngine.PlayerPrefs.GetInt("CG_Showed",0) == 1)
 		{
-				mEvenCover.OnTouchBegin += (( DragObject sender ) => 
+				mEventCover.OnTouchBegin += (( DragObject sender ) => 
 				{
 					if( mIsShowSkip )
 					{
@@ -103,7 +103,7 @@ public class TitleCgScene : PBase
 				} );
 			}
 		// The cover stays inactive until OnLoaded, so taps during loading have no effect.
-		mEvenCover.gameObject.SetActive(false);
+		mEventCover.gameObject.SetActive(false);
     }
     //--------------------------------------------------------------
     protected void ShowSkip()
@@ -135,13 +135,13 @@ public class TitleCgScene : PBase
 		mSkip.enabled = false;
         GotoScene(PageNumber.Select.ToString(), "LoadingScene");
 
-        if (mEvenCover)
+        if (mEventCover)
 		{
             // The cover is destroyed and the field set to null; Unity's overloaded bool check also
             // guards against an already destroyed object.
-            Destroy(mEvenCover.gameObject);
+            Destroy(mEventCover.gameObject);
 		}
-		mEvenCover = null;
+		mEventCover = null;
 
         return false;
     }
