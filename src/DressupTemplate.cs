@@ -2084,7 +2084,7 @@ public class DressupTemplate
             tempTem.EffectName = "Particles/p002/change006";
             msData.Add(tempTem.key, tempTem);
 
-        };
+        }
 
         // The live dictionary is returned, not a copy. Adding, removing or changing entries
         // through it changes what Lis and Tem return afterwards.

@@ -145,12 +145,10 @@ public class RoleXML : MonoBehaviour
 
     public void LoadOrder(XmlElement orderListNode)
     {
-        int i = 0;
         foreach (XmlNode item in orderListNode.ChildNodes)
         {
             // Any text that is not an integer throws FormatException and stops the load halfway.
             savedType.orderList.Add(int.Parse(item.InnerText));
-            i++;
         }
     }
 }
