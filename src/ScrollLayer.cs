@@ -32,17 +32,10 @@ public class ScrollLayer : ScrollContainer
 
 		InvokeRepeating("RefreshCurScrollList", 1f, 1f);
 
-		// Removed again in OnDestroy, as in ScrollContainer.
+		// Removed again in ScrollContainer's OnDestroy, which this layer inherits.
 		WJUtils.OnGetFreeRewardVideoClose += OnNotityGetFree;
 		Store.OnStorePurchasedCallback += OnNotityPurchased;
 		Store.OnHide += OnNotityStoreClose;
-	}
-
-	void OnDestroy()
-	{
-		Store.OnStorePurchasedCallback -= OnNotityPurchased;
-		WJUtils.OnGetFreeRewardVideoClose -= OnNotityGetFree;
-		Store.OnHide -= OnNotityStoreClose;
 	}
 
 	/// <summary>
